@@ -6,6 +6,7 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI.Localization;
 using Telerik.WinControls.Localization;
+using Zaltelin.Translate;
 
 
 

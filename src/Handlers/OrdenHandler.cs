@@ -369,7 +369,7 @@ namespace Zaltelin.Handlers
             // Returns GenericCommand3's result, or -1 on any exception.
             try
             {
-                SqlParameter[] myParam = new SqlParameter[5];
+                SqlParameter[] myParam = new SqlParameter[1];
                 myParam[0] = new SqlParameter("@IdOrden", SqlDbType.Int);
                 myParam[0].Value = idOrden;
                 return rdn.GenericCommand3(Configuration.strConn, "spBorrarDetalleProducto", myParam);

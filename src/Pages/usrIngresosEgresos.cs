@@ -4,12 +4,11 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Lorbenix.Util;
 using Zaltelin.Helpers;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Themes;
 using Zaltelin.Services;
-using Zaltelin.Services.Database;
 using Zaltelin.Models;
 using Zaltelin.Formularios;
 

@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+using Zaltelin.Models;
+
+namespace Zaltelin.Pages
+{
+    /// <summary>
+    /// Colores de los productos.
+    /// </summary>
+    public partial class usrColores : UserControl, IPreparable
+    {
+        private static Reglas.SQL rdn = new Reglas.SQL();
+
+        public usrColores()
+        {
+            InitializeComponent();
+        }
+
+        public void PrepararControl()
+        {
+            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdColor AS [Código], Color FROM Colores ORDER BY Color");
+            radGridView1.BestFitColumns();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+using Zaltelin.Models;
+
+namespace Zaltelin.Pages
+{
+    /// <summary>
+    /// Tipos de operación de stock.
+    /// </summary>
+    public partial class usrTipoOperaciones : UserControl, IPreparable
+    {
+        private static Reglas.SQL rdn = new Reglas.SQL();
+
+        public usrTipoOperaciones()
+        {
+            InitializeComponent();
+        }
+
+        public void PrepararControl()
+        {
+            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdTipoOperacion AS [Código], TipoOperacion AS [Tipo de operación], Descripcion AS [Descripción] FROM TiposOperacion ORDER BY IdTipoOperacion");
+            radGridView1.BestFitColumns();
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Zaltelin.Tests
+{
+    // Runs every test body on one UI thread, and answers dialogs as a user does.
+    public static class Ui
+    {
+        private static readonly BlockingCollection<Action> cola = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var hilo = new Thread(() =>
+            {
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-AR");
+                Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture;
+                foreach (var a in cola.GetConsumingEnumerable()) a();
+            });
+            hilo.IsBackground = true;
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.Start();
+        }
+
+        public static void Run(Action cuerpo)
+        {
+            Exception error = null;
+            using (var listo = new ManualResetEventSlim())
+            {
+                cola.Add(() =>
+                {
+                    try { cuerpo(); } catch (Exception ex) { error = ex; }
+                    finally { listo.Set(); }
+                });
+                listo.Wait();
+            }
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        // Presses the button with this text on the next modal window that shows one.
+        public static void Answer(string boton, Action<Form> antes = null)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal) continue;
+                    var b = Buscar(f, boton);
+                    if (b == null) continue;
+                    timer.Stop(); timer.Dispose();
+                    antes?.Invoke(f);
+                    b.PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        public static Button Buscar(Control c, string texto)
+        {
+            if (c is Button b && b.Text.Replace("&", "") == texto) return b;
+            foreach (Control h in c.Controls) { var r = Buscar(h, texto); if (r != null) return r; }
+            return null;
+        }
+
+        public static T Campo<T>(object o, string nombre) =>
+            (T)o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        // Calls a private event handler as the control's event would.
+        public static void Evento(object o, string metodo, EventArgs e = null)
+        {
+            var m = o.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            m.Invoke(o, new object[] { o, e ?? EventArgs.Empty });
+        }
+    }
+}
