@@ -36,6 +36,8 @@ namespace Zaltelin.Formularios
             try
             {
                 gridTalles.DataSource = rdn.ObtenerStockProducto(Configuration.strConn, IdPedidoMayoristaDetalle, IdProducto, IdColor, Tarea, Cantidad);
+                foreach (var col in gridTalles.Columns)
+                    col.IsVisible = !col.FieldName.StartsWith("Id");
             }
             catch (Exception ex)
             {

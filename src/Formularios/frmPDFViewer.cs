@@ -41,11 +41,16 @@ namespace Zaltelin.Formularios
                 return;
             try
             {
-                Process.Start(new ProcessStartInfo(txtRuta.Text) { UseShellExecute = true });
+                // Windows opens the file with its associated program. Mono's shell execute opens no
+                // documents, so there the machine's viewer is reached through xdg-open.
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    Process.Start(new ProcessStartInfo(txtRuta.Text) { UseShellExecute = true });
+                else
+                    Process.Start(new ProcessStartInfo("xdg-open", "\"" + txtRuta.Text + "\"") { UseShellExecute = false });
             }
             catch (Exception ex)
             {
-                RadMessageBox.Show("No se pudo abrir el visor de PDF: " + ex.Message + "\nEl archivo está en " + txtRuta.Text, Application.ProductName, MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                lblInfo.Text = "No se pudo abrir el visor de PDF (" + ex.Message + "). El comprobante está en:";
             }
         }
 

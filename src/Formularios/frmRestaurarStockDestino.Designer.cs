@@ -136,6 +136,7 @@ namespace Zaltelin.Formularios
             Name = "frmRestaurarStockDestino";
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "Restaurar Stock Destino";
+            Load += frmRestaurarStockDestino_Load;
             ((System.ComponentModel.ISupportInitialize)lblTipoOperacion).EndInit();
             ((System.ComponentModel.ISupportInitialize)btnConfirmar).EndInit();
             panel1.ResumeLayout(false);

@@ -25,6 +25,8 @@ namespace Zaltelin.Formularios
             lblProducto.Text = Producto + " - " + Color;
             lblTarea.Text = "Tarea " + Tarea + " - Cantidad " + Cantidad;
             gridTalles.DataSource = dtTareaTalles;
+            foreach (var col in gridTalles.Columns)
+                col.IsVisible = !col.FieldName.StartsWith("Id");
         }
 
         private void btnCerrar_Click(object sender, EventArgs e)

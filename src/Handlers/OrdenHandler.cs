@@ -98,7 +98,7 @@ namespace Zaltelin.Handlers
 
             for (int i = 0; i < dtCarga.Rows.Count; i++)
             {
-                int valor = int.Parse(dtCarga.Rows[0]["IdProducto"].ToString());
+                int valor = int.Parse(dtCarga.Rows[i]["IdProducto"].ToString());
 
                 if (primero)
                 {

@@ -209,6 +209,7 @@ namespace Zaltelin.Pages
             // The chart is cleared before the empty check, so an empty result never leaves the
             // previous report's bars on screen.
             radChartView1.Series.Clear();
+            radChartView1.ChartElement.TitleElement.Visibility = ElementVisibility.Collapsed;
 
             if (dt == null || dt.Rows.Count == 0)
                 return;

@@ -393,7 +393,7 @@ namespace Zaltelin.Pages
             this.txtProducto.Location = new System.Drawing.Point(172, 34);
             this.txtProducto.Name = "txtProducto";
             this.txtProducto.ReadOnly = true;
-            this.txtProducto.Size = new System.Drawing.Size(220, 36);
+            this.txtProducto.Size = new System.Drawing.Size(190, 36);
             this.txtProducto.TabIndex = 4;
             this.txtProducto.TabStop = false;
             this.txtProducto.ThemeName = "Material";
@@ -403,7 +403,7 @@ namespace Zaltelin.Pages
             this.radLabel13.BackColor = System.Drawing.Color.Transparent;
             this.radLabel13.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Bold);
             this.radLabel13.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
-            this.radLabel13.Location = new System.Drawing.Point(402, 8);
+            this.radLabel13.Location = new System.Drawing.Point(372, 8);
             this.radLabel13.Name = "radLabel13";
             this.radLabel13.Size = new System.Drawing.Size(45, 20);
             this.radLabel13.TabIndex = 5;
@@ -413,10 +413,10 @@ namespace Zaltelin.Pages
             // 
             this.txtColor.AutoSize = false;
             this.txtColor.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F);
-            this.txtColor.Location = new System.Drawing.Point(402, 34);
+            this.txtColor.Location = new System.Drawing.Point(372, 34);
             this.txtColor.Name = "txtColor";
             this.txtColor.ReadOnly = true;
-            this.txtColor.Size = new System.Drawing.Size(110, 36);
+            this.txtColor.Size = new System.Drawing.Size(100, 36);
             this.txtColor.TabIndex = 6;
             this.txtColor.TabStop = false;
             this.txtColor.ThemeName = "Material";
@@ -426,7 +426,7 @@ namespace Zaltelin.Pages
             this.radLabel17.BackColor = System.Drawing.Color.Transparent;
             this.radLabel17.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Bold);
             this.radLabel17.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
-            this.radLabel17.Location = new System.Drawing.Point(522, 8);
+            this.radLabel17.Location = new System.Drawing.Point(482, 8);
             this.radLabel17.Name = "radLabel17";
             this.radLabel17.Size = new System.Drawing.Size(42, 20);
             this.radLabel17.TabIndex = 7;
@@ -436,7 +436,7 @@ namespace Zaltelin.Pages
             // 
             this.txtTalle.AutoSize = false;
             this.txtTalle.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F);
-            this.txtTalle.Location = new System.Drawing.Point(522, 34);
+            this.txtTalle.Location = new System.Drawing.Point(482, 34);
             this.txtTalle.Name = "txtTalle";
             this.txtTalle.ReadOnly = true;
             this.txtTalle.Size = new System.Drawing.Size(70, 36);
@@ -449,7 +449,7 @@ namespace Zaltelin.Pages
             this.radLabel14.BackColor = System.Drawing.Color.Transparent;
             this.radLabel14.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Bold);
             this.radLabel14.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
-            this.radLabel14.Location = new System.Drawing.Point(602, 8);
+            this.radLabel14.Location = new System.Drawing.Point(562, 8);
             this.radLabel14.Name = "radLabel14";
             this.radLabel14.Size = new System.Drawing.Size(70, 20);
             this.radLabel14.TabIndex = 9;
@@ -460,9 +460,9 @@ namespace Zaltelin.Pages
             this.txtCantidad.AutoSize = false;
             this.txtCantidad.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F);
             this.txtCantidad.ForeColor = System.Drawing.Color.FromArgb(63, 81, 181);
-            this.txtCantidad.Location = new System.Drawing.Point(602, 34);
+            this.txtCantidad.Location = new System.Drawing.Point(562, 34);
             this.txtCantidad.Name = "txtCantidad";
-            this.txtCantidad.Size = new System.Drawing.Size(90, 36);
+            this.txtCantidad.Size = new System.Drawing.Size(80, 36);
             this.txtCantidad.TabIndex = 10;
             this.txtCantidad.ThemeName = "Material";
             this.txtCantidad.KeyDown += new System.Windows.Forms.KeyEventHandler(this.usrOperacionesStock_KeyDown);
@@ -472,7 +472,7 @@ namespace Zaltelin.Pages
             this.btnNuevaOperacion.BackColor = System.Drawing.Color.FromArgb(0, 96, 207);
             this.btnNuevaOperacion.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Bold);
             this.btnNuevaOperacion.ForeColor = System.Drawing.Color.White;
-            this.btnNuevaOperacion.Location = new System.Drawing.Point(482, 80);
+            this.btnNuevaOperacion.Location = new System.Drawing.Point(412, 80);
             this.btnNuevaOperacion.Name = "btnNuevaOperacion";
             this.btnNuevaOperacion.Size = new System.Drawing.Size(110, 40);
             this.btnNuevaOperacion.TabIndex = 11;
@@ -485,9 +485,9 @@ namespace Zaltelin.Pages
             this.btnCancelaOperacion.BackColor = System.Drawing.Color.FromArgb(190, 68, 110);
             this.btnCancelaOperacion.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Bold);
             this.btnCancelaOperacion.ForeColor = System.Drawing.Color.White;
-            this.btnCancelaOperacion.Location = new System.Drawing.Point(602, 80);
+            this.btnCancelaOperacion.Location = new System.Drawing.Point(532, 80);
             this.btnCancelaOperacion.Name = "btnCancelaOperacion";
-            this.btnCancelaOperacion.Size = new System.Drawing.Size(90, 40);
+            this.btnCancelaOperacion.Size = new System.Drawing.Size(110, 40);
             this.btnCancelaOperacion.TabIndex = 12;
             this.btnCancelaOperacion.Text = "Limpiar";
             this.btnCancelaOperacion.ThemeName = "Material";

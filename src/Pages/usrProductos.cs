@@ -728,12 +728,9 @@ namespace Zaltelin.Pages
                         }
                     }
 
-                    // The masked value is stripped of '$' and ',' and parsed with en-US rules.
-                    // Example: a value of 1234.5 whose string form is "1234,5" would lose its
-                    // comma and parse as 12345, so the parse depends on how Value formats as a
-                    // string under the current culture.
-                    decimal precioVenta = decimal.Parse(txtPrecio.Value.ToString().Replace("$", "").Replace(",", "").Trim(), CultureInfo.GetCultureInfo("en-US"));
-                    decimal precioMayorista = decimal.Parse(txtMayorista.Value.ToString().Replace("$", "").Replace(",", "").Trim(), CultureInfo.GetCultureInfo("en-US"));
+                    // The masked value is the number itself, read whatever the current culture.
+                    decimal precioVenta = Convert.ToDecimal(txtPrecio.Value);
+                    decimal precioMayorista = Convert.ToDecimal(txtMayorista.Value);
 
                     var parametros = new System.Data.SqlClient.SqlParameter[]
                      {

@@ -38,6 +38,18 @@ namespace Telerik.WinControls.UI
         public void EndInit() { }
         public ContentAlignment TextAlignment { get => TextAlign; set => TextAlign = value; }
         public TextImageRelation TextImageRelation { get; set; }
+
+        // Text that starts with "<html>" is Telerik's markup: drawn as plain text, <br> as a new line.
+        internal static string SinMarcas(string t) => t == null || !t.StartsWith("<html>", StringComparison.OrdinalIgnoreCase) ? t
+            : System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(t, @"<br\s*/?>", "\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "<[^>]*>", "");
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (SinMarcas(Text) == Text) { base.OnPaint(e); return; }
+            int a = (int)TextAlign;
+            TextRenderer.DrawText(e.Graphics, SinMarcas(Text), Font, ClientRectangle, ForeColor, TextFormatFlags.WordBreak
+                | ((a & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : (a & 0x444) != 0 ? TextFormatFlags.Right : 0)
+                | ((a & 0x70) != 0 ? TextFormatFlags.VerticalCenter : (a & 0x700) != 0 ? TextFormatFlags.Bottom : 0));
+        }
     }
 
     public class RadTextBoxControlTextBoxElement : LightVisualElement

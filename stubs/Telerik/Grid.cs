@@ -508,7 +508,8 @@ namespace Telerik.WinControls.UI
                 if (Cell(e.RowIndex, e.ColumnIndex) is GridViewCellEventArgs a) CellDoubleClick?.Invoke(this, a);
             };
             dgv.CellMouseDown += (s, e) => { if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && dgv.Rows[e.RowIndex].Tag is GridViewRowInfo r) CurrentRow = r; };
-            dgv.CellMouseClick += Dgv_CellMouseClick;
+            dgv.CellMouseClick += (s, e) => { if (e.RowIndex >= 0) Dgv_CellMouseClick(s, e); };
+            dgv.ColumnHeaderMouseClick += Dgv_CellMouseClick; // Mono raises only this one for a header click
             dgv.ColumnHeaderMouseClick += (s, e) =>
             {
                 if (e.Button != MouseButtons.Left || !MasterTemplate.EnableSorting || !(dgv.Columns[e.ColumnIndex].Tag is GridViewDataColumn c) || !c.AllowSort) return;

@@ -1,0 +1,222 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Xunit;
+using Zaltelin.Formularios;
+using Zaltelin.Models;
+using Zaltelin.Pages;
+using Zaltelin.Services;
+
+namespace Zaltelin.Tests
+{
+    public class IngresosEgresosTests
+    {
+        private static int n;
+        private static readonly List<string> vistos = new List<string>();
+        private static string pdf;
+        private static readonly string dir = Path.Combine(Path.GetTempPath(), "zvisor-ie");
+
+        private static object Sql(string sql, params object[] v)
+        {
+            using (var cn = new SqlConnection(Configuration.strConn))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i]);
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private static int Nuevo(string sql, params object[] v) => Convert.ToInt32(Sql(sql + "; SELECT CAST(SCOPE_IDENTITY() AS INT)", v));
+
+        private static int Stock(string tabla, string col, int ubic, int variante) =>
+            Convert.ToInt32(Sql($"SELECT ISNULL(SUM(Stock), 0) FROM {tabla} WHERE {col} = @p0 AND IdProductoVariante = @p1", ubic, variante));
+
+        // A variant with its own product, colour and size; returns its id and 12-character code.
+        private static (int Id, string Codigo, string Producto) Variante(string u)
+        {
+            string producto = "Remera IE " + u;
+            int p = Nuevo("INSERT INTO Productos (Producto, Precio, Mayorista) VALUES (@p0, 100, 80)", producto);
+            int c = Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Azul " + u);
+            int t = Nuevo("INSERT INTO Talles (Talle) VALUES (@p0)", "T" + u);
+            string codigo = "7" + ((DateTime.Now.Ticks / 10 + n++) % 100000000000L).ToString("D11");
+            return (Nuevo("INSERT INTO ProductosVariantes (IdProducto, IdColor, IdTalle, CodigoVariante) VALUES (@p0, @p1, @p2, @p3)", p, c, t, codigo), codigo, producto);
+        }
+
+        // Runs the body with a viewer stand-in first on PATH (an xdg-open that records the file it gets).
+        private static void Correr(Action cuerpo) => Ui.Run(() =>
+        {
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > $0.txt && mv $0.txt " + dir + "/abierto\n");
+            Process.Start("chmod", "+x " + dir + "/xdg-open").WaitForExit();
+            File.Delete(dir + "/abierto");
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            var t = Sql("SELECT TOP 1 CAST(IdUsuario AS NVARCHAR(10)) + ',' + CAST(CompraMinima AS NVARCHAR(10)) FROM Usuarios WHERE Usuario = 'admin'").ToString().Split(',');
+            Configuration.IdUsuario = int.Parse(t[0]);
+            Configuration.CompraMinima = int.Parse(t[1]);
+            vistos.Clear(); pdf = null;
+            try { cuerpo(); }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+        });
+
+        // Answers the next modal windows in turn, keeping their texts and the viewer's PDF.
+        private static void Responder(string cliente, params string[] botones) => Responder(cliente, botones, 0);
+        private static void Responder(string cliente, string[] botones, int i)
+        {
+            if (i == botones.Length) return;
+            Ui.Answer(botones[i], f =>
+            {
+                vistos.Add(string.Join(" ", Textos(f)));
+                if (f is frmPDFViewer v) pdf = v.Documento;
+                if (f is frmSeleccionarCliente s)
+                {
+                    Ui.Campo<RadTextBox>(s, "txtBuscar").Text = cliente;
+                    var g = Ui.Campo<RadGridView>(s, "gridClientes");
+                    g.CurrentRow = g.Rows[0];
+                }
+                Responder(cliente, botones, i + 1);
+            });
+        }
+
+        private static IEnumerable<string> Textos(Control c) =>
+            new[] { c is Label || c is TextBoxBase ? c.Text : "" }.Concat(c.Controls.Cast<Control>().SelectMany(Textos)).Where(s => s != "");
+
+        private static usrIngresosEgresos Abrir(Form f, bool ingreso, bool deposito, int ubicacion)
+        {
+            var u = new usrIngresosEgresos { Dock = DockStyle.Fill };
+            f.Controls.Add(u);
+            f.Show();
+            u.PrepararControl();
+            Ui.Campo<RadRadioButton>(u, ingreso ? "optIngresos" : "optEgresos").CheckState = CheckState.Checked;
+            Ui.Campo<RadRadioButton>(u, deposito ? "optDeposito" : "optPuntoVenta").CheckState = CheckState.Checked;
+            Ui.Campo<RadDropDownList>(u, "cboUbicacion").SelectedValue = ubicacion;
+            Ui.Campo<RadButton>(u, "bntOkOperacion").PerformClick();
+            Assert.True(Ui.Campo<Panel>(u, "panDetalle").Visible);
+            return u;
+        }
+
+        private static void Leer(usrIngresosEgresos u, string codigo, int veces = 1)
+        {
+            for (int i = 0; i < veces; i++) Ui.Campo<TextBox>(u, "txtBarcode").Text = codigo;
+        }
+
+        private static RadGridView Grilla(usrIngresosEgresos u) => Ui.Campo<RadGridView>(u, "radGridView1");
+
+        [Fact]
+        public void IngresoYEgresoConClienteMuevenElInventario() => Correr(() =>
+        {
+            string u = Guid.NewGuid().ToString("N").Substring(0, 8);
+            int dep = Nuevo("INSERT INTO Depositos (Deposito) VALUES (@p0)", "Dep IE " + u);
+            var a = Variante(u); var b = Variante(u + "b");
+            int cli = Nuevo("INSERT INTO Clientes (Nombre, Apellido) VALUES ('Ana', @p0)", "Cli" + u);
+            using (var f = new Form())
+            {
+                var pag = Abrir(f, true, true, dep);
+                Leer(pag, a.Codigo, 3);
+                Leer(pag, b.Codigo);
+                var g = Grilla(pag);
+                Assert.Equal(2, g.Rows.Count);
+                Assert.Equal("3", g.Rows[0].Cells["Cantidad"].Value.ToString());
+                Assert.Equal(100m, Convert.ToDecimal(g.Rows[0].Cells["Precio"].Value));
+                g.CurrentRow = g.Rows[1];
+                Ui.Answer("Yes");
+                Ui.Evento(pag, "btnBorrarLineaProducto_Click");
+                Assert.Equal(1, g.Rows.Count);
+                Ui.Campo<RadCheckBox>(pag, "chkPDF").CheckState = CheckState.Unchecked;
+                Responder(null, "Yes", "OK");
+                Ui.Campo<RadButton>(pag, "btnConfirmar").PerformClick();
+                Assert.Contains("Operación guardada correctamente.", vistos.Last());
+                Assert.Equal(3, Stock("InventarioDeposito", "IdDeposito", dep, a.Id));
+                Assert.Equal(0, Stock("InventarioDeposito", "IdDeposito", dep, b.Id));
+                Assert.True(Ui.Campo<Panel>(pag, "panOperacion").Visible);
+
+                pag = Abrir(f, false, true, dep);
+                Leer(pag, a.Codigo, 2);
+                Responder("Cli" + u, "Yes", "Yes", "Aceptar", "OK", "Cerrar");
+                Ui.Campo<RadButton>(pag, "btnConfirmar").PerformClick();
+                Assert.Equal(1, Stock("InventarioDeposito", "IdDeposito", dep, a.Id));
+                Assert.Equal(cli, Convert.ToInt32(Sql("SELECT IdCliente FROM OperacionesStock WHERE IdDepositoOrigen = @p0 AND IdTipoOperacion = 2", dep)));
+                Assert.StartsWith("data:application/pdf;base64,JVBERi", pdf);
+            }
+        });
+
+        [Fact]
+        public void EgresoSinStockSuficienteSeRechaza() => Correr(() =>
+        {
+            string u = Guid.NewGuid().ToString("N").Substring(0, 8);
+            int pv = Nuevo("INSERT INTO PuntosVenta (PuntoVenta) VALUES (@p0)", "PV IE " + u);
+            var a = Variante(u);
+            Nuevo("INSERT INTO InventarioPuntoVenta (IdPuntoVenta, IdProductoVariante, Stock) VALUES (@p0, @p1, 2)", pv, a.Id);
+            using (var f = new Form())
+            {
+                var pag = Abrir(f, false, false, pv);
+                Leer(pag, a.Codigo, 2);
+                Responder(null, "OK");
+                Leer(pag, a.Codigo);
+                Assert.Contains("stock máximo disponible", vistos.Single());
+                Assert.Equal("2", Grilla(pag).Rows[0].Cells["Cantidad"].Value.ToString());
+
+                Sql("UPDATE InventarioPuntoVenta SET Stock = 1 WHERE IdPuntoVenta = @p0", pv);
+                Responder(null, "Yes", "OK");
+                Ui.Campo<RadButton>(pag, "btnConfirmar").PerformClick();
+                Assert.Contains("No hay suficiente stock para los siguientes productos:", vistos.Last());
+                Assert.Contains(a.Producto + " / AZUL " + u.ToUpper() + " / T" + u, vistos.Last(), StringComparison.OrdinalIgnoreCase);
+                Assert.Equal(1, Stock("InventarioPuntoVenta", "IdPuntoVenta", pv, a.Id));
+                Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM OperacionesStock WHERE IdPuntoVentaOrigen = @p0", pv)));
+            }
+        });
+
+        [Fact]
+        public void ComprobanteDelIngresoEsUnPdfConSusProductos() => Correr(() =>
+        {
+            string u = Guid.NewGuid().ToString("N").Substring(0, 8);
+            int pv = Nuevo("INSERT INTO PuntosVenta (PuntoVenta) VALUES (@p0)", "PV IE " + u);
+            var a = Variante(u);
+            using (var f = new Form())
+            {
+                var pag = Abrir(f, true, false, pv);
+                Leer(pag, a.Codigo, 2);
+                Responder(null, "Yes", "OK", "Cerrar");
+                Ui.Campo<RadButton>(pag, "btnConfirmar").PerformClick();
+            }
+            Assert.Equal(2, Stock("InventarioPuntoVenta", "IdPuntoVenta", pv, a.Id));
+            byte[] bytes = Convert.FromBase64String(pdf.Substring(pdf.IndexOf(',') + 1));
+            Assert.Equal("%PDF", Encoding.ASCII.GetString(bytes, 0, 4));
+            for (int i = 0; i < 50 && !File.Exists(dir + "/abierto"); i++) System.Threading.Thread.Sleep(100);
+            string visor = File.ReadAllText(dir + "/abierto").Trim();
+            Assert.Equal(bytes, File.ReadAllBytes(visor));
+            var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + visor + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string texto = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            Assert.Contains(a.Producto, texto);
+            Assert.Contains("TOTAL: 200,00", texto);
+        });
+
+        [Fact]
+        public void StockManagerCompruebaExistencias() => Ui.Run(() =>
+        {
+            string u = Guid.NewGuid().ToString("N").Substring(0, 8);
+            int dep = Nuevo("INSERT INTO Depositos (Deposito) VALUES (@p0)", "Dep SM " + u);
+            int pv = Nuevo("INSERT INTO PuntosVenta (PuntoVenta) VALUES (@p0)", "PV SM " + u);
+            var a = Variante(u);
+            Assert.False(StockManager.ValidarExistencias(true, dep, a.Id, 0));
+            Assert.True(StockManager.ValidarStock(dep, "Deposito", a.Id, 0));
+            Assert.False(StockManager.ValidarStock(dep, "Deposito", a.Id, 1));
+            Nuevo("INSERT INTO InventarioDeposito (IdDeposito, IdProductoVariante, Stock) VALUES (@p0, @p1, 5)", dep, a.Id);
+            Nuevo("INSERT INTO InventarioPuntoVenta (IdPuntoVenta, IdProductoVariante, Stock) VALUES (@p0, @p1, 2)", pv, a.Id);
+            Assert.True(StockManager.ValidarExistencias(true, dep, a.Id, 5));
+            Assert.False(StockManager.ValidarExistencias(true, dep, a.Id, 6));
+            Assert.True(StockManager.ValidarStock(dep, "Deposito", a.Id, 5));
+            Assert.False(StockManager.ValidarStock(dep, "Deposito", a.Id, 6));
+            Assert.True(StockManager.ValidarExistencias(false, pv, a.Id, 2));
+            Assert.False(StockManager.ValidarStock(pv, "PuntoVenta", a.Id, 3));
+        });
+    }
+}

@@ -1,0 +1,258 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Telerik.WinControls.Localization;
+using Telerik.WinControls.UI;
+using Telerik.WinControls.UI.Localization;
+using Xunit;
+using Zaltelin.Formularios;
+using Zaltelin.Handlers;
+using Zaltelin.Models;
+using Zaltelin.Pages;
+
+namespace Zaltelin.Tests
+{
+    // The list sections without a page of their own in the first commit, and the public parts no screen calls.
+    public class PartesPublicasTests
+    {
+        private static object Sql(string sql, params object[] valores)
+        {
+            using (var cn = new SqlConnection(Configuration.strConn))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i] ?? DBNull.Value);
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private static int Alta(string insert, params object[] valores) => Convert.ToInt32(Sql(insert + "; SELECT CAST(SCOPE_IDENTITY() AS INT)", valores));
+
+        private static string Unico() => Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        private static RadGridView Abrir(UserControl pagina)
+        {
+            var f = new Form { Size = new System.Drawing.Size(900, 600) };
+            pagina.Dock = DockStyle.Fill;
+            f.Controls.Add(pagina);
+            f.Show();
+            ((IPreparable)pagina).PrepararControl();
+            return Ui.Campo<RadGridView>(pagina, "radGridView1");
+        }
+
+        private static GridViewRowInfo Fila(RadGridView g, string columna, string valor) =>
+            g.Rows.FirstOrDefault(r => Convert.ToString(r.Cells[columna].Value) == valor);
+
+        // Rows of one product with variants (colour x size) and 5 + 2 units in a depot and a point of sale.
+        private static (int prod, int var, int dep, int cli) Producto(string u)
+        {
+            int col = Alta("INSERT INTO Colores (Color) VALUES (@p0)", "C-" + u), talle = Alta("INSERT INTO Talles (Talle) VALUES (@p0)", "T-" + u);
+            int prod = Alta("INSERT INTO Productos (Producto) VALUES (@p0)", "Prod-" + u);
+            int var = Alta("INSERT INTO ProductosVariantes (IdProducto, IdColor, IdTalle, CodigoVariante) VALUES (@p0, @p1, @p2, @p3)", prod, col, talle, u.Substring(0, 8) + "0000");
+            int dep = Alta("INSERT INTO Depositos (Deposito, Direccion) VALUES (@p0, 'Calle 1')", "Dep-" + u);
+            int pv = Alta("INSERT INTO PuntosVenta (PuntoVenta, Direccion) VALUES (@p0, 'Calle 2')", "PV-" + u);
+            Sql("INSERT INTO InventarioDeposito (IdDeposito, IdProductoVariante, Stock) VALUES (@p0, @p1, 5)", dep, var);
+            Sql("INSERT INTO InventarioPuntoVenta (IdPuntoVenta, IdProductoVariante, Stock) VALUES (@p0, @p1, 2)", pv, var);
+            int cli = Alta("INSERT INTO Clientes (Nombre, Apellido, Email) VALUES ('Ana', @p0, 'ana@tienda.example')", "Ape-" + u);
+            return (prod, var, dep, cli);
+        }
+
+        [Fact]
+        public void SeccionesDeListaMuestranSusFilasConEncabezadosEnCastellano() => Ui.Run(() =>
+        {
+            string u = Unico();
+            var p = Producto(u);
+            Alta("INSERT INTO Categorias (Categoria) VALUES (@p0)", "Cat-" + u);
+            Sql("INSERT INTO TiposOperacion (IdTipoOperacion, TipoOperacion) SELECT MAX(IdTipoOperacion) + 1, @p0 FROM TiposOperacion", "Tipo-" + u);
+            int op = Alta("INSERT INTO OperacionesStock (Fecha, IdTipoOperacion, IdDepositoOrigen, IdCliente, Comentarios) VALUES (GETDATE(), 2, @p0, @p1, @p2)", p.dep, p.cli, "Egr-" + u);
+            Alta("INSERT INTO PedidosMayoristas (IdCliente, Observaciones) VALUES (@p0, @p1)", p.cli, "Ped-" + u);
+            Alta("INSERT INTO ReservasWeb (IdOperacionStock, NroPedidoWeb, IdProductoVariante, Cantidad) VALUES (@p0, @p1, @p2, 1)", op, "W-" + u, p.var);
+
+            // Each page, its headers, and in the first of them the row written above.
+            const string Ops = "Comentarios|Operación|Tipo de operación|Origen|Destino|Cliente";
+            var g = new (UserControl pagina, string encabezados, string valor)[]
+            {
+                (new usrTalles(), "Talle|Código", "T-"), (new usrColores(), "Color|Código", "C-"), (new usrCategorias(), "Categoría|Código", "Cat-"),
+                (new usrDepositos(), "Depósito|Código|Dirección", "Dep-"), (new usrPuntoVenta(), "Punto de venta|Código|Dirección", "PV-"),
+                (new usrTipoOperaciones(), "Tipo de operación|Código|Descripción", "Tipo-"), (new usrClientes(), "Apellido|Código|Nombre|Teléfono|Fecha de alta", "Ape-"),
+                (new usrStock(), "Producto|Código de variante|Color|Talle|Stock total", "Prod-"), (new usrMovimientosDiarios(), Ops, "Egr-"),
+                (new usrOperacionesUnificado(), Ops, "Egr-"), (new usrEgresosStock(), Ops, "Egr-"), (new usrPedidosPendientes(), "Observaciones|Pedido|Cliente", "Ped-"),
+                (new usrReservasWeb(), "Pedido web|Operación|Cliente|Producto|Talle", "W-"),
+            }.ToDictionary(c => c.pagina.Name, c =>
+            {
+                var grilla = Abrir(c.pagina);
+                var h = c.encabezados.Split('|');
+                Assert.Empty(h.Except(grilla.Columns.Select(x => x.HeaderText)));
+                Assert.True(Fila(grilla, h[0], c.valor + u) != null, c.pagina.Name);
+                return grilla;
+            });
+            Assert.Equal(7, Convert.ToInt32(Fila(g["usrStock"], "Producto", "Prod-" + u).Cells["Stock total"].Value));
+            var egr = Fila(g["usrEgresosStock"], "Comentarios", "Egr-" + u);
+            Assert.Equal(new object[] { "Egreso", "Dep-" + u, "Ape-" + u + ", Ana" }, new[] { "Tipo de operación", "Origen", "Cliente" }.Select(c => egr.Cells[c].Value));
+            foreach (var grilla in g.Values) grilla.FindForm().Close();
+        });
+
+        [Fact]
+        public void ReservasWebMuestraElPdfDelPedidoDeLaFilaActual() => Ui.Run(() =>
+        {
+            string u = Unico();
+            var p = Producto(u);
+            int op = Alta("INSERT INTO OperacionesStock (Fecha, IdTipoOperacion, IdCliente, Comentarios) VALUES (GETDATE(), 9, @p0, 'web')", p.cli);
+            Alta("INSERT INTO ReservasWeb (IdOperacionStock, NroPedidoWeb, IdCliente, IdProductoVariante, Cantidad, Precio, IdDepositoOrigen, Estado) VALUES (@p0, @p1, @p2, @p3, 3, 10, @p4, 'Pendiente')", op, "W-" + u, p.cli, p.var, p.dep);
+            var pagina = new usrReservasWeb();
+            var g = Abrir(pagina);
+            g.CurrentRow = Fila(g, "Pedido web", "W-" + u);
+            string documento = null;
+            Ui.Answer("Cerrar", f => documento = ((frmPDFViewer)f).Documento);
+            Ui.Campo<ToolStripMenuItem>(pagina, "mnuVerPedido").PerformClick();
+            pagina.FindForm().Close();
+            Assert.StartsWith("data:application/pdf;base64,", documento);
+            var bytes = Convert.FromBase64String(documento.Substring(documento.IndexOf(',') + 1));
+            Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(bytes, 0, 4));
+        });
+
+        [Fact]
+        public void OrdenHandlerGuardaLeeYBorraUnaOrden() => Ui.Run(() =>
+        {
+            string u = Unico(), hoy = DateTime.Today.ToString("dd/MM/yyyy"), remito = "R-" + u;
+            int cli = Alta("INSERT INTO tblClientes (Cliente, Email) VALUES (@p0, 'cli@orden.example')", "Cli-" + u);
+            int chofer = Alta("INSERT INTO tblChoferes (Chofer, Email) VALUES (@p0, 'chofer@orden.example')", "Chofer-" + u);
+            int prov = Alta("INSERT INTO tblProvincias (Provincia) VALUES (@p0)", "Prov-" + u);
+            int planta = Alta("INSERT INTO tblPlantas (IdCliente, Planta, IdProvincia) VALUES (@p0, @p1, @p2)", cli, "Planta-" + u, prov);
+            int destino = Alta("INSERT INTO tblDestinos (IdCliente, Destino, IdProvincia) VALUES (@p0, @p1, @p2)", cli, "Destino-" + u, prov);
+            int[] prod = { Alta("INSERT INTO tblProductos (IdCliente, Producto) VALUES (@p0, 'P1')", cli), Alta("INSERT INTO tblProductos (IdCliente, Producto) VALUES (@p0, 'P2')", cli) };
+
+            int orden = OrdenHandler.SalvarOrdenCab(-1, cli, "clave", chofer, 1, "1", remito, hoy, "aviso@orden.example", "obs", "", 1, "ref", "E1");
+            Assert.Equal(new[] { 1, 1, 1 }, new[] { OrdenHandler.SalvarOrdenDet(orden, planta, destino, 1, "det"),
+                OrdenHandler.SalvarOrdenProd(orden, destino, prod[0], "L1", 4), OrdenHandler.SalvarOrdenProd(orden, destino, prod[1], "L2", 6) });
+            var fila = OrdenHandler.GetOrdenes(hoy, hoy, 0, "", 1).Select("IdOrden = " + orden).Single();
+            Assert.Equal(new object[] { "Cli-" + u, "Chofer-" + u, "Pendiente", remito }, new[] { fila["Cliente"], fila["Chofer"], fila["Status"], fila["Remito"] });
+            // Saving the same id updates it; the status filter and the delivery-note search see the change.
+            Assert.Equal(orden, OrdenHandler.SalvarOrdenCab(orden, cli, "clave", chofer, 2, "1", remito, hoy, "", "", "", 1, "", "E1"));
+            Assert.Equal("En viaje", OrdenHandler.GetOrdenes("", "", 0, remito, 2).Rows[0]["Status"]);
+            Assert.Empty(OrdenHandler.GetOrdenes(hoy, hoy, 1, "", 1).Select("IdOrden = " + orden));
+            Assert.Equal(2, OrdenHandler.VeoOrdenExcel(hoy, hoy).Select($"IdOrden = {orden} AND Origen = 'Planta-{u}' AND Destino = 'Destino-{u}'").Length);
+            Assert.Equal(10, OrdenHandler.ReporteProducto(hoy, hoy).Rows.Cast<DataRow>().Where(r => (string)r["Cliente"] == "Cli-" + u).Sum(r => Convert.ToInt32(r["Cantidad"])));
+
+            var grilla = new RadGridView();
+            grilla.Columns.Add("Origen"); grilla.Columns.Add("Destino");
+            grilla.Rows.Add(planta, destino);
+            Assert.Equal("Prov-" + u, OrdenHandler.GetValoresOrigen(grilla).Rows[0]["Provincia"]);
+            Assert.Equal("Destino-" + u, OrdenHandler.GetValoresDestino(grilla).Rows[0]["Destino"]);
+            var carga = new DataTable();
+            carga.Columns.Add("IdProducto");
+            carga.Rows.Add(prod[0]); carga.Rows.Add(prod[1]);
+            Assert.Equal(prod, OrdenHandler.GetProductos(carga, cli).Rows.Cast<DataRow>().Select(r => (int)r["IdProducto"]).OrderBy(x => x));
+            Assert.Equal(new[] { "cli@orden.example", "chofer@orden.example" }, new[] { OrdenHandler.veoEmail(1, cli), OrdenHandler.veoEmail(2, chofer) });
+
+            Assert.Equal(2, OrdenHandler.BorrarDetalleProducto(orden));
+            Assert.True(OrdenHandler.BorrarOrden(orden) > 0);
+            Assert.Equal(0, OrdenHandler.GetOrdenes("", "", 0, remito, 2).Rows.Count);
+        });
+
+        [Fact]
+        public void UpdateStockDescuentaSoloAlProductoDelCliente() => Ui.Run(() =>
+        {
+            string u = Unico();
+            int cli = Alta("INSERT INTO tblClientes (Cliente) VALUES (@p0)", "Cli-" + u);
+            int prod = Alta("INSERT INTO tblProductos (IdCliente, Producto, Stock) VALUES (@p0, @p1, 10)", cli, "P-" + u);
+            Assert.Equal(7, StockHandler.UpdateStock(1, prod, cli, 3));
+            Assert.Equal(7, Convert.ToInt32(Sql("SELECT Stock FROM tblProductos WHERE IdProducto = @p0", prod)));
+            Assert.Equal(3, Convert.ToInt32(Sql("SELECT SUM(Cantidad) FROM tblMovimientosStock WHERE IdProducto = @p0", prod)));
+            // Another client's product: nothing changes and the caller gets -1.
+            Assert.Equal(-1, StockHandler.UpdateStock(1, prod, cli + 1000, 3));
+            Assert.Equal(7, Convert.ToInt32(Sql("SELECT Stock FROM tblProductos WHERE IdProducto = @p0", prod)));
+        });
+
+        [Fact]
+        public void ProcessQueryReescribeLaConsultaDeLaIA() => Ui.Run(() =>
+        {
+            string u = Unico();
+            Alta("INSERT INTO Colores (Color) VALUES (@p0)", "Rojo" + u);
+            Alta("INSERT INTO Colores (Color) VALUES (@p0)", "Azul" + u);
+            const string W = "SELECT * FROM [Clientes] WHERE ", F = "TRY_CAST([FechaNacimiento] AS DATE)", CI = "COLLATE Latin1_General_CI_AI";
+            string P(string q, string prompt, string tabla = "Clientes") => new SqlQueryProcessor(q, tabla, "Nombre NVARCHAR, Sexo CHAR, Edad INT, FechaNacimiento DATE", prompt).ProcessQuery();
+
+            // The PIVOT's IN list is replaced by the values found in the real table.
+            string pivot = P("SELECT * FROM (SELECT Color, Stock FROM Colores) s PIVOT (SUM(Stock) FOR [Color] IN ([Rojo])) p", "stock por color", "Colores");
+            Assert.Contains("[Rojo" + u + "]", pivot);
+            Assert.Contains("[Azul" + u + "]", pivot);
+            Assert.DoesNotContain("IN ([Rojo])", pivot);
+            // Birthdays: today's compares day and month; this month's drops the year.
+            Assert.Equal(W + $"DAY({F}) = DAY(GETDATE()) AND MONTH({F}) = MONTH(GETDATE())", P(W + F + " = CAST(GETDATE() AS DATE)", "clientes que cumplen años hoy"));
+            Assert.Equal(W + $"MONTH({F}) = MONTH(GETDATE())", P(W + $"MONTH({F}) = MONTH(GETDATE()) AND YEAR({F}) = YEAR(GETDATE())", "clientes con cumpleaños este mes"));
+            // Text columns are searched with LIKE per word, numbers keep their operator, exact wording keeps "=".
+            Assert.Equal(W + $"[Nombre] {CI}  LIKE '%Ana% %María%' AND [Edad] = '30' AND [Nombre] {CI} NOT LIKE '%Luis%'",
+                P(W + "[Nombre] = 'Ana María' AND [Edad] = '30' AND [Nombre] <> 'Luis'", "clientas llamadas Ana María de 30"));
+            Assert.Equal(W + "[Nombre] = 'Ana'", P(W + "[Nombre] = 'Ana'", "nombre exactamente Ana"));
+            Assert.Equal("SELECT Color, Talle, SUM(Stock) FROM Stock GROUP BY Color, Talle", P("SELECT Color, Talle, SUM(Stock) FROM Stock", "agrupa el stock por color y talle"));
+            Assert.Equal("SELECT Deposito FROM Stock WHERE Stock > 0 ", P("SELECT Deposito FROM Stock WHERE Stock > 0 GROUP BY Deposito", "dónde tengo stock"));
+            Assert.Equal(W + $"[Sexo] {CI} IN ('F', 'Femenino', 'Feminino', 'Female', 'Fem', 'Femme', 'Mujer', 'Mulher', 'Muller')", P(W + "[Sexo] = 'Mujer'", "clientes con sexo igual a mujer"));
+        });
+
+        private static frmTalleColor TalleColor(string tipo, int pk, string elegido, string nuevo = null)
+        {
+            var f = new frmTalleColor { TalleColor = tipo, Pk = pk };
+            f.Show();
+            var cbo = Ui.Campo<RadDropDownList>(f, "cboDisponibles");
+            cbo.SelectedIndex = cbo.Items.IndexOf(cbo.Items.First(i => i.Text == elegido));
+            if (nuevo != null) Ui.Campo<RadTextBox>(f, "txtNuevoTalleColor").Text = nuevo;
+            Ui.Answer("OK", d => Ui.Answer("OK"));
+            Ui.Campo<RadButton>(f, "bntAceptar").PerformClick();
+            return f;
+        }
+
+        [Fact]
+        public void TalleColorAgregaUnColorExistenteYUnTalleNuevoALasVariantes() => Ui.Run(() =>
+        {
+            string u = Unico();
+            var p = Producto(u);
+            Alta("INSERT INTO Colores (Color) VALUES (@p0)", "Otro-" + u);
+            string Variantes() => string.Join(",", new Reglas.SQL().GenericQuery(Configuration.strConn, "SELECT c.Color + '/' + t.Talle FROM ProductosVariantes v INNER JOIN Colores c ON v.IdColor = c.IdColor " +
+                "INNER JOIN Talles t ON v.IdTalle = t.IdTalle WHERE v.IdProducto = " + p.prod + " ORDER BY v.IdProductoVariante").Rows.Cast<DataRow>().Select(r => r[0]));
+
+            Assert.True(TalleColor("C", p.prod, "Otro-" + u).IsDisposed);
+            Assert.Equal($"C-{u}/T-{u},Otro-{u}/T-{u}", Variantes());
+            // "Nuevo Talle" creates the size and gives it to every colour.
+            TalleColor("T", p.prod, "Nuevo Talle", "XXL-" + u);
+            Assert.Equal($"C-{u}/T-{u},Otro-{u}/T-{u},C-{u}/XXL-{u},Otro-{u}/XXL-{u}", Variantes());
+        });
+
+        [Fact]
+        public void RestaurarStockDestinoDevuelveElLugarElegido() => Ui.Run(() =>
+        {
+            // Nothing comes checked: confirming without a choice is refused and the dialog stays open.
+            using (var f = new frmRestaurarStockDestino())
+            {
+                Ui.Answer("Confirmar destino del stock", d => Ui.Answer("OK", m => Ui.Answer("Confirmar destino del stock",
+                    d2 => Ui.Campo<RadRadioButton>(d2, "optResturarPuntoEntrega").PerformClick())));
+                Assert.Equal(DialogResult.OK, f.ShowDialog());
+                Assert.Equal(frmRestaurarStockDestino.OpcionRestaurar.PuntoEntrega, f.OpcionSeleccionada);
+            }
+        });
+
+        [Fact]
+        public void LaGrillaMuestraSusTextosEnCastellano() => Ui.Run(() =>
+        {
+            LocalizationProvider<RadGridLocalizationProvider>.CurrentProvider = new RadGridLocalizationProvider();
+            using (new frmBase()) { }
+            var proveedor = LocalizationProvider<RadGridLocalizationProvider>.CurrentProvider;
+            Assert.Equal("No hay datos para mostrar", proveedor.GetLocalizedString("NoDataText"));
+            Assert.Equal("", proveedor.GetLocalizedString("NoExiste"));
+
+            // A right click on a column header opens the grid's menu with the provider's texts.
+            var g = Abrir(new usrTalles());
+            string[] textos = null;
+            g.ContextMenuOpening += (s, e) => { textos = e.ContextMenu.Items.Select(i => i.Text).ToArray(); e.Cancel = true; };
+            var dgv = g.Controls.OfType<DataGridView>().Single();
+            var r = dgv.GetCellDisplayRectangle(0, -1, false); int x = r.X + 5, y = r.Y + r.Height / 2;
+            foreach (var m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgv, new object[] { new MouseEventArgs(MouseButtons.Right, 1, x, y, 0) });
+            g.FindForm().Close();
+            Assert.Equal(new[] { "Orden ascendente", "Orden descendente", "Borrar ordenamiento" }, textos);
+        });
+    }
+}
