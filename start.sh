@@ -7,8 +7,10 @@ cd "$ROOT"
 dotnet build src/Zaltelin.csproj -c Debug >/dev/null
 start_standins
 trap stop_standins EXIT
+# From the program's folder, as Windows starts it: it reads printer.txt from there.
+cd src/bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then
-  mono src/bin/Debug/net48/Zaltelin.exe
+  mono Zaltelin.exe
 else
-  xvfb-run -a -s "-screen 0 1366x768x24" mono src/bin/Debug/net48/Zaltelin.exe
+  xvfb-run -a -s "-screen 0 1920x1080x24" mono Zaltelin.exe
 fi

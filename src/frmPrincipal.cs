@@ -807,6 +807,10 @@ namespace Zaltelin
         private void tileAnyDesk_Click(object sender, EventArgs e)
         {
             // Opens the download page in the default browser and leaves the current view as it is.
+            // Mono's shell execute opens no addresses, so there xdg-open does it.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "https://anydesk.com/es/downloads/windows");
+            else
             Process.Start("https://anydesk.com/es/downloads/windows");
         }
 

@@ -49,7 +49,9 @@ namespace Zaltelin.Tests
             return (Nuevo("INSERT INTO ProductosVariantes (IdProducto, IdColor, IdTalle, CodigoVariante) VALUES (@p0, @p1, @p2, @p3)", p, c, t, codigo), codigo, producto);
         }
 
-        // Runs the body with a viewer stand-in first on PATH (an xdg-open that records the file it gets).
+        // Runs the body with a viewer stand-in first on PATH (an xdg-open that records the file it
+        // gets) and a clock that answers each modal window: the next expected button, or else it
+        // closes the window and keeps its text with a "!" so that the test fails instead of hanging.
         private static void Correr(Action cuerpo) => Ui.Run(() =>
         {
             string path = Environment.GetEnvironmentVariable("PATH");
@@ -62,28 +64,32 @@ namespace Zaltelin.Tests
             Configuration.IdUsuario = int.Parse(t[0]);
             Configuration.CompraMinima = int.Parse(t[1]);
             vistos.Clear(); pdf = null;
-            try { cuerpo(); }
-            finally { Environment.SetEnvironmentVariable("PATH", path); }
+            var hechos = new HashSet<Form>();
+            var reloj = new Timer { Interval = 100 };
+            reloj.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
+                if (f == null || !hechos.Add(f)) return;
+                var b = botones.Count > 0 ? Ui.Buscar(f, botones.Peek()) : null;
+                vistos.Add((b == null ? "!" : "") + string.Join(" ", Textos(f)));
+                if (f is frmPDFViewer v) pdf = v.Documento;
+                if (f is frmSeleccionarCliente c)
+                {
+                    Ui.Campo<RadTextBox>(c, "txtBuscar").Text = cliente;
+                    var g = Ui.Campo<RadGridView>(c, "gridClientes");
+                    g.CurrentRow = g.Rows.Count > 0 ? g.Rows[0] : null;
+                }
+                if (b != null) botones.Dequeue();
+                (b ?? Ui.Buscar(f, "No") ?? Ui.Buscar(f, "Cancelar") ?? Ui.Buscar(f, "Cerrar") ?? Ui.Buscar(f, "OK"))?.PerformClick();
+            };
+            reloj.Start();
+            try { cuerpo(); Assert.Empty(botones); }
+            finally { reloj.Dispose(); botones.Clear(); Environment.SetEnvironmentVariable("PATH", path); }
         });
 
-        // Answers the next modal windows in turn, keeping their texts and the viewer's PDF.
-        private static void Responder(string cliente, params string[] botones) => Responder(cliente, botones, 0);
-        private static void Responder(string cliente, string[] botones, int i)
-        {
-            if (i == botones.Length) return;
-            Ui.Answer(botones[i], f =>
-            {
-                vistos.Add(string.Join(" ", Textos(f)));
-                if (f is frmPDFViewer v) pdf = v.Documento;
-                if (f is frmSeleccionarCliente s)
-                {
-                    Ui.Campo<RadTextBox>(s, "txtBuscar").Text = cliente;
-                    var g = Ui.Campo<RadGridView>(s, "gridClientes");
-                    g.CurrentRow = g.Rows[0];
-                }
-                Responder(cliente, botones, i + 1);
-            });
-        }
+        private static readonly Queue<string> botones = new Queue<string>();
+        private static string cliente;
+        private static void Responder(params string[] b) { foreach (var x in b) botones.Enqueue(x); }
 
         private static IEnumerable<string> Textos(Control c) =>
             new[] { c is Label || c is TextBoxBase ? c.Text : "" }.Concat(c.Controls.Cast<Control>().SelectMany(Textos)).Where(s => s != "");
@@ -119,29 +125,33 @@ namespace Zaltelin.Tests
             using (var f = new Form())
             {
                 var pag = Abrir(f, true, true, dep);
-                Leer(pag, a.Codigo, 3);
+                int k = Configuration.CompraMinima;
+                Leer(pag, a.Codigo, k - 1);
                 Leer(pag, b.Codigo);
                 var g = Grilla(pag);
                 Assert.Equal(2, g.Rows.Count);
-                Assert.Equal("3", g.Rows[0].Cells["Cantidad"].Value.ToString());
                 Assert.Equal(100m, Convert.ToDecimal(g.Rows[0].Cells["Precio"].Value));
+                Leer(pag, a.Codigo);
+                Assert.Equal(k.ToString(), g.Rows[0].Cells["Cantidad"].Value.ToString());
+                Assert.Equal(80m, Convert.ToDecimal(g.Rows[0].Cells["Precio"].Value));
                 g.CurrentRow = g.Rows[1];
-                Ui.Answer("Yes");
-                Ui.Evento(pag, "btnBorrarLineaProducto_Click");
+                Responder("Yes");
+                Ui.Campo<ToolStripMenuItem>(pag, "btnBorrarLineaProducto").PerformClick();
                 Assert.Equal(1, g.Rows.Count);
                 Ui.Campo<RadCheckBox>(pag, "chkPDF").CheckState = CheckState.Unchecked;
-                Responder(null, "Yes", "OK");
+                Responder("Yes", "OK");
                 Ui.Campo<RadButton>(pag, "btnConfirmar").PerformClick();
                 Assert.Contains("Operación guardada correctamente.", vistos.Last());
-                Assert.Equal(3, Stock("InventarioDeposito", "IdDeposito", dep, a.Id));
+                Assert.Equal(k, Stock("InventarioDeposito", "IdDeposito", dep, a.Id));
                 Assert.Equal(0, Stock("InventarioDeposito", "IdDeposito", dep, b.Id));
                 Assert.True(Ui.Campo<Panel>(pag, "panOperacion").Visible);
 
                 pag = Abrir(f, false, true, dep);
                 Leer(pag, a.Codigo, 2);
-                Responder("Cli" + u, "Yes", "Yes", "Aceptar", "OK", "Cerrar");
+                cliente = "Cli" + u;
+                Responder("Yes", "Yes", "Aceptar", "OK", "Cerrar");
                 Ui.Campo<RadButton>(pag, "btnConfirmar").PerformClick();
-                Assert.Equal(1, Stock("InventarioDeposito", "IdDeposito", dep, a.Id));
+                Assert.Equal(k - 2, Stock("InventarioDeposito", "IdDeposito", dep, a.Id));
                 Assert.Equal(cli, Convert.ToInt32(Sql("SELECT IdCliente FROM OperacionesStock WHERE IdDepositoOrigen = @p0 AND IdTipoOperacion = 2", dep)));
                 Assert.StartsWith("data:application/pdf;base64,JVBERi", pdf);
             }
@@ -158,13 +168,13 @@ namespace Zaltelin.Tests
             {
                 var pag = Abrir(f, false, false, pv);
                 Leer(pag, a.Codigo, 2);
-                Responder(null, "OK");
+                Responder("OK");
                 Leer(pag, a.Codigo);
                 Assert.Contains("stock máximo disponible", vistos.Single());
                 Assert.Equal("2", Grilla(pag).Rows[0].Cells["Cantidad"].Value.ToString());
 
                 Sql("UPDATE InventarioPuntoVenta SET Stock = 1 WHERE IdPuntoVenta = @p0", pv);
-                Responder(null, "Yes", "OK");
+                Responder("Yes", "OK");
                 Ui.Campo<RadButton>(pag, "btnConfirmar").PerformClick();
                 Assert.Contains("No hay suficiente stock para los siguientes productos:", vistos.Last());
                 Assert.Contains(a.Producto + " / AZUL " + u.ToUpper() + " / T" + u, vistos.Last(), StringComparison.OrdinalIgnoreCase);
@@ -183,7 +193,7 @@ namespace Zaltelin.Tests
             {
                 var pag = Abrir(f, true, false, pv);
                 Leer(pag, a.Codigo, 2);
-                Responder(null, "Yes", "OK", "Cerrar");
+                Responder("Yes", "OK", "Cerrar");
                 Ui.Campo<RadButton>(pag, "btnConfirmar").PerformClick();
             }
             Assert.Equal(2, Stock("InventarioPuntoVenta", "IdPuntoVenta", pv, a.Id));
@@ -192,11 +202,9 @@ namespace Zaltelin.Tests
             for (int i = 0; i < 50 && !File.Exists(dir + "/abierto"); i++) System.Threading.Thread.Sleep(100);
             string visor = File.ReadAllText(dir + "/abierto").Trim();
             Assert.Equal(bytes, File.ReadAllBytes(visor));
-            var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + visor + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-            string texto = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
+            string texto = Encoding.GetEncoding(1252).GetString(new iTextSharp.text.pdf.PdfReader(bytes).GetPageContent(1));
             Assert.Contains(a.Producto, texto);
-            Assert.Contains("TOTAL: 200,00", texto);
+            Assert.Contains("(TOTAL: 200,00)Tj", texto);
         });
 
         [Fact]

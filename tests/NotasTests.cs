@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,15 +11,26 @@ using Zaltelin.Pages;
 
 namespace Zaltelin.Tests
 {
-    // Notas: the user's rich-text notes, saved as RTF and read back.
+    // Notas: the user's rich-text notes, saved as RTF, read back, edited and deleted.
     public class NotasTests
     {
         static readonly string sfx = Guid.NewGuid().ToString("N").Substring(0, 6);
         static T C<T>(object o, string n) => Ui.Campo<T>(o, n);
 
+        static object Valor(string sql, params object[] v)
+        {
+            using (var cn = new SqlConnection(Configuration.strConn))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i]);
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
         static usrNotas Abrir()
         {
-            Configuration.IdUsuario = Convert.ToInt32(new Reglas.SQL().GenericQuery(Configuration.strConn, "SELECT IdUsuario FROM Usuarios WHERE Usuario = 'admin'").Rows[0][0]);
+            Configuration.IdUsuario = Convert.ToInt32(Valor("SELECT IdUsuario FROM Usuarios WHERE Usuario = 'admin'"));
             var page = new usrNotas { Dock = DockStyle.Fill };
             var f = new Form { Size = new Size(1100, 800) };
             f.Controls.Add(page);
@@ -26,31 +39,119 @@ namespace Zaltelin.Tests
             return page;
         }
 
-        static void Arbol(Control c, string ind) { Console.WriteLine(ind + c.GetType().Name + " '" + c.Text + "' " + c.Name); foreach (Control h in c.Controls) Arbol(h, ind + "  "); }
+        static GridViewRowInfo Fila(usrNotas p, string titulo) =>
+            C<RadGridView>(p, "RadGridView1").Rows.FirstOrDefault(r => (string)r.Cells["Titulo"].Value == titulo);
+
+        static string Textos(Control c) => string.Join(" ", new[] { c.Text }.Concat(c.Controls.Cast<Control>().Select(Textos)));
+
+        // Runs the action and returns the texts of the message it shows, answered with boton.
+        static string Aviso(Action accion, string boton = "OK")
+        {
+            string t = null;
+            Ui.Answer(boton, f => t = Textos(f));
+            accion();
+            return t;
+        }
+
+        static void Linea(RadRichTextEditor ed, int n) => ed.Select(ed.GetFirstCharIndexFromLine(n), ed.Lines[n].Length);
+
         [Fact]
-        public void Explora() => Ui.Run(() =>
+        public void NotaSeGuardaConFormatoSeLeeSeEditaYSeElimina() => Ui.Run(() =>
         {
             var p = Abrir();
             var ed = C<RadRichTextEditor>(p, "radRichTextEditor1");
+            var split = C<SplitContainer>(p, "splitContainer1");
+            string titulo = "Nota d'Ana ñ " + sfx;
+
             Ui.Evento(p, "mnuNuevaNota_Click");
-            ed.Text = "uno\ndos\ntres";
-            ed.Select(0, 7);
-            Ui.Evento(p, "toggleButtonBulletList_Click");
-            Console.WriteLine(ed.Text);
-            ed.SelectAll();
-            Ui.Evento(p, "toggleButtonBulletList_Click");
-            Ui.Evento(p, "toggleButtonNumberedList_Click");
-            Ui.Evento(p, "buttonIndent_Click");
-            Console.WriteLine(ed.Text.Replace("\t", "<T>"));
+            Assert.True(split.Panel2.Enabled && !split.Panel1.Enabled);
+            C<RadTextBox>(p, "txtTitulo").Text = titulo;
+            ed.Text = "Hola negrita\ncentro\n• uno\n";
+            ed.Select(5, 7);
+            C<CommandBarToggleButton>(p, "toggleButtonBold").PerformClick();
+            Linea(ed, 1);
+            C<CommandBarToggleButton>(p, "toggleButtonAlignCenter").PerformClick();
+            Linea(ed, 2);
+            C<CommandBarToggleButton>(p, "toggleButtonNumberedList").PerformClick();
             ed.Select(ed.TextLength, 0);
-            Ui.Answer("Aceptar", f => { Console.WriteLine("dlg " + f.Text); f.Controls["txtDireccion"].Text = "http://ejemplo.com"; });
-            Ui.Evento(p, "buttonInsertHyperlink_Click");
-            ed.Select(2, 0);
-            Ui.Answer("Open", f => { Arbol(f, ""); });
-            Ui.Evento(p, "buttonInsertImage_Click");
-            Console.WriteLine(ed.Text.Replace("\t", "<T>"));
-            var rtf = new Telerik.WinForms.Documents.FormatProviders.Rtf.RtfFormatProvider().Export(ed.Document);
-            Console.WriteLine(rtf);
+            string dialogo = null;
+            Ui.Answer("Aceptar", f => { dialogo = f.Text; f.Controls["txtDireccion"].Text = "http://ejemplo.com"; });
+            C<CommandBarButton>(p, "buttonInsertHyperlink").PerformClick();
+            Assert.Equal("Insertar hipervínculo", dialogo);
+            C<RadButton>(p, "bntAceptar").PerformClick();
+
+            Assert.True(split.Panel1.Enabled && !split.Panel2.Enabled);
+            int id = Convert.ToInt32(Valor("SELECT IdNota FROM NotasUsuario WHERE Titulo = @p0 AND IdUsuario = @p1", titulo, Configuration.IdUsuario));
+            var rtf = (string)Valor("SELECT Contenido FROM NotasUsuario WHERE IdNota = @p0", id);
+            Assert.StartsWith(@"{\rtf", rtf);
+            Assert.Contains(@"\b negrita\b0", rtf);
+            Assert.Contains(@"\qc", rtf);
+
+            // The note sits in the group of today's date, and selecting it shows it again with its formatting.
+            var fila = Fila(p, titulo);
+            var grupos = C<List<GridViewGroupRowInfo>>(C<RadGridView>(p, "RadGridView1"), "Groups");
+            Assert.Contains(grupos, g => (string)g.Key == DateTime.Today.ToString("dd/MM/yyyy") && g.ChildRows.Contains(fila));
+            Ui.Evento(p, "mnuNuevaNota_Click");
+            Assert.Equal("", ed.Text);
+            C<RadGridView>(p, "RadGridView1").CurrentRow = null;
+            C<RadGridView>(p, "RadGridView1").CurrentRow = fila;
+            Assert.Equal(titulo, C<RadTextBox>(p, "txtTitulo").Text);
+            Assert.Equal("Hola negrita\ncentro\n1. uno\nhttp://ejemplo.com", ed.Text);
+            ed.Select(5, 7);
+            Assert.True(ed.SelectionFont.Bold);
+            ed.Select(0, 4);
+            Assert.False(ed.SelectionFont.Bold);
+            Linea(ed, 1);
+            Assert.Equal(HorizontalAlignment.Center, ed.SelectionAlignment);
+            Linea(ed, 3);
+            Assert.True(ed.SelectionFont.Underline && ed.SelectionColor.ToArgb() == Color.Blue.ToArgb());
+
+            // Edit: same row, new title and italic text.
+            Ui.Evento(p, "mnuEditarNota_Click");
+            C<RadTextBox>(p, "txtTitulo").Text = titulo + " editada";
+            ed.Select(0, 4);
+            C<CommandBarToggleButton>(p, "toggleButtonItalic").PerformClick();
+            C<RadButton>(p, "bntAceptar").PerformClick();
+            Assert.Equal(titulo + " editada", Valor("SELECT Titulo FROM NotasUsuario WHERE IdNota = @p0", id));
+            Assert.Contains(@"\i Hola\i0", (string)Valor("SELECT Contenido FROM NotasUsuario WHERE IdNota = @p0", id));
+            Assert.NotNull(Valor("SELECT FechaEdicion FROM NotasUsuario WHERE IdNota = @p0", id) as DateTime?);
+            Assert.Equal(0, Convert.ToInt32(Valor("SELECT COUNT(*) FROM NotasUsuario WHERE Titulo = @p0", titulo)));
+
+            // Delete, confirmed.
+            C<RadGridView>(p, "RadGridView1").CurrentRow = Fila(p, titulo + " editada");
+            var aviso = Aviso(() => Ui.Evento(p, "mnuEliminarNota_Click"), "Yes");
+            Assert.Contains("¿Estás seguro de que querés eliminar esta nota?", aviso);
+            Assert.Equal(0, Convert.ToInt32(Valor("SELECT COUNT(*) FROM NotasUsuario WHERE IdNota = @p0", id)));
+            Assert.Null(Fila(p, titulo + " editada"));
+        });
+
+        [Fact]
+        public void NotaSinTituloOVaciaYBorradoNoConfirmadoSeRechazan() => Ui.Run(() =>
+        {
+            var p = Abrir();
+            var ed = C<RadRichTextEditor>(p, "radRichTextEditor1");
+            var titulo = C<RadTextBox>(p, "txtTitulo");
+
+            Ui.Evento(p, "mnuNuevaNota_Click");
+            titulo.Text = "   ";
+            ed.Text = "texto " + sfx;
+            Assert.Contains("El título no puede estar vacío.", Aviso(() => C<RadButton>(p, "bntAceptar").PerformClick()));
+            titulo.Text = "Vacía " + sfx;
+            ed.Text = "";
+            Assert.Contains("La nota no puede estar vacía.", Aviso(() => C<RadButton>(p, "bntAceptar").PerformClick()));
+            Assert.True(C<SplitContainer>(p, "splitContainer1").Panel2.Enabled);
+            Assert.Equal(0, Convert.ToInt32(Valor("SELECT COUNT(*) FROM NotasUsuario WHERE Titulo = @p0 OR Contenido LIKE @p1", titulo.Text, "%" + sfx + "%")));
+
+            // A note answered No stays; a date header is not a note.
+            Valor("INSERT INTO NotasUsuario (IdUsuario, Titulo, Contenido, FechaCreacion) VALUES (@p0, @p1, @p2, GETDATE())", Configuration.IdUsuario, "Queda " + sfx, @"{\rtf1 queda}");
+            Ui.Evento(p, "bntCancelar_Click");
+            var grid = C<RadGridView>(p, "RadGridView1");
+            grid.CurrentRow = Fila(p, "Queda " + sfx);
+            Aviso(() => Ui.Evento(p, "mnuEliminarNota_Click"), "No");
+            Assert.Equal(1, Convert.ToInt32(Valor("SELECT COUNT(*) FROM NotasUsuario WHERE Titulo = @p0", "Queda " + sfx)));
+            grid.CurrentRow = C<List<GridViewGroupRowInfo>>(grid, "Groups")[0];
+            Assert.Contains("Por favor, seleccioná una nota válida para eliminar.", Aviso(() => Ui.Evento(p, "mnuEliminarNota_Click")));
+            Assert.Equal(1, Convert.ToInt32(Valor("SELECT COUNT(*) FROM NotasUsuario WHERE Titulo = @p0", "Queda " + sfx)));
         });
     }
 }

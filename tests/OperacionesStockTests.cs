@@ -71,11 +71,12 @@ namespace Zaltelin.Tests
             });
         }
 
+        // Mono's MessageBox draws its text itself: it is read from the form's field.
         private static IEnumerable<string> Textos(Control c) =>
-            new[] { c is Label || c is TextBoxBase ? c.Text : "" }.Concat(c.Controls.Cast<Control>().SelectMany(Textos)).Where(s => s != "");
+            new[] { c is Label || c is TextBoxBase ? c.Text : c.GetType().Name == "MessageBoxForm" ? Ui.Campo<string>(c, "msgbox_text") : "" }.Concat(c.Controls.Cast<Control>().SelectMany(Textos)).Where(s => s != "");
 
         // Attached before PrepararControl, as frmPrincipal does; then the header is chosen and accepted.
-        private static usrOperacionesStock Abrir(Form f, int tipo, string origen, string destino)
+        private static usrOperacionesStock Abrir(Form f, int tipo, string origen, string destino, string comentarios = "")
         {
             Configuration.IdUsuario = Convert.ToInt32(Sql("SELECT IdUsuario FROM Usuarios WHERE Usuario = 'admin'"));
             vistos.Clear(); pdf = null;
@@ -87,6 +88,7 @@ namespace Zaltelin.Tests
             Assert.StartsWith("<html><b>Descripción:</b> ", Ui.Campo<RadLabel>(u, "lblDescripcion").Text);
             Ui.Campo<RadDropDownList>(u, "cboOrigen").SelectedValue = origen;
             if (destino != null) Ui.Campo<RadDropDownList>(u, "cboDestino").SelectedValue = destino;
+            Ui.Campo<RadTextBox>(u, "txtComentarios").Text = comentarios;
             if (tipo == 8) Ui.Answer("OK");
             Ui.Campo<RadButton>(u, "bntOkOperacion").PerformClick();
             Assert.True(Ui.Campo<RadPanel>(u, "panelCarga").Enabled);
@@ -118,8 +120,7 @@ namespace Zaltelin.Tests
             int cli = Nuevo("INSERT INTO Clientes (Nombre, Apellido) VALUES ('Luis', @p0)", "Cli" + u);
             using (var f = new Form())
             {
-                var pag = Abrir(f, tipo, o, d);
-                Ui.Campo<RadTextBox>(pag, "txtComentarios").Text = "os " + u;
+                var pag = Abrir(f, tipo, o, d, "os " + u);
                 Linea(pag, a.Codigo, cantidad);
                 Assert.Equal(1, Ui.Campo<RadGridView>(pag, "radGridView1").Rows.Count);
                 if (tipo == 8) Responder("Cli" + u, "Yes", "Aceptar", "OK", "Cerrar");
@@ -150,8 +151,18 @@ namespace Zaltelin.Tests
                 Responder(null, "OK");
                 Ui.Campo<RadTextBox>(pag, "txtBarcode").Text = "999999999999";
                 Assert.Contains("Producto no encontrado.", vistos.Single());
+                Ui.Answer("Aceptar", b =>
+                {
+                    Ui.Campo<RadTextBox>(b, "txtBuscar").Text = "jean os " + u;
+                    var gv = Ui.Campo<RadGridView>(b, "gridVariantes");
+                    gv.CurrentRow = gv.Rows.Single();
+                });
+                Ui.Evento(pag, "lnkBuscar_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                Assert.Equal(a.Codigo, Ui.Campo<RadTextBox>(pag, "txtBarcode").Text);
+                Assert.Equal("Jean OS " + u, Ui.Campo<RadTextBox>(pag, "txtProducto").Text);
                 Responder(null, "OK");
-                Linea(pag, a.Codigo, 3);
+                Ui.Campo<RadMaskedEditBox>(pag, "txtCantidad").Text = "3";
+                Ui.Campo<RadButton>(pag, "btnNuevaOperacion").PerformClick();
                 Assert.Contains("¡No hay stock suficiente para realizar esta operación! Stock actual en la ubicación es 1", vistos.Last());
                 Assert.Equal(0, g.Rows.Count);
                 Linea(pag, a.Codigo, 1);

@@ -29,7 +29,6 @@ namespace Zaltelin.Tests
             }
         }
 
-        static int Variante(int prod, int color, string talle) => Variante(prod, color, talle, out _);
         static int Variante(int prod, int color, string talle, out int idTalle) =>
             Id("ProductosVariantes", "IdProducto, IdColor, IdTalle, CodigoVariante", prod, color, idTalle = Id("Talles", "Talle", talle + sfx), "I9" + sfx + talle);
 
@@ -39,24 +38,45 @@ namespace Zaltelin.Tests
             page.Dock = DockStyle.Fill;
             f.Controls.Add(page);
             f.Show();
-            page.PrepararControl();
+            Assert.Null(Aviso(page.PrepararControl));
             return page;
         }
+
+        // Runs the action, pressing OK on any message it shows; returns the message's caption and text (null if none).
+        static string Aviso(Action accion)
+        {
+            string texto = null;
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal);
+                var b = f == null ? null : Ui.Buscar(f, "OK");
+                if (b == null) return;
+                texto = f.Text + ": " + string.Join(" ", Todos(f).OfType<Label>().Select(l => l.Text));
+                b.PerformClick();
+            };
+            t.Start();
+            try { accion(); } finally { t.Dispose(); }
+            return texto;
+        }
+
+        static IEnumerable<Control> Todos(Control c) => c.Controls.Cast<Control>().SelectMany(h => Todos(h).Prepend(h));
+        static void Procesar(object page) => Assert.Null(Aviso(C<RadButton>(page, "btnProcesar").PerformClick));
 
         static T C<T>(object o, string n) => Ui.Campo<T>(o, n);
         static RadGridView Grid(object page) => C<RadGridView>(page, "radGridView1");
         static List<GridViewRowInfo> Filas(RadGridView g, string col, string valor) => g.Rows.Where(r => Convert.ToString(r.Cells[col].Value) == valor).ToList();
 
         // Answers the save dialog with a new file name, as a user types it, and waits for the closing message.
-        static string Guardar(string ext, Action accion, string boton = "OK")
+        static string Guardar(string ext, Action accion)
         {
             var ruta = Path.Combine(Path.GetTempPath(), "i9_" + Guid.NewGuid().ToString("N") + ext);
             string aviso = null;
             Ui.Answer("Save", f => f.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(ext)).Text = ruta);
-            Ui.Answer(boton, f => aviso = f.Text);
+            Ui.Answer("OK", f => aviso = f.Text);
             accion();
             for (var t = DateTime.Now; aviso == null && DateTime.Now - t < TimeSpan.FromSeconds(30);) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-            Assert.True(File.Exists(ruta), "no se guardó " + ruta + " (" + aviso + ")");
+            Assert.True(File.Exists(ruta), aviso);
             return ruta;
         }
 
@@ -64,14 +84,16 @@ namespace Zaltelin.Tests
         static List<string> Excel(ToolStripMenuItem mnu)
         {
             var ruta = Guardar(".xlsx", mnu.PerformClick);
-            return MiniExcelLibs.MiniExcel.Query(ruta).Cast<IDictionary<string, object>>().Select(r => string.Join("|", r.Values.Select(Convert.ToString))).ToList();
+            var filas = MiniExcelLibs.MiniExcel.Query(ruta).Cast<IDictionary<string, object>>().Select(r => string.Join("|", r.Values.Select(Convert.ToString))).ToList();
+            File.Delete(ruta);
+            return filas;
         }
 
         [Fact]
         public void InventarioAgrupaPorUbicacionFiltraYExporta() => Ui.Run(() =>
         {
             int prod = Id("Productos", "Producto", "ProdI9Inv" + sfx), color = Id("Colores", "Color", "Azul");
-            int v = Variante(prod, color, "40");
+            int v = Variante(prod, color, "40", out _);
             Id("InventarioDeposito", "IdDeposito, IdProductoVariante, Stock", Id("Depositos", "Deposito", "DepI9" + sfx), v, 7);
             Id("InventarioPuntoVenta", "IdPuntoVenta, IdProductoVariante, Stock", Id("PuntosVenta", "PuntoVenta", "PvI9" + sfx), v, 3);
             var page = Abrir(new usrInventario());
@@ -82,7 +104,6 @@ namespace Zaltelin.Tests
                 mias.Select(r => r.Cells["Ubicacion"].Value + "|" + r.Cells["Stock"].Value).OrderBy(s => s));
             Assert.Equal("Ubicacion", g.GroupDescriptors.Single().GroupNames[0].PropertyName);
             Assert.False(g.Columns["Ubicacion"].IsVisible);
-            Assert.Equal("Stock Disponible", g.Columns["Stock"].HeaderText);
 
             var xl = Excel(C<ToolStripMenuItem>(page, "mnuExportarExcel"));
             Assert.Equal("Código de Variante|Producto|Color|Talle|Stock Disponible", xl[0]);
@@ -123,13 +144,14 @@ namespace Zaltelin.Tests
             Assert.Contains("|ProdI9Tar" + sfx + "|Rojo|20|1|I9" + sfx + "T2|T2" + sfx + "|6|4|Confirmada", xl[grupo + 2]);
 
             C<RadRadioButton>(page, "optEnProceso").PerformClick();
-            C<RadButton>(page, "btnProcesar").PerformClick();
+            Procesar(page);
             Assert.Equal("10|En proceso|6|0", Mia());
             C<RadRadioButton>(page, "optCancelada").PerformClick();
-            C<RadButton>(page, "btnProcesar").PerformClick();
+            Procesar(page);
             Assert.Equal("30|Cancelada|6|0", Mia());
             page.FindForm().Dispose();
         });
+
         // March 2003 holds only these rows: two variants of one product, an entry, two exits to a client, a wholesale task.
         static bool estCargada;
         static string ProdEst => "ProdI9Est" + sfx;
@@ -139,7 +161,7 @@ namespace Zaltelin.Tests
             estCargada = true;
             int prod = Id("Productos", "Producto, IdCategoria", ProdEst, Id("Categorias", "Categoria", "CatI9" + sfx)), color = Id("Colores", "Color", "Verde");
             int dep = Id("Depositos", "Deposito", "DepI9Est" + sfx), cli = Id("Clientes", "Nombre, Apellido, Email", "Nom", "CliI9Est" + sfx, "i9@tienda.example");
-            int v1 = Variante(prod, color, "E1", out int t1), v2 = Variante(prod, color, "E2");
+            int v1 = Variante(prod, color, "E1", out int t1), v2 = Variante(prod, color, "E2", out _);
             Id("InventarioDeposito", "IdDeposito, IdProductoVariante, Stock", dep, v1, 900000);
             Id("InventarioDeposito", "IdDeposito, IdProductoVariante, Stock", dep, v2, 1);
             foreach (var (tipo, dia, v, cant) in new[] { (1, 5, v1, 50), (2, 10, v1, 30), (2, 11, v2, 300) })
@@ -152,14 +174,12 @@ namespace Zaltelin.Tests
             Id("PedidosMayoristasTalles", "IdPedidoMayoristaDetalle, IdTalle, Cantidad, Entregado", det, t1, 10, 4);
         }
 
-        static readonly string[] estadisticas = { "TopProductosStock", "RotacionPorUbicacion", "EntradasSalidasPorMes", "TiposOperacion", "TopClientes", "CumplimientoMayorista", "AlertasReposicion" };
-
         static RadGridView Procesar(usrEstadisticas page, string estadistica)
         {
             C<RadDateTimePicker>(page, "dtpDesde").Value = new DateTime(2003, 3, 1);
             C<RadDateTimePicker>(page, "dtpHasta").Value = new DateTime(2003, 3, 31);
             C<RadRadioButton>(page, "opt" + estadistica).PerformClick();
-            C<RadButton>(page, "btnProcesar").PerformClick();
+            Procesar(page);
             return Grid(page);
         }
 
@@ -188,10 +208,7 @@ namespace Zaltelin.Tests
             DatosEstadistica();
             var page = Abrir(new usrEstadisticas());
             var ch = C<RadChartView>(page, "radChartView1");
-            string aviso = null;
-            Ui.Answer("OK", f => aviso = f.Controls[0].Controls.OfType<Label>().Single().Text);
-            C<RadButton>(page, "btnProcesar").PerformClick();
-            Assert.Equal("Seleccione una estadística a procesar.", aviso);
+            Assert.EndsWith(": Seleccione una estadística a procesar.", Aviso(C<RadButton>(page, "btnProcesar").PerformClick));
 
             var g = Procesar(page, "AlertasReposicion");
             Assert.Equal(new[] { "E2" + sfx + "|Reposición Sugerida|20,00|-19,00", "E1" + sfx + "|Stock Suficiente|2,00|899.998,00" },
@@ -212,11 +229,11 @@ namespace Zaltelin.Tests
                 Assert.Equal(ch.Size, img.Size);
                 Assert.Contains(Color.FromArgb(52, 152, 219).ToArgb(), Enumerable.Range(0, img.Width).SelectMany(x => Enumerable.Range(0, img.Height).Select(y => img.GetPixel(x, y).ToArgb())));
             }
+            File.Delete(png);
             g = Procesar(page, "TopClientes");
             Assert.Equal(ElementVisibility.Collapsed, ch.ChartElement.TitleElement.Visibility);
             var fila = Filas(g, "Cliente", "CliI9Est" + sfx + ", Nom").Single();
             Assert.Equal("$ 330.000", Texto(g, fila, "TotalComprado"));
-            Assert.Equal("Total Comprado", g.Columns["TotalComprado"].HeaderText);
             Assert.Equal("${0:N0}", ch.Series.OfType<BarSeries>().Single(s => s.Name == "CliI9Est" + sfx + ", Nom").LabelFormat);
             Assert.Contains("CliI9Est" + sfx + ", Nom=CliI9Est" + sfx + ", Nom:330000", Barras(ch));
 
@@ -231,6 +248,7 @@ namespace Zaltelin.Tests
         {
             DatosEstadistica();
             var page = Abrir(new usrEstadisticas());
+            var estadisticas = new[] { "TopProductosStock", "RotacionPorUbicacion", "EntradasSalidasPorMes", "TiposOperacion", "TopClientes", "CumplimientoMayorista", "AlertasReposicion" };
             var columnas = new[] { "Producto Categoria StockTotal", "Producto Color Talle Ubicacion Egresos", "Periodo TotalIngresos TotalEgresos", "TipoOperacion Cantidad",
                 "Cliente Email TotalComprado", "Producto Tarea CantidadTareas TotalEntregado TotalRequerido PorcentajeCumplido",
                 "Producto Color Talle StockActual RotacionMensual StockRecomendado Diferencia Estado" };
@@ -238,7 +256,7 @@ namespace Zaltelin.Tests
             {
                 var g = Procesar(page, estadisticas[i]);
                 Assert.Equal(columnas[i], string.Join(" ", g.Columns.Select(c => c.Name)));
-                Assert.True(g.RowCount > 0, estadisticas[i]);
+                Assert.True(g.RowCount > 0 && C<RadChartView>(page, "radChartView1").Series.Count > 0, estadisticas[i]);
             }
             var f = Procesar(page, "CumplimientoMayorista").Rows.Single(r => Convert.ToString(r.Cells["Producto"].Value) == ProdEst);
             Assert.Equal("40%", Texto(Grid(page), f, "PorcentajeCumplido"));

@@ -72,7 +72,7 @@ namespace Zaltelin.Tests
             return true;
         }
 
-        private static string Texto(Form f) => f.Controls[0].Controls.OfType<Label>().First().Text;
+        private static string Texto(Form f) => f.Controls.OfType<Label>().First().Text;
 
         private static int Estado(int idPedido, int tarea) => Convert.ToInt32(Valor("SELECT IdStatusTarea FROM PedidosMayoristasDetalle WHERE IdPedidoMayorista = @p0 AND Tarea = @p1", idPedido, tarea));
         private static bool Completa(int idPedido) => Convert.ToBoolean(Valor("SELECT Completa FROM PedidosMayoristas WHERE IdPedidoMayorista = @p0", idPedido));

@@ -33,11 +33,21 @@ namespace Zaltelin.Tests
                 cola.Add(() =>
                 {
                     try { cuerpo(); } catch (Exception ex) { error = ex; }
-                    finally { listo.Set(); }
+                    finally { SoltarContexto(); listo.Set(); }
                 });
                 listo.Wait();
             }
             if (error != null) throw new Exception(error.Message, error);
+        }
+
+        // Under Mono a modal loop left by an exception keeps its (disposed) dialog as the UI
+        // thread's main form, which later menus take as their owner.
+        private static void SoltarContexto()
+        {
+            var hilo = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
+            var actual = hilo?.GetProperty("Current", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)?.GetValue(null);
+            var contexto = hilo?.GetProperty("Context", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (actual != null) contexto.SetValue(actual, null);
         }
 
         // Presses the button with this text on the next modal window that shows one.

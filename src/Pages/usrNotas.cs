@@ -335,7 +335,7 @@ namespace Zaltelin.Pages
                     RadMessageBox.Show("El título no puede estar vacío.", "Atención", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
                     return;
                 }
-                if (string.IsNullOrWhiteSpace(contenido))
+                if (this.radRichTextEditor1.Document.IsEmpty)
                 {
                     RadMessageBox.Show("La nota no puede estar vacía.", "Atención", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
                     return;

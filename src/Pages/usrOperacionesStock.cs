@@ -1564,7 +1564,7 @@ namespace Zaltelin.Pages
                 {
                     idProductoVariante = Convert.ToInt32(row.Cells["IdProductoVariante"].Value);
                     cantidad = Convert.ToInt32(row.Cells["Cantidad"].Value);
-                    precio = Convert.ToDecimal(row.Cells["Mayorista"].Value);
+                    precio = Convert.ToDecimal(row.Cells["Precio"].Value);
                 }
                 catch
                 {

@@ -179,6 +179,8 @@ namespace Zaltelin.Pages
             this.radSplitContainer1.TabIndex = 1;
             this.radSplitContainer1.TabStop = false;
             this.radSplitContainer1.Text = "radSplitContainer1";
+            this.radSplitContainer1.Controls.Add(this.splitPanel1);
+            this.radSplitContainer1.Controls.Add(this.splitPanel2);
             // 
             // splitPanel1
             // 
@@ -284,7 +286,6 @@ namespace Zaltelin.Pages
             this.mnuImprimir.Name = "mnuImprimir";
             this.mnuImprimir.Size = new System.Drawing.Size(198, 24);
             this.mnuImprimir.Text = "Imprimir etiqueta";
-            this.mnuImprimir.Visible = false;
             this.mnuImprimir.Click += new System.EventHandler(this.mnuImprimir_Click);
             // 
             // splitPanel2

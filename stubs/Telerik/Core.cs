@@ -137,7 +137,7 @@ namespace Telerik.WinControls
         public void Attach(Control c)
         {
             View = c;
-            c.Click += (s, e) => { if (Enabled) OnClick(e); };
+            c.Click += (s, e) => { if (Enabled && Visibility == ElementVisibility.Visible) OnClick(e); };
             c.DoubleClick += (s, e) => RaiseDoubleClick();
             c.MouseHover += (s, e) => RaiseMouse(0, e);
             c.MouseEnter += (s, e) => RaiseMouse(1, e);

@@ -167,6 +167,7 @@ namespace Telerik.WinControls.UI
 
     public class RadDateTimePicker : DateTimePicker, ISupportInitialize, IComponentTreeHandler
     {
+        public override string Text { get => base.Text; set { if (DateTime.TryParse(value, out var d)) Value = d; } }
         public RootRadElement RootElement { get; } = new RootRadElement();
         public string ThemeName { get; set; }
         public RadElement GetChildAt(int i) => RootElement.GetChildAt(i);

@@ -41,25 +41,27 @@ namespace Telerik.WinControls
                 case MessageBoxButtons.AbortRetryIgnore: results = new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore }; break;
                 default: results = new[] { DialogResult.OK }; break;
             }
-            using (var f = new Form { Text = caption ?? "", FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(12), RightToLeft = rtl })
+            using (var f = new Form { Text = caption ?? "", FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent, RightToLeft = rtl })
             {
-                var layout = new TableLayoutPanel { AutoSize = true, ColumnCount = 2, RowCount = 2, Dock = DockStyle.Fill };
                 Image img = icon == RadMessageIcon.Error ? SystemIcons.Error.ToBitmap() : icon == RadMessageIcon.Question ? SystemIcons.Question.ToBitmap()
                     : icon == RadMessageIcon.Exclamation ? SystemIcons.Warning.ToBitmap() : icon == RadMessageIcon.Info ? SystemIcons.Information.ToBitmap() : null;
-                if (img != null) layout.Controls.Add(new PictureBox { Image = img, SizeMode = PictureBoxSizeMode.AutoSize }, 0, 0);
-                layout.Controls.Add(new Label { Text = text ?? "", AutoSize = true, MaximumSize = new Size(500, 0), Margin = new Padding(8) }, 1, 0);
-                var bar = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill };
-                layout.Controls.Add(bar, 0, 1);
-                layout.SetColumnSpan(bar, 2);
+                int left = 12;
+                if (img != null) { f.Controls.Add(new PictureBox { Image = img, SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(12, 12) }); left = 56; }
+                // Text starting with <html> is Telerik's markup: shown here as plain text, <br> as a new line.
+                if (text != null && text.StartsWith("<html>")) text = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(text, "<br\\s*/?>", "\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "<[^>]*>", "");
+                var label = new Label { Text = text ?? "", AutoSize = true, MaximumSize = new Size(500, 0), Location = new Point(left, 14), UseMnemonic = false };
+                f.Controls.Add(label);
+                var size = label.GetPreferredSize(new Size(500, 0));
+                int top = Math.Max(size.Height + 14, img != null ? 44 : 0) + 16, width = Math.Max(left + size.Width + 16, results.Length * 88 + 16);
                 int def = Math.Min((int)defaultButton / 256, results.Length - 1);
-                for (int i = results.Length - 1; i >= 0; i--)
+                for (int i = 0; i < results.Length; i++)
                 {
-                    var b = new Button { Text = p.GetLocalizedString(results[i] + "Button"), DialogResult = results[i], Name = results[i].ToString() };
-                    bar.Controls.Add(b);
+                    var b = new Button { Text = p.GetLocalizedString(results[i] + "Button"), DialogResult = results[i], Name = results[i].ToString(), Size = new Size(80, 28), Location = new Point(width - (results.Length - i) * 88, top) };
+                    f.Controls.Add(b);
                     if (i == def) f.AcceptButton = b;
                     if (results[i] == DialogResult.Cancel || results.Length == 1) f.CancelButton = b;
                 }
-                f.Controls.Add(layout);
+                f.ClientSize = new Size(width, top + 40);
                 f.Shown += (s, e) => (f.AcceptButton as Control)?.Focus();
                 var owner = (parent as Control)?.FindForm() ?? Form.ActiveForm;
                 var r = owner != null && owner.Visible ? f.ShowDialog(owner) : f.ShowDialog();
@@ -147,5 +149,7 @@ namespace Telerik.WinControls.UI
         public RadElement GetChildAt(int i) => RootElement.GetChildAt(i);
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
+        // A built-in title bar shrunk to a line leaves the window to the form's own title bar: no native caption.
+        protected override void OnLoad(EventArgs e) { if (FormElement.TitleBar.MaxSize.Height == 1) FormBorderStyle = FormBorderStyle.None; base.OnLoad(e); }
     }
 }

@@ -777,7 +777,8 @@ namespace Telerik.WinControls.UI
 
         void Dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(dgv.Rows[e.RowIndex].Tag is GridViewRowInfo r) || r is GridViewGroupRowInfo) return;
+            // While dirty the rows may still hold items of a data source already replaced: they keep their values until the rebuild.
+            if (dirty || e.RowIndex < 0 || e.ColumnIndex < 0 || !(dgv.Rows[e.RowIndex].Tag is GridViewRowInfo r) || r is GridViewGroupRowInfo) return;
             var c = dgv.Columns[e.ColumnIndex].Tag as GridViewDataColumn;
             var v = r.GetValue(c);
             var rowEl = new GridRowElement { RowInfo = r, IsCurrent = r == current, IsSelected = r.selected };

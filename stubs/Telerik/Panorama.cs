@@ -105,6 +105,7 @@ namespace Telerik.WinControls.UI
         public override void EndInit() { initializing = false; Realize(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Realize(); }
 
+        static bool Blank(Image i) => i == null || i is Bitmap b && b.Width * b.Height <= 4096 && Enumerable.Range(0, b.Width * b.Height).All(k => b.GetPixel(k % b.Width, k / b.Width).A == 0);
         static string Plain(string text) => Regex.Replace(Regex.Replace(text ?? "", "<br\\s*/?>", "\n", RegexOptions.IgnoreCase), "<[^>]*>", "");
 
         void WirePan(Control c)
@@ -137,7 +138,7 @@ namespace Telerik.WinControls.UI
             switch (el)
             {
                 case RadTitleBarElement tb:
-                    var bar = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, WrapContents = false, BackColor = Color.Transparent, Height = 30, Dock = DockStyle.Top };
+                    var bar = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, WrapContents = false, BackColor = Color.Transparent, Bounds = new Rectangle(0, 0, Width, 30), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
                     WirePan(bar);
                     foreach (var sb in new[] { tb.CloseButton, tb.MaximizeButton, tb.MinimizeButton })
                     {
@@ -155,8 +156,10 @@ namespace Telerik.WinControls.UI
                     return Bind(st, flow, v => v.Visible = st.Visibility == ElementVisibility.Visible);
                 case RadButtonElement be:
                     var btn = new Button { FlatStyle = FlatStyle.Flat, BackColor = Color.Transparent, ForeColor = Color.White, TabStop = false, Name = be.Name };
-                    btn.FlatAppearance.BorderSize = 0;
-                    return Bind(be, btn, v => { bool on = be.Visibility == ElementVisibility.Visible; v.Visible = be.Visibility != ElementVisibility.Collapsed; v.Image = on ? be.Image : null; v.Text = on ? Plain(be.Text) : ""; v.Enabled = on && be.Enabled; v.Size = be.Image?.Size + new Size(8, 8) ?? v.Size; });
+                    btn.FlatAppearance.BorderSize = 0; btn.FlatAppearance.MouseOverBackColor = btn.FlatAppearance.MouseDownBackColor = Color.Transparent;
+                    // A blank or absent image is drawn as an arrow, so the button stays visible.
+                    return Bind(be, btn, v => { bool on = be.Visibility == ElementVisibility.Visible, blank = Blank(be.Image) && be.Text == ""; v.Visible = be.Visibility != ElementVisibility.Collapsed; v.Image = on && !blank ? be.Image : null;
+                        v.Text = on ? (blank ? "\u2190" : Plain(be.Text)) : ""; v.Font = blank ? new Font("DejaVu Sans", 20f) : v.Font; v.Enabled = be.Enabled; v.Size = blank ? new Size(44, 44) : be.Image?.Size + new Size(8, 8) ?? v.Size; });
                 case LightVisualElement lv when lv.DrawFill && !lv.DrawText:
                     var page = new Panel { Visible = false };
                     return Bind(lv, page, v =>
@@ -172,7 +175,7 @@ namespace Telerik.WinControls.UI
                     {
                         v.Text = Plain(lv.Text); v.Visible = lv.Visibility == ElementVisibility.Visible;
                         if (lv.Font != null) v.Font = lv.Font; if (!lv.ForeColor.IsEmpty) v.ForeColor = lv.ForeColor;
-                        if (lv.MaxSize.Width > 0) v.MaximumSize = new Size(lv.MaxSize.Width, 0);
+                        if (lv.MaxSize.Width > 0) v.MaximumSize = new Size(lv.MaxSize.Width, lv.TextWrap ? 0 : v.Font.Height + 4); // one line, clipped, unless TextWrap
                     });
                 default: return null;
             }
@@ -198,7 +201,7 @@ namespace Telerik.WinControls.UI
                 {
                     var c = Realize(el);
                     if (c == null) continue;
-                    if (el is RadTitleBarElement) { Controls.Add(c); surface.BringToFront(); continue; }
+                    if (el is RadTitleBarElement) { Controls.Add(c); c.BringToFront(); continue; }
                     surface.Controls.Add(c);
                     if (!(c is Panel) || c is FlowLayoutPanel) top.Add(c);
                 }

@@ -44,8 +44,9 @@ namespace Telerik.WinForms.Documents.RichTextBoxCommands
         {
             var t = e.Text;
             bool todos = e.Parrafos(e.SelectionStart, e.SelectionStart + e.SelectionLength)
-                .All(p => Regex.IsMatch(t.Substring(p), "^" + patron));
-            Parrafos(e, (l, i) => Tuple.Create(todos ? Regex.Match(l, "^" + patron).Length : 0, todos ? "" : marca(i)));
+                .All(p => Regex.IsMatch(t.Substring(p), @"^\t*" + patron));
+            // A paragraph's earlier mark (bullet or number) gives way to the new one; its indent stays.
+            Parrafos(e, (l, i) => { var m = Regex.Match(l, @"^(\t*)(• |\d+\. )?"); return Tuple.Create(m.Length, m.Groups[1].Value + (todos ? "" : marca(i))); });
         }
     }
 

@@ -18,7 +18,7 @@ namespace Telerik.WinControls.UI
 
         public RadDocument Document
         {
-            get => new RadDocument { Rtf = ExportarRtf() };
+            get => new RadDocument { Rtf = ExportarRtf(), IsEmpty = TextLength == 0 };
             set { string r = value?.Rtf ?? ""; if (r.StartsWith(@"{\rtf")) Rtf = r; else Text = r; }
         }
 
@@ -67,14 +67,14 @@ namespace Telerik.WinControls.UI
 
 namespace Telerik.WinForms.Documents.Model
 {
-    public class RadDocument { internal string Rtf; }
+    public class RadDocument { internal string Rtf; public bool IsEmpty { get; internal set; } = true; }
 }
 
 namespace Telerik.WinForms.Documents.FormatProviders.Rtf
 {
     public class RtfFormatProvider
     {
-        public RadDocument Import(string input) => new RadDocument { Rtf = input };
+        public RadDocument Import(string input) => new RadDocument { Rtf = input, IsEmpty = string.IsNullOrEmpty(input) };
         public string Export(RadDocument document) => string.IsNullOrEmpty(document.Rtf) ? @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\pard\par}" : document.Rtf;
     }
 }
