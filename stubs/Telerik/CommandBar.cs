@@ -74,7 +74,9 @@ namespace Telerik.WinControls.UI
             if (vista == null) return;
             vista.Text = vista.ToolTipText = Text;
             vista.Image = Image;
-            vista.DisplayStyle = Image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
+            // A blank placeholder image shows the item's text instead, so the button can be seen.
+            bool blanco = Image is System.Drawing.Bitmap b0 && b0.Width * b0.Height <= 4096 && System.Linq.Enumerable.All(System.Linq.Enumerable.Range(0, b0.Width * b0.Height), k => b0.GetPixel(k % b0.Width, k / b0.Width).A == 0);
+            vista.DisplayStyle = Image != null && !blanco ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
             vista.Visible = Visibility == ElementVisibility.Visible;
             vista.Enabled = Enabled;
             if (vista is ToolStripButton b && this is CommandBarToggleButton t) b.Checked = t.ToggleState == ToggleState.On;

@@ -165,6 +165,8 @@ namespace Telerik.WinControls.UI
                     return Bind(lv, page, v =>
                     {
                         v.BackColor = lv.BackColor.IsEmpty ? Color.White : lv.BackColor;
+                        // The header and back button stand at the start of the surface: a section opens there.
+                        if (lv.Visibility == ElementVisibility.Visible && surface.AutoScrollPosition != Point.Empty) surface.AutoScrollPosition = Point.Empty;
                         v.Bounds = new Rectangle((int)lv.PositionOffset.Width + lv.Margin.Left, (int)lv.PositionOffset.Height + lv.Margin.Top, surface.ClientSize.Width, Math.Max(surface.ClientSize.Height - lv.Margin.Top, 0));
                         v.Visible = lv.Visibility == ElementVisibility.Visible;
                     });
