@@ -12,6 +12,7 @@ using Zaltelin.Formularios;
 using Zaltelin.Models;
 using Zaltelin.Pages;
 using Zaltelin.Services;
+using static Zaltelin.Tests.Ui;
 
 namespace Zaltelin.Tests
 {
@@ -21,19 +22,6 @@ namespace Zaltelin.Tests
         private static readonly List<string> vistos = new List<string>();
         private static string pdf;
         private static readonly string dir = Path.Combine(Path.GetTempPath(), "zvisor-ie");
-
-        private static object Sql(string sql, params object[] v)
-        {
-            using (var cn = new SqlConnection(Configuration.strConn))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i]);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        private static int Nuevo(string sql, params object[] v) => Convert.ToInt32(Sql(sql + "; SELECT CAST(SCOPE_IDENTITY() AS INT)", v));
 
         private static int Stock(string tabla, string col, int ubic, int variante) =>
             Convert.ToInt32(Sql($"SELECT ISNULL(SUM(Stock), 0) FROM {tabla} WHERE {col} = @p0 AND IdProductoVariante = @p1", ubic, variante));

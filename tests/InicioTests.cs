@@ -12,6 +12,7 @@ using Telerik.WinControls.UI;
 using Xunit;
 using Zaltelin.Models;
 using Zaltelin.Pages;
+using static Zaltelin.Tests.Ui;
 
 namespace Zaltelin.Tests
 {
@@ -40,17 +41,6 @@ namespace Zaltelin.Tests
             Assert.True(Configuration.IdUsuario > 0);
             Assert.True(Configuration.EsAdministrador);
         });
-
-        private static object Sql(string sql, params object[] v)
-        {
-            using (var cn = new SqlConnection(Configuration.strConn))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i]);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
 
         private static string NuevoUsuario(int ia, bool validaToken)
         {

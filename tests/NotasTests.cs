@@ -8,6 +8,7 @@ using Telerik.WinControls.UI;
 using Xunit;
 using Zaltelin.Models;
 using Zaltelin.Pages;
+using static Zaltelin.Tests.Ui;
 
 namespace Zaltelin.Tests
 {
@@ -17,20 +18,9 @@ namespace Zaltelin.Tests
         static readonly string sfx = Guid.NewGuid().ToString("N").Substring(0, 6);
         static T C<T>(object o, string n) => Ui.Campo<T>(o, n);
 
-        static object Valor(string sql, params object[] v)
-        {
-            using (var cn = new SqlConnection(Configuration.strConn))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i]);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
         static usrNotas Abrir()
         {
-            Configuration.IdUsuario = Convert.ToInt32(Valor("SELECT IdUsuario FROM Usuarios WHERE Usuario = 'admin'"));
+            Configuration.IdUsuario = Convert.ToInt32(Sql("SELECT IdUsuario FROM Usuarios WHERE Usuario = 'admin'"));
             var page = new usrNotas { Dock = DockStyle.Fill };
             var f = new Form { Size = new Size(1100, 800) };
             f.Controls.Add(page);
@@ -81,8 +71,8 @@ namespace Zaltelin.Tests
             C<RadButton>(p, "bntAceptar").PerformClick();
 
             Assert.True(split.Panel1.Enabled && !split.Panel2.Enabled);
-            int id = Convert.ToInt32(Valor("SELECT IdNota FROM NotasUsuario WHERE Titulo = @p0 AND IdUsuario = @p1", titulo, Configuration.IdUsuario));
-            var rtf = (string)Valor("SELECT Contenido FROM NotasUsuario WHERE IdNota = @p0", id);
+            int id = Convert.ToInt32(Sql("SELECT IdNota FROM NotasUsuario WHERE Titulo = @p0 AND IdUsuario = @p1", titulo, Configuration.IdUsuario));
+            var rtf = (string)Sql("SELECT Contenido FROM NotasUsuario WHERE IdNota = @p0", id);
             Assert.StartsWith(@"{\rtf", rtf);
             Assert.Contains(@"\b negrita\b0", rtf);
             Assert.Contains(@"\qc", rtf);
@@ -112,16 +102,16 @@ namespace Zaltelin.Tests
             ed.Select(0, 4);
             C<CommandBarToggleButton>(p, "toggleButtonItalic").PerformClick();
             C<RadButton>(p, "bntAceptar").PerformClick();
-            Assert.Equal(titulo + " editada", Valor("SELECT Titulo FROM NotasUsuario WHERE IdNota = @p0", id));
-            Assert.Contains(@"\i Hola\i0", (string)Valor("SELECT Contenido FROM NotasUsuario WHERE IdNota = @p0", id));
-            Assert.NotNull(Valor("SELECT FechaEdicion FROM NotasUsuario WHERE IdNota = @p0", id) as DateTime?);
-            Assert.Equal(0, Convert.ToInt32(Valor("SELECT COUNT(*) FROM NotasUsuario WHERE Titulo = @p0", titulo)));
+            Assert.Equal(titulo + " editada", Sql("SELECT Titulo FROM NotasUsuario WHERE IdNota = @p0", id));
+            Assert.Contains(@"\i Hola\i0", (string)Sql("SELECT Contenido FROM NotasUsuario WHERE IdNota = @p0", id));
+            Assert.NotNull(Sql("SELECT FechaEdicion FROM NotasUsuario WHERE IdNota = @p0", id) as DateTime?);
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM NotasUsuario WHERE Titulo = @p0", titulo)));
 
             // Delete, confirmed.
             C<RadGridView>(p, "RadGridView1").CurrentRow = Fila(p, titulo + " editada");
             var aviso = Aviso(() => Ui.Evento(p, "mnuEliminarNota_Click"), "Yes");
             Assert.Contains("¿Estás seguro de que querés eliminar esta nota?", aviso);
-            Assert.Equal(0, Convert.ToInt32(Valor("SELECT COUNT(*) FROM NotasUsuario WHERE IdNota = @p0", id)));
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM NotasUsuario WHERE IdNota = @p0", id)));
             Assert.Null(Fila(p, titulo + " editada"));
         });
 
@@ -140,18 +130,18 @@ namespace Zaltelin.Tests
             ed.Text = "";
             Assert.Contains("La nota no puede estar vacía.", Aviso(() => C<RadButton>(p, "bntAceptar").PerformClick()));
             Assert.True(C<SplitContainer>(p, "splitContainer1").Panel2.Enabled);
-            Assert.Equal(0, Convert.ToInt32(Valor("SELECT COUNT(*) FROM NotasUsuario WHERE Titulo = @p0 OR Contenido LIKE @p1", titulo.Text, "%" + sfx + "%")));
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM NotasUsuario WHERE Titulo = @p0 OR Contenido LIKE @p1", titulo.Text, "%" + sfx + "%")));
 
             // A note answered No stays; a date header is not a note.
-            Valor("INSERT INTO NotasUsuario (IdUsuario, Titulo, Contenido, FechaCreacion) VALUES (@p0, @p1, @p2, GETDATE())", Configuration.IdUsuario, "Queda " + sfx, @"{\rtf1 queda}");
+            Sql("INSERT INTO NotasUsuario (IdUsuario, Titulo, Contenido, FechaCreacion) VALUES (@p0, @p1, @p2, GETDATE())", Configuration.IdUsuario, "Queda " + sfx, @"{\rtf1 queda}");
             Ui.Evento(p, "bntCancelar_Click");
             var grid = C<RadGridView>(p, "RadGridView1");
             grid.CurrentRow = Fila(p, "Queda " + sfx);
             Aviso(() => Ui.Evento(p, "mnuEliminarNota_Click"), "No");
-            Assert.Equal(1, Convert.ToInt32(Valor("SELECT COUNT(*) FROM NotasUsuario WHERE Titulo = @p0", "Queda " + sfx)));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM NotasUsuario WHERE Titulo = @p0", "Queda " + sfx)));
             grid.CurrentRow = C<List<GridViewGroupRowInfo>>(grid, "Groups")[0];
             Assert.Contains("Por favor, seleccioná una nota válida para eliminar.", Aviso(() => Ui.Evento(p, "mnuEliminarNota_Click")));
-            Assert.Equal(1, Convert.ToInt32(Valor("SELECT COUNT(*) FROM NotasUsuario WHERE Titulo = @p0", "Queda " + sfx)));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM NotasUsuario WHERE Titulo = @p0", "Queda " + sfx)));
         });
     }
 }

@@ -8,6 +8,7 @@ using Xunit;
 using Zaltelin.Formularios;
 using Zaltelin.Models;
 using Zaltelin.Pages;
+using static Zaltelin.Tests.Ui;
 
 namespace Zaltelin.Tests
 {
@@ -16,19 +17,6 @@ namespace Zaltelin.Tests
         private static int n;
         private static readonly List<string> vistos = new List<string>();
         private static string pdf;
-
-        private static object Sql(string sql, params object[] v)
-        {
-            using (var cn = new SqlConnection(Configuration.strConn))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i]);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        private static int Nuevo(string sql, params object[] v) => Convert.ToInt32(Sql(sql + "; SELECT CAST(SCOPE_IDENTITY() AS INT)", v));
 
         // Stock of a variant at "D<id>" or "P<id>"; -1 when the location has no row for it.
         private static int Stock(string lugar, int variante) => Convert.ToInt32(Sql(lugar[0] == 'D'

@@ -12,25 +12,13 @@ using Zaltelin.Formularios;
 using Zaltelin.Handlers;
 using Zaltelin.Models;
 using Zaltelin.Pages;
+using static Zaltelin.Tests.Ui;
 
 namespace Zaltelin.Tests
 {
     // The list sections without a page of their own in the first commit, and the public parts no screen calls.
     public class PartesPublicasTests
     {
-        private static object Sql(string sql, params object[] valores)
-        {
-            using (var cn = new SqlConnection(Configuration.strConn))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i] ?? DBNull.Value);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        private static int Alta(string insert, params object[] valores) => Convert.ToInt32(Sql(insert + "; SELECT CAST(SCOPE_IDENTITY() AS INT)", valores));
-
         private static string Unico() => Guid.NewGuid().ToString("N").Substring(0, 8);
 
         private static RadGridView Abrir(UserControl pagina)
@@ -49,14 +37,14 @@ namespace Zaltelin.Tests
         // Rows of one product with variants (colour x size) and 5 + 2 units in a depot and a point of sale.
         private static (int prod, int var, int dep, int cli) Producto(string u)
         {
-            int col = Alta("INSERT INTO Colores (Color) VALUES (@p0)", "C-" + u), talle = Alta("INSERT INTO Talles (Talle) VALUES (@p0)", "T-" + u);
-            int prod = Alta("INSERT INTO Productos (Producto) VALUES (@p0)", "Prod-" + u);
-            int var = Alta("INSERT INTO ProductosVariantes (IdProducto, IdColor, IdTalle, CodigoVariante) VALUES (@p0, @p1, @p2, @p3)", prod, col, talle, u.Substring(0, 8) + "0000");
-            int dep = Alta("INSERT INTO Depositos (Deposito, Direccion) VALUES (@p0, 'Calle 1')", "Dep-" + u);
-            int pv = Alta("INSERT INTO PuntosVenta (PuntoVenta, Direccion) VALUES (@p0, 'Calle 2')", "PV-" + u);
+            int col = Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "C-" + u), talle = Nuevo("INSERT INTO Talles (Talle) VALUES (@p0)", "T-" + u);
+            int prod = Nuevo("INSERT INTO Productos (Producto) VALUES (@p0)", "Prod-" + u);
+            int var = Nuevo("INSERT INTO ProductosVariantes (IdProducto, IdColor, IdTalle, CodigoVariante) VALUES (@p0, @p1, @p2, @p3)", prod, col, talle, u.Substring(0, 8) + "0000");
+            int dep = Nuevo("INSERT INTO Depositos (Deposito, Direccion) VALUES (@p0, 'Calle 1')", "Dep-" + u);
+            int pv = Nuevo("INSERT INTO PuntosVenta (PuntoVenta, Direccion) VALUES (@p0, 'Calle 2')", "PV-" + u);
             Sql("INSERT INTO InventarioDeposito (IdDeposito, IdProductoVariante, Stock) VALUES (@p0, @p1, 5)", dep, var);
             Sql("INSERT INTO InventarioPuntoVenta (IdPuntoVenta, IdProductoVariante, Stock) VALUES (@p0, @p1, 2)", pv, var);
-            int cli = Alta("INSERT INTO Clientes (Nombre, Apellido, Email) VALUES ('Ana', @p0, 'ana@tienda.example')", "Ape-" + u);
+            int cli = Nuevo("INSERT INTO Clientes (Nombre, Apellido, Email) VALUES ('Ana', @p0, 'ana@tienda.example')", "Ape-" + u);
             return (prod, var, dep, cli);
         }
 
@@ -65,11 +53,11 @@ namespace Zaltelin.Tests
         {
             string u = Unico();
             var p = Producto(u);
-            Alta("INSERT INTO Categorias (Categoria) VALUES (@p0)", "Cat-" + u);
+            Nuevo("INSERT INTO Categorias (Categoria) VALUES (@p0)", "Cat-" + u);
             Sql("INSERT INTO TiposOperacion (IdTipoOperacion, TipoOperacion) SELECT MAX(IdTipoOperacion) + 1, @p0 FROM TiposOperacion", "Tipo-" + u);
-            int op = Alta("INSERT INTO OperacionesStock (Fecha, IdTipoOperacion, IdDepositoOrigen, IdCliente, Comentarios) VALUES (GETDATE(), 2, @p0, @p1, @p2)", p.dep, p.cli, "Egr-" + u);
-            Alta("INSERT INTO PedidosMayoristas (IdCliente, Observaciones) VALUES (@p0, @p1)", p.cli, "Ped-" + u);
-            Alta("INSERT INTO ReservasWeb (IdOperacionStock, NroPedidoWeb, IdProductoVariante, Cantidad) VALUES (@p0, @p1, @p2, 1)", op, "W-" + u, p.var);
+            int op = Nuevo("INSERT INTO OperacionesStock (Fecha, IdTipoOperacion, IdDepositoOrigen, IdCliente, Comentarios) VALUES (GETDATE(), 2, @p0, @p1, @p2)", p.dep, p.cli, "Egr-" + u);
+            Nuevo("INSERT INTO PedidosMayoristas (IdCliente, Observaciones) VALUES (@p0, @p1)", p.cli, "Ped-" + u);
+            Nuevo("INSERT INTO ReservasWeb (IdOperacionStock, NroPedidoWeb, IdProductoVariante, Cantidad) VALUES (@p0, @p1, @p2, 1)", op, "W-" + u, p.var);
 
             // Each page, its headers, and in the first of them the row written above.
             const string Ops = "Comentarios|Operación|Tipo de operación|Origen|Destino|Cliente";
@@ -100,8 +88,8 @@ namespace Zaltelin.Tests
         {
             string u = Unico();
             var p = Producto(u);
-            int op = Alta("INSERT INTO OperacionesStock (Fecha, IdTipoOperacion, IdCliente, Comentarios) VALUES (GETDATE(), 9, @p0, 'web')", p.cli);
-            Alta("INSERT INTO ReservasWeb (IdOperacionStock, NroPedidoWeb, IdCliente, IdProductoVariante, Cantidad, Precio, IdDepositoOrigen, Estado) VALUES (@p0, @p1, @p2, @p3, 3, 10, @p4, 'Pendiente')", op, "W-" + u, p.cli, p.var, p.dep);
+            int op = Nuevo("INSERT INTO OperacionesStock (Fecha, IdTipoOperacion, IdCliente, Comentarios) VALUES (GETDATE(), 9, @p0, 'web')", p.cli);
+            Nuevo("INSERT INTO ReservasWeb (IdOperacionStock, NroPedidoWeb, IdCliente, IdProductoVariante, Cantidad, Precio, IdDepositoOrigen, Estado) VALUES (@p0, @p1, @p2, @p3, 3, 10, @p4, 'Pendiente')", op, "W-" + u, p.cli, p.var, p.dep);
             var pagina = new usrReservasWeb();
             var g = Abrir(pagina);
             g.CurrentRow = Fila(g, "Pedido web", "W-" + u);
@@ -118,12 +106,12 @@ namespace Zaltelin.Tests
         public void OrdenHandlerGuardaLeeYBorraUnaOrden() => Ui.Run(() =>
         {
             string u = Unico(), hoy = DateTime.Today.ToString("dd/MM/yyyy"), remito = "R-" + u;
-            int cli = Alta("INSERT INTO tblClientes (Cliente, Email) VALUES (@p0, 'cli@orden.example')", "Cli-" + u);
-            int chofer = Alta("INSERT INTO tblChoferes (Chofer, Email) VALUES (@p0, 'chofer@orden.example')", "Chofer-" + u);
-            int prov = Alta("INSERT INTO tblProvincias (Provincia) VALUES (@p0)", "Prov-" + u);
-            int planta = Alta("INSERT INTO tblPlantas (IdCliente, Planta, IdProvincia) VALUES (@p0, @p1, @p2)", cli, "Planta-" + u, prov);
-            int destino = Alta("INSERT INTO tblDestinos (IdCliente, Destino, IdProvincia) VALUES (@p0, @p1, @p2)", cli, "Destino-" + u, prov);
-            int[] prod = { Alta("INSERT INTO tblProductos (IdCliente, Producto) VALUES (@p0, 'P1')", cli), Alta("INSERT INTO tblProductos (IdCliente, Producto) VALUES (@p0, 'P2')", cli) };
+            int cli = Nuevo("INSERT INTO tblClientes (Cliente, Email) VALUES (@p0, 'cli@orden.example')", "Cli-" + u);
+            int chofer = Nuevo("INSERT INTO tblChoferes (Chofer, Email) VALUES (@p0, 'chofer@orden.example')", "Chofer-" + u);
+            int prov = Nuevo("INSERT INTO tblProvincias (Provincia) VALUES (@p0)", "Prov-" + u);
+            int planta = Nuevo("INSERT INTO tblPlantas (IdCliente, Planta, IdProvincia) VALUES (@p0, @p1, @p2)", cli, "Planta-" + u, prov);
+            int destino = Nuevo("INSERT INTO tblDestinos (IdCliente, Destino, IdProvincia) VALUES (@p0, @p1, @p2)", cli, "Destino-" + u, prov);
+            int[] prod = { Nuevo("INSERT INTO tblProductos (IdCliente, Producto) VALUES (@p0, 'P1')", cli), Nuevo("INSERT INTO tblProductos (IdCliente, Producto) VALUES (@p0, 'P2')", cli) };
 
             int orden = OrdenHandler.SalvarOrdenCab(-1, cli, "clave", chofer, 1, "1", remito, hoy, "aviso@orden.example", "obs", "", 1, "ref", "E1");
             Assert.Equal(new[] { 1, 1, 1 }, new[] { OrdenHandler.SalvarOrdenDet(orden, planta, destino, 1, "det"),
@@ -157,8 +145,8 @@ namespace Zaltelin.Tests
         public void UpdateStockDescuentaSoloAlProductoDelCliente() => Ui.Run(() =>
         {
             string u = Unico();
-            int cli = Alta("INSERT INTO tblClientes (Cliente) VALUES (@p0)", "Cli-" + u);
-            int prod = Alta("INSERT INTO tblProductos (IdCliente, Producto, Stock) VALUES (@p0, @p1, 10)", cli, "P-" + u);
+            int cli = Nuevo("INSERT INTO tblClientes (Cliente) VALUES (@p0)", "Cli-" + u);
+            int prod = Nuevo("INSERT INTO tblProductos (IdCliente, Producto, Stock) VALUES (@p0, @p1, 10)", cli, "P-" + u);
             Assert.Equal(7, StockHandler.UpdateStock(1, prod, cli, 3));
             Assert.Equal(7, Convert.ToInt32(Sql("SELECT Stock FROM tblProductos WHERE IdProducto = @p0", prod)));
             Assert.Equal(3, Convert.ToInt32(Sql("SELECT SUM(Cantidad) FROM tblMovimientosStock WHERE IdProducto = @p0", prod)));
@@ -171,8 +159,8 @@ namespace Zaltelin.Tests
         public void ProcessQueryReescribeLaConsultaDeLaIA() => Ui.Run(() =>
         {
             string u = Unico();
-            Alta("INSERT INTO Colores (Color) VALUES (@p0)", "Rojo" + u);
-            Alta("INSERT INTO Colores (Color) VALUES (@p0)", "Azul" + u);
+            Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Rojo" + u);
+            Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Azul" + u);
             const string W = "SELECT * FROM [Clientes] WHERE ", F = "TRY_CAST([FechaNacimiento] AS DATE)", CI = "COLLATE Latin1_General_CI_AI";
             string P(string q, string prompt, string tabla = "Clientes") => new SqlQueryProcessor(q, tabla, "Nombre NVARCHAR, Sexo CHAR, Edad INT, FechaNacimiento DATE", prompt).ProcessQuery();
 
@@ -210,7 +198,7 @@ namespace Zaltelin.Tests
         {
             string u = Unico();
             var p = Producto(u);
-            Alta("INSERT INTO Colores (Color) VALUES (@p0)", "Otro-" + u);
+            Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Otro-" + u);
             string Variantes() => string.Join(",", new Reglas.SQL().GenericQuery(Configuration.strConn, "SELECT c.Color + '/' + t.Talle FROM ProductosVariantes v INNER JOIN Colores c ON v.IdColor = c.IdColor " +
                 "INNER JOIN Talles t ON v.IdTalle = t.IdTalle WHERE v.IdProducto = " + p.prod + " ORDER BY v.IdProductoVariante").Rows.Cast<DataRow>().Select(r => r[0]));
 

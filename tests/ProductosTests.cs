@@ -8,25 +8,13 @@ using Telerik.WinControls.UI;
 using Xunit;
 using Zaltelin.Models;
 using Zaltelin.Pages;
+using static Zaltelin.Tests.Ui;
 
 namespace Zaltelin.Tests
 {
     public class ProductosTests
     {
         private static readonly List<string> vistos = new List<string>();
-
-        private static object Sql(string sql, params object[] v)
-        {
-            using (var cn = new SqlConnection(Configuration.strConn))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i]);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        private static int Nuevo(string sql, params object[] v) => Convert.ToInt32(Sql(sql + "; SELECT CAST(SCOPE_IDENTITY() AS INT)", v));
 
         private static int Contar(string sql, params object[] v) => Convert.ToInt32(Sql(sql, v));
 

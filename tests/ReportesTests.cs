@@ -10,6 +10,7 @@ using Telerik.WinControls.UI;
 using Xunit;
 using Zaltelin.Models;
 using Zaltelin.Pages;
+using static Zaltelin.Tests.Ui;
 
 namespace Zaltelin.Tests
 {
@@ -18,16 +19,8 @@ namespace Zaltelin.Tests
     {
         static readonly string sfx = Guid.NewGuid().ToString("N").Substring(0, 6);
 
-        static int Id(string tabla, string campos, params object[] v)
-        {
-            using (var cn = new SqlConnection(Configuration.strConn))
-            using (var cmd = new SqlCommand($"INSERT INTO {tabla} ({campos}) VALUES ({string.Join(", ", v.Select((x, i) => "@p" + i))}); SELECT CAST(SCOPE_IDENTITY() AS INT);", cn))
-            {
-                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i]);
-                cn.Open();
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
-        }
+        static int Id(string tabla, string campos, params object[] v) =>
+            Nuevo($"INSERT INTO {tabla} ({campos}) VALUES ({string.Join(", ", v.Select((x, i) => "@p" + i))})", v);
 
         static int Variante(int prod, int color, string talle, out int idTalle) =>
             Id("ProductosVariantes", "IdProducto, IdColor, IdTalle, CodigoVariante", prod, color, idTalle = Id("Talles", "Talle", talle + sfx), "I9" + sfx + talle);

@@ -10,43 +10,31 @@ using Telerik.WinControls.UI;
 using Xunit;
 using Zaltelin.Models;
 using Zaltelin.Pages;
+using static Zaltelin.Tests.Ui;
 
 namespace Zaltelin.Tests
 {
     public class ReservasTareaTests
     {
-        private static object Valor(string sql, params object[] v)
-        {
-            using (var cn = new SqlConnection(Configuration.strConn))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i]);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        private static int Alta(string sql, params object[] v) => Convert.ToInt32(Valor(sql + "; SELECT CAST(SCOPE_IDENTITY() AS INT)", v));
-
         // A wholesale order of a new client from a new depot: task i+1 is one curve (sizes 38 and 39,
         // 2 pairs each, $ 3.200) of its own product, with stock[i] pairs of each size in the depot.
         private static int Pedido(string nombre, out int idDeposito, params int[] stock)
         {
-            idDeposito = Alta("INSERT INTO Depositos (Deposito) VALUES (@p0)", "Dep " + nombre);
-            int idCliente = Alta("INSERT INTO Clientes (Nombre, Apellido, Email) VALUES (@p0, 'Mayorista', @p1)", nombre, nombre.ToLower() + "@cliente.example");
-            int idColor = Alta("INSERT INTO Colores (Color) VALUES (@p0)", "Col " + nombre);
-            int idPedido = Alta("INSERT INTO PedidosMayoristas (Fecha, IdCliente, IdDeposito, Completa) VALUES (@p0, @p1, @p2, 0)", new DateTime(2026, 3, 5), idCliente, idDeposito);
+            idDeposito = Nuevo("INSERT INTO Depositos (Deposito) VALUES (@p0)", "Dep " + nombre);
+            int idCliente = Nuevo("INSERT INTO Clientes (Nombre, Apellido, Email) VALUES (@p0, 'Mayorista', @p1)", nombre, nombre.ToLower() + "@cliente.example");
+            int idColor = Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Col " + nombre);
+            int idPedido = Nuevo("INSERT INTO PedidosMayoristas (Fecha, IdCliente, IdDeposito, Completa) VALUES (@p0, @p1, @p2, 0)", new DateTime(2026, 3, 5), idCliente, idDeposito);
             for (int i = 0; i < stock.Length; i++)
             {
-                int idProducto = Alta("INSERT INTO Productos (Producto, Precio, Mayorista) VALUES (@p0, 1000, 800)", $"Prod {nombre} {i + 1}");
-                int idDetalle = Alta("INSERT INTO PedidosMayoristasDetalle (IdPedidoMayorista, IdProducto, IdColor, Tarea, Cantidad, Unitario, Subtotal, IdStatusTarea) VALUES (@p0, @p1, @p2, @p3, 1, 800, 3200, 1)",
+                int idProducto = Nuevo("INSERT INTO Productos (Producto, Precio, Mayorista) VALUES (@p0, 1000, 800)", $"Prod {nombre} {i + 1}");
+                int idDetalle = Nuevo("INSERT INTO PedidosMayoristasDetalle (IdPedidoMayorista, IdProducto, IdColor, Tarea, Cantidad, Unitario, Subtotal, IdStatusTarea) VALUES (@p0, @p1, @p2, @p3, 1, 800, 3200, 1)",
                     idPedido, idProducto, idColor, i + 1);
                 foreach (string talle in new[] { "38", "39" })
                 {
-                    int idTalle = Convert.ToInt32(Valor("SELECT IdTalle FROM Talles WHERE Talle = @p0", talle) ?? Alta("INSERT INTO Talles (Talle) VALUES (@p0)", talle));
-                    int idVariante = Alta("INSERT INTO ProductosVariantes (IdProducto, IdColor, IdTalle, CodigoVariante) VALUES (@p0, @p1, @p2, @p3)", idProducto, idColor, idTalle, (idProducto * 100 + idTalle).ToString());
-                    Alta("INSERT INTO InventarioDeposito (IdDeposito, IdProductoVariante, Stock) VALUES (@p0, @p1, @p2)", idDeposito, idVariante, stock[i]);
-                    Alta("INSERT INTO PedidosMayoristasTalles (IdPedidoMayoristaDetalle, IdTalle, Cantidad) VALUES (@p0, @p1, 2)", idDetalle, idTalle);
+                    int idTalle = Convert.ToInt32(Sql("SELECT IdTalle FROM Talles WHERE Talle = @p0", talle) ?? Nuevo("INSERT INTO Talles (Talle) VALUES (@p0)", talle));
+                    int idVariante = Nuevo("INSERT INTO ProductosVariantes (IdProducto, IdColor, IdTalle, CodigoVariante) VALUES (@p0, @p1, @p2, @p3)", idProducto, idColor, idTalle, (idProducto * 100 + idTalle).ToString());
+                    Nuevo("INSERT INTO InventarioDeposito (IdDeposito, IdProductoVariante, Stock) VALUES (@p0, @p1, @p2)", idDeposito, idVariante, stock[i]);
+                    Nuevo("INSERT INTO PedidosMayoristasTalles (IdPedidoMayoristaDetalle, IdTalle, Cantidad) VALUES (@p0, @p1, 2)", idDetalle, idTalle);
                 }
             }
             return idPedido;
@@ -74,8 +62,8 @@ namespace Zaltelin.Tests
 
         private static string Texto(Form f) => f.Controls.OfType<Label>().First().Text;
 
-        private static int Estado(int idPedido, int tarea) => Convert.ToInt32(Valor("SELECT IdStatusTarea FROM PedidosMayoristasDetalle WHERE IdPedidoMayorista = @p0 AND Tarea = @p1", idPedido, tarea));
-        private static bool Completa(int idPedido) => Convert.ToBoolean(Valor("SELECT Completa FROM PedidosMayoristas WHERE IdPedidoMayorista = @p0", idPedido));
+        private static int Estado(int idPedido, int tarea) => Convert.ToInt32(Sql("SELECT IdStatusTarea FROM PedidosMayoristasDetalle WHERE IdPedidoMayorista = @p0 AND Tarea = @p1", idPedido, tarea));
+        private static bool Completa(int idPedido) => Convert.ToBoolean(Sql("SELECT Completa FROM PedidosMayoristas WHERE IdPedidoMayorista = @p0", idPedido));
 
         [Fact]
         public void CancelarTareaRechazaLaCanceladaYCompletaElPedido() => Ui.Run(() =>
@@ -132,8 +120,8 @@ namespace Zaltelin.Tests
             Assert.Equal("Tarea confirmada correctamente.", aviso);
             Assert.Equal(2, Estado(idPedido, 1));
             Assert.False(Completa(idPedido));
-            Assert.Equal(8, Convert.ToInt32(Valor("SELECT SUM(Stock) FROM InventarioDeposito WHERE IdDeposito = @p0", idDeposito)));
-            Assert.Equal(1, Valor("SELECT COUNT(*) FROM OperacionesStock WHERE IdTipoOperacion = 10 AND IdDepositoOrigen = @p0", idDeposito));
+            Assert.Equal(8, Convert.ToInt32(Sql("SELECT SUM(Stock) FROM InventarioDeposito WHERE IdDeposito = @p0", idDeposito)));
+            Assert.Equal(1, Sql("SELECT COUNT(*) FROM OperacionesStock WHERE IdTipoOperacion = 10 AND IdDepositoOrigen = @p0", idDeposito));
 
             Ui.Answer("OK", f => aviso = Texto(f));
             Ui.Evento(pagina, "mnuConfirmarTarea_Click");
@@ -151,7 +139,7 @@ namespace Zaltelin.Tests
             Assert.Equal("Email enviado correctamente al cliente.", aviso);
             Assert.Equal(2, Estado(idPedido, 2));
             Assert.True(Completa(idPedido));
-            Assert.Equal(6, Convert.ToInt32(Valor("SELECT SUM(Stock) FROM InventarioDeposito WHERE IdDeposito = @p0", idDeposito)));
+            Assert.Equal(6, Convert.ToInt32(Sql("SELECT SUM(Stock) FROM InventarioDeposito WHERE IdDeposito = @p0", idDeposito)));
 
             // The stand-in (aiosmtpd's Mailbox handler) keeps each message as a file of a Maildir.
             string buzon = Path.Combine(Environment.GetEnvironmentVariable("ZALTELIN_MAILBOX") ?? "/tmp/zaltelin-mail", "mbox");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -76,6 +77,21 @@ namespace Zaltelin.Tests
             foreach (Control h in c.Controls) { var r = Buscar(h, texto); if (r != null) return r; }
             return null;
         }
+
+        // Runs SQL with @p0, @p1... bound to the values: how the tests write and read their rows.
+        public static object Sql(string sql, params object[] v)
+        {
+            using (var cn = new SqlConnection(Zaltelin.Models.Configuration.strConn))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i] ?? DBNull.Value);
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        // Runs an INSERT and returns the new row's id.
+        public static int Nuevo(string sql, params object[] v) => Convert.ToInt32(Sql(sql + "; SELECT CAST(SCOPE_IDENTITY() AS INT)", v));
 
         public static T Campo<T>(object o, string nombre) =>
             (T)o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
