@@ -75,8 +75,7 @@ namespace Telerik.WinControls.UI
             vista.Text = vista.ToolTipText = Text;
             vista.Image = Image;
             // A blank placeholder image shows the item's text instead, so the button can be seen.
-            bool blanco = Image is System.Drawing.Bitmap b0 && b0.Width * b0.Height <= 4096 && System.Linq.Enumerable.All(System.Linq.Enumerable.Range(0, b0.Width * b0.Height), k => b0.GetPixel(k % b0.Width, k / b0.Width).A == 0);
-            vista.DisplayStyle = Image != null && !blanco ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
+            vista.DisplayStyle = RadPanorama.Blank(Image) ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.Image;
             vista.Visible = Visibility == ElementVisibility.Visible;
             vista.Enabled = Enabled;
             if (vista is ToolStripButton b && this is CommandBarToggleButton t) b.Checked = t.ToggleState == ToggleState.On;

@@ -48,7 +48,7 @@ namespace Telerik.WinControls
                 int left = 12;
                 if (img != null) { f.Controls.Add(new PictureBox { Image = img, SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(12, 12) }); left = 56; }
                 // Text starting with <html> is Telerik's markup: shown here as plain text, <br> as a new line.
-                if (text != null && text.StartsWith("<html>")) text = System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(text, "<br\\s*/?>", "\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "<[^>]*>", "");
+                text = RadLabel.SinMarcas(text);
                 var label = new Label { Text = text ?? "", AutoSize = true, MaximumSize = new Size(500, 0), Location = new Point(left, 14), UseMnemonic = false };
                 f.Controls.Add(label);
                 var size = label.GetPreferredSize(new Size(500, 0));

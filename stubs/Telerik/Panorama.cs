@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Telerik.WinControls.Primitives;
 
@@ -105,8 +104,8 @@ namespace Telerik.WinControls.UI
         public override void EndInit() { initializing = false; Realize(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Realize(); }
 
-        static bool Blank(Image i) => i == null || i is Bitmap b && b.Width * b.Height <= 4096 && Enumerable.Range(0, b.Width * b.Height).All(k => b.GetPixel(k % b.Width, k / b.Width).A == 0);
-        static string Plain(string text) => Regex.Replace(Regex.Replace(text ?? "", "<br\\s*/?>", "\n", RegexOptions.IgnoreCase), "<[^>]*>", "");
+        internal static bool Blank(Image i) => i == null || i is Bitmap b && b.Width * b.Height <= 4096 && Enumerable.Range(0, b.Width * b.Height).All(k => b.GetPixel(k % b.Width, k / b.Width).A == 0);
+        static string Plain(string text) => RadLabel.SinMarcas(text ?? "");
 
         void WirePan(Control c)
         {
