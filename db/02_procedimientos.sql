@@ -237,6 +237,9 @@ GO
 CREATE PROCEDURE spEstadisticas @Desde DATETIME, @Hasta DATETIME, @Estadistica VARCHAR(50)
 AS
 BEGIN
+    -- Whole days: from the start of Desde's day to the end of Hasta's day.
+    SET @Desde = CAST(@Desde AS DATE);
+    SET @Hasta = DATEADD(DAY, 1, CAST(@Hasta AS DATE));
     IF @Estadistica = 'TopProductosStock'
     BEGIN
         SELECT TOP 10 p.Producto, ISNULL(cat.Categoria, '') AS Categoria, SUM(s.Stock) AS StockTotal
@@ -249,7 +252,7 @@ BEGIN
     END
     ELSE IF @Estadistica = 'RotacionPorUbicacion'
     BEGIN
-        SELECT TOP 10 p.Producto, c.Color, t.Talle, CASE WHEN d.IdDepositoOrigen IS NOT NULL THEN dep.Deposito ELSE pv.PuntoVenta END AS Ubicacion, SUM(d.Cantidad) AS Egresos
+        SELECT p.Producto, c.Color, t.Talle, CASE WHEN d.IdDepositoOrigen IS NOT NULL THEN dep.Deposito ELSE pv.PuntoVenta END AS Ubicacion, SUM(d.Cantidad) AS Egresos
         FROM OperacionesStockDetalle d
         INNER JOIN OperacionesStock o ON d.IdOperacionStock = o.IdOperacionStock
         INNER JOIN ProductosVariantes v ON d.IdProductoVariante = v.IdProductoVariante
@@ -258,7 +261,7 @@ BEGIN
         LEFT JOIN Talles t ON v.IdTalle = t.IdTalle
         LEFT JOIN Depositos dep ON d.IdDepositoOrigen = dep.IdDeposito
         LEFT JOIN PuntosVenta pv ON d.IdPuntoVentaOrigen = pv.IdPuntoVenta
-        WHERE o.IdTipoOperacion IN (2, 5, 7, 8, 9, 10) AND o.Fecha BETWEEN @Desde AND @Hasta
+        WHERE o.IdTipoOperacion IN (2, 5, 7, 8, 9, 10) AND o.Fecha >= @Desde AND o.Fecha < @Hasta
         GROUP BY p.Producto, c.Color, t.Talle, CASE WHEN d.IdDepositoOrigen IS NOT NULL THEN dep.Deposito ELSE pv.PuntoVenta END
         ORDER BY SUM(d.Cantidad) DESC;
     END
@@ -268,7 +271,7 @@ BEGIN
             SUM(CASE WHEN o.IdTipoOperacion IN (1, 6) THEN d.Cantidad ELSE 0 END) AS TotalIngresos,
             SUM(CASE WHEN o.IdTipoOperacion IN (2, 5, 7, 8, 9, 10) THEN d.Cantidad ELSE 0 END) AS TotalEgresos
         FROM OperacionesStock o INNER JOIN OperacionesStockDetalle d ON d.IdOperacionStock = o.IdOperacionStock
-        WHERE o.Fecha BETWEEN @Desde AND @Hasta
+        WHERE o.Fecha >= @Desde AND o.Fecha < @Hasta
         GROUP BY CONVERT(VARCHAR(7), o.Fecha, 120)
         ORDER BY CONVERT(VARCHAR(7), o.Fecha, 120);
     END
@@ -276,7 +279,7 @@ BEGIN
     BEGIN
         SELECT t.TipoOperacion, COUNT(*) AS Cantidad
         FROM OperacionesStock o INNER JOIN TiposOperacion t ON o.IdTipoOperacion = t.IdTipoOperacion
-        WHERE o.Fecha BETWEEN @Desde AND @Hasta
+        WHERE o.Fecha >= @Desde AND o.Fecha < @Hasta
         GROUP BY t.IdTipoOperacion, t.TipoOperacion
         ORDER BY COUNT(*) DESC;
     END
@@ -286,7 +289,7 @@ BEGIN
         FROM OperacionesStock o
         INNER JOIN Clientes c ON o.IdCliente = c.IdCliente
         INNER JOIN OperacionesStockDetalle d ON d.IdOperacionStock = o.IdOperacionStock
-        WHERE o.Fecha BETWEEN @Desde AND @Hasta
+        WHERE o.Fecha >= @Desde AND o.Fecha < @Hasta
         GROUP BY c.IdCliente, c.Apellido, c.Nombre, c.Email
         ORDER BY SUM(d.Cantidad * d.PrecioUnitario) DESC;
     END
@@ -298,7 +301,7 @@ BEGIN
         INNER JOIN PedidosMayoristas p ON d.IdPedidoMayorista = p.IdPedidoMayorista
         INNER JOIN Productos pr ON d.IdProducto = pr.IdProducto
         INNER JOIN PedidosMayoristasTalles pt ON pt.IdPedidoMayoristaDetalle = d.IdPedidoMayoristaDetalle
-        WHERE p.Fecha BETWEEN @Desde AND @Hasta AND d.IdStatusTarea <> 3
+        WHERE p.Fecha >= @Desde AND p.Fecha < @Hasta AND d.IdStatusTarea <> 3
         GROUP BY pr.Producto, d.Tarea
         ORDER BY pr.Producto, d.Tarea;
     END
@@ -308,6 +311,8 @@ CREATE PROCEDURE spAlertasReposicion @Desde DATETIME, @Hasta DATETIME, @DiasPred
 AS
 BEGIN
     DECLARE @Dias INT;
+    SET @Desde = CAST(@Desde AS DATE);
+    SET @Hasta = DATEADD(DAY, 1, CAST(@Hasta AS DATE));
     SET @Dias = DATEDIFF(DAY, @Desde, @Hasta);
     IF @Dias < 1
     BEGIN
@@ -318,7 +323,7 @@ BEGIN
     FROM (SELECT x.Producto, x.Color, x.Talle, x.StockActual, CAST(x.Egresos * 30.0 / @Dias AS DECIMAL(18,2)) AS RotacionMensual, CAST(x.Egresos * 1.0 * @DiasPrediccion / @Dias AS DECIMAL(18,2)) AS StockRecomendado
         FROM (SELECT p.Producto, c.Color, t.Talle,
                 ISNULL((SELECT SUM(i.Stock) FROM InventarioDeposito i WHERE i.IdProductoVariante = v.IdProductoVariante), 0) + ISNULL((SELECT SUM(i.Stock) FROM InventarioPuntoVenta i WHERE i.IdProductoVariante = v.IdProductoVariante), 0) AS StockActual,
-                ISNULL((SELECT SUM(d.Cantidad) FROM OperacionesStockDetalle d INNER JOIN OperacionesStock o ON d.IdOperacionStock = o.IdOperacionStock WHERE d.IdProductoVariante = v.IdProductoVariante AND o.IdTipoOperacion IN (2, 5, 7, 8, 9, 10) AND o.Fecha BETWEEN @Desde AND @Hasta), 0) AS Egresos
+                ISNULL((SELECT SUM(d.Cantidad) FROM OperacionesStockDetalle d INNER JOIN OperacionesStock o ON d.IdOperacionStock = o.IdOperacionStock WHERE d.IdProductoVariante = v.IdProductoVariante AND o.IdTipoOperacion IN (2, 5, 7, 8, 9, 10) AND o.Fecha >= @Desde AND o.Fecha < @Hasta), 0) AS Egresos
             FROM ProductosVariantes v
             INNER JOIN Productos p ON v.IdProducto = p.IdProducto
             LEFT JOIN Colores c ON v.IdColor = c.IdColor
@@ -433,8 +438,6 @@ CREATE PROCEDURE spUpdateStock @IdOrden INT, @IdProducto INT, @IdCliente INT, @C
 AS
 BEGIN
     UPDATE tblProductos SET Stock = Stock - @Cantidad WHERE IdProducto = @IdProducto AND IdCliente = @IdCliente;
-    INSERT INTO tblMovimientosStock (IdOrden, IdProducto, IdCliente, Cantidad)
-    SELECT @IdOrden, @IdProducto, @IdCliente, @Cantidad WHERE EXISTS (SELECT 1 FROM tblProductos WHERE IdProducto = @IdProducto AND IdCliente = @IdCliente);
     SELECT Stock FROM tblProductos WHERE IdProducto = @IdProducto AND IdCliente = @IdCliente;
 END
 GO

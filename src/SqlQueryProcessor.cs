@@ -152,13 +152,13 @@ namespace Zaltelin
                 // Si contiene palabras clave de coincidencia exacta, se mantiene el operador original
                 if (exactMatchKeywords.Any(keyword => userPrompt.IndexOf(keyword, StringComparison.OrdinalIgnoreCase) >= 0))
                 {
-                    return $"{fieldName} {notOperator}{operatorSymbol} '{value}'";
+                    return $"{fieldName} {notOperator} {operatorSymbol} '{value}'";
                 }
 
                 // Si es un campo numérico, usar el operador original
                 if (IsNumericField(cleanedFieldName, tableSchema))
                 {
-                    return $"{fieldName} {notOperator}{operatorSymbol} '{value}'";
+                    return $"{fieldName} {notOperator} {operatorSymbol} '{value}'";
                 }
 
                 // Aplica LIKE si el operador es "=" y el campo es de texto
@@ -186,7 +186,7 @@ namespace Zaltelin
 
 
                 // Retornar la cadena construida sin ningún cambio si todo ha sido manejado correctamente
-                return $"{fieldName} {notOperator}{operatorSymbol} '{value}'";
+                return $"{fieldName} {notOperator} {operatorSymbol} '{value}'";
             });
 
         }
@@ -505,7 +505,7 @@ namespace Zaltelin
                 { "Fem", "('F', 'Femenino', 'Feminino', 'Female', 'Fem', 'Femme')" },
                 { "Masc", "('M', 'Masculino', 'Male', 'Masc', 'Hombre', 'Homem')" },
                 { "Femmes", "('F', 'Femenino', 'Feminino', 'Female', 'Fem', 'Femme')" },
-                { "Females", "('F', 'Feminino', 'Feminino', 'Female', 'Fem', 'Femme')" },
+                { "Females", "('F', 'Femenino', 'Feminino', 'Female', 'Fem', 'Femme')" },
                 { "Mulheres", "('F', 'Femenino', 'Feminino', 'Female', 'Fem', 'Femme', 'Mulher', 'Mulheres')" },
                 { "Masculinos", "('M', 'Masculino', 'Male', 'Masc', 'Hombre', 'Homem', 'Masculine', 'Masculinos')" },
                 { "Femininos", "('F', 'Femenino', 'Feminino', 'Female', 'Fem', 'Femme', 'Femininos')" },

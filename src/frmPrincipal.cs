@@ -72,6 +72,7 @@ namespace Zaltelin
         private RadTileElement tileInventario;
         private RadTileElement tileOperacionesUnificado;
         private RadTileElement tileIngresosEgresos;
+        private RadTileElement tileEgresosStock;
         private RadTileElement radTipoOperaciones;
         private RadTileElement tilePuntosVenta;
         private RadTileElement tileMateriasPrimas;
@@ -809,9 +810,13 @@ namespace Zaltelin
             // Opens the download page in the default browser and leaves the current view as it is.
             // Mono's shell execute opens no addresses, so there xdg-open does it.
             if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
                 Process.Start("xdg-open", "https://anydesk.com/es/downloads/windows");
+            }
             else
-            Process.Start("https://anydesk.com/es/downloads/windows");
+            {
+                Process.Start("https://anydesk.com/es/downloads/windows");
+            }
         }
 
         private void tileNotas_Click(object sender, EventArgs e)
@@ -852,6 +857,7 @@ namespace Zaltelin
             this.tileInventario = new Telerik.WinControls.UI.RadTileElement();
             this.tileOperacionesUnificado = new Telerik.WinControls.UI.RadTileElement();
             this.tileIngresosEgresos = new Telerik.WinControls.UI.RadTileElement();
+            this.tileEgresosStock = new Telerik.WinControls.UI.RadTileElement();
             this.tilePedidosPendientes = new Telerik.WinControls.UI.RadTileElement();
             this.tileReservasWeb = new Telerik.WinControls.UI.RadTileElement();
             this.tileOperacionesTareas = new Telerik.WinControls.UI.RadTileElement();
@@ -919,7 +925,8 @@ namespace Zaltelin
             this.tileOperacionesTareas,
             this.tileReservaTarea,
             this.tileMovimientosDiarios,
-            this.tileConsumibles});
+            this.tileConsumibles,
+            this.tileEgresosStock});
             this.tileGroupElement1.Margin = new System.Windows.Forms.Padding(120, 130, 65, 0);
             this.tileGroupElement1.Name = "tileGroupElement1";
             this.tileGroupElement1.Padding = new System.Windows.Forms.Padding(8);
@@ -1000,6 +1007,16 @@ namespace Zaltelin
             this.tileIngresosEgresos.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SystemDefault;
             this.tileIngresosEgresos.UseCompatibleTextRendering = false;
             this.tileIngresosEgresos.Click += new System.EventHandler(this.tileIngresosEgresos_Click);
+            // 
+            // tileEgresosStock
+            // 
+            this.tileEgresosStock.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
+            this.tileEgresosStock.Column = 3;
+            this.tileEgresosStock.Name = "tileEgresosStock";
+            this.tileEgresosStock.Padding = new System.Windows.Forms.Padding(8);
+            this.tileEgresosStock.Text = "<html>Egresos<br>Stock";
+            this.tileEgresosStock.TextAlignment = System.Drawing.ContentAlignment.TopLeft;
+            this.tileEgresosStock.Click += new System.EventHandler(this.tileEgresosStock_Click);
             // 
             // tilePedidosPendientes
             // 

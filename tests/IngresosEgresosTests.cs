@@ -168,6 +168,16 @@ namespace Zaltelin.Tests
                 Assert.Contains(a.Producto + " / AZUL " + u.ToUpper() + " / T" + u, vistos.Last(), StringComparison.OrdinalIgnoreCase);
                 Assert.Equal(1, Stock("InventarioPuntoVenta", "IdPuntoVenta", pv, a.Id));
                 Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM OperacionesStock WHERE IdPuntoVentaOrigen = @p0", pv)));
+
+                // Cancelling the client picker saves the exit once, without a client, and resets the page.
+                Sql("UPDATE InventarioPuntoVenta SET Stock = 2 WHERE IdPuntoVenta = @p0", pv);
+                cliente = null;
+                Responder("Yes", "Yes", "Cancelar", "OK", "Cerrar");
+                Ui.Campo<RadButton>(pag, "btnConfirmar").PerformClick();
+                Assert.Contains("Operación guardada correctamente.", vistos[vistos.Count - 2]);
+                Assert.Equal(0, Stock("InventarioPuntoVenta", "IdPuntoVenta", pv, a.Id));
+                Assert.Equal(DBNull.Value, Sql("SELECT IdCliente FROM OperacionesStock WHERE IdPuntoVentaOrigen = @p0", pv));
+                Assert.True(Ui.Campo<Panel>(pag, "panOperacion").Visible);
             }
         });
 

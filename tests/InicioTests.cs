@@ -125,6 +125,9 @@ namespace Zaltelin.Tests
                     Abrir(frm, "tileTalles", "Talles");
                     Assert.True(muestra(talle + " bis"));
                     Volver(frm);
+                    Abrir(frm, "tileEgresosStock", "EgresosStock");
+                    Assert.Equal("Egresos Stock", Titulo(frm));
+                    Volver(frm);
                 }
             }
             finally { Sql("DELETE FROM Talles WHERE Talle LIKE @p0", talle + "%"); }
@@ -144,6 +147,7 @@ namespace Zaltelin.Tests
                     Assert.Equal("", Ui.Campo<string>(frm, "currentControl"));
                     Assert.Equal("Zaltelin", Titulo(frm));
                     Assert.Null(Pagina(frm, "Talles").Parent);
+                    Assert.Contains("Debe tener permisos de administrador", Mensaje(() => Clic(frm, "tileEgresosStock")));
                     // A tile without the guard opens for him.
                     Abrir(frm, "tileClientes", "ABMClientes");
                     Assert.Equal("ABM Clientes", Titulo(frm));

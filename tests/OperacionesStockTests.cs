@@ -139,6 +139,11 @@ namespace Zaltelin.Tests
                 Responder(null, "OK");
                 Ui.Campo<RadTextBox>(pag, "txtBarcode").Text = "999999999999";
                 Assert.Contains("Producto no encontrado.", vistos.Single());
+                // The unknown code is cleared: Agregar asks for a code instead of reading empty ids.
+                Responder(null, "OK");
+                Ui.Campo<RadMaskedEditBox>(pag, "txtCantidad").Text = "3";
+                Ui.Campo<RadButton>(pag, "btnNuevaOperacion").PerformClick();
+                Assert.Contains("¡El código de barras debe tener 12 caracteres!", vistos.Last());
                 Ui.Answer("Aceptar", b =>
                 {
                     Ui.Campo<RadTextBox>(b, "txtBuscar").Text = "jean os " + u;
@@ -164,6 +169,15 @@ namespace Zaltelin.Tests
                 Ui.Answer("Yes");
                 Ui.Evento(pag, "btnBorrarLineaProducto_Click");
                 Assert.Equal(0, g.Rows.Count);
+            }
+            // A negative adjustment takes from the stock: 3 where there are 0 is refused.
+            using (var f = new Form())
+            {
+                var pag = Abrir(f, 3, o, null);
+                Responder(null, "OK");
+                Linea(pag, a.Codigo, -3);
+                Assert.Contains("¡No hay stock suficiente para realizar esta operación!", vistos.Last());
+                Assert.Equal(0, Ui.Campo<RadGridView>(pag, "radGridView1").Rows.Count);
             }
         });
     }

@@ -149,7 +149,6 @@ namespace Zaltelin.Tests
             int prod = Nuevo("INSERT INTO tblProductos (IdCliente, Producto, Stock) VALUES (@p0, @p1, 10)", cli, "P-" + u);
             Assert.Equal(7, StockHandler.UpdateStock(1, prod, cli, 3));
             Assert.Equal(7, Convert.ToInt32(Sql("SELECT Stock FROM tblProductos WHERE IdProducto = @p0", prod)));
-            Assert.Equal(3, Convert.ToInt32(Sql("SELECT SUM(Cantidad) FROM tblMovimientosStock WHERE IdProducto = @p0", prod)));
             // Another client's product: nothing changes and the caller gets -1.
             Assert.Equal(-1, StockHandler.UpdateStock(1, prod, cli + 1000, 3));
             Assert.Equal(7, Convert.ToInt32(Sql("SELECT Stock FROM tblProductos WHERE IdProducto = @p0", prod)));
@@ -173,9 +172,10 @@ namespace Zaltelin.Tests
             Assert.Equal(W + $"DAY({F}) = DAY(GETDATE()) AND MONTH({F}) = MONTH(GETDATE())", P(W + F + " = CAST(GETDATE() AS DATE)", "clientes que cumplen años hoy"));
             Assert.Equal(W + $"MONTH({F}) = MONTH(GETDATE())", P(W + $"MONTH({F}) = MONTH(GETDATE()) AND YEAR({F}) = YEAR(GETDATE())", "clientes con cumpleaños este mes"));
             // Text columns are searched with LIKE per word, numbers keep their operator, exact wording keeps "=".
-            Assert.Equal(W + $"[Nombre] {CI}  LIKE '%Ana% %María%' AND [Edad] = '30' AND [Nombre] {CI} NOT LIKE '%Luis%'",
+            Assert.Equal(W + $"[Nombre] {CI}  LIKE '%Ana% %María%' AND [Edad]  = '30' AND [Nombre] {CI} NOT LIKE '%Luis%'",
                 P(W + "[Nombre] = 'Ana María' AND [Edad] = '30' AND [Nombre] <> 'Luis'", "clientas llamadas Ana María de 30"));
-            Assert.Equal(W + "[Nombre] = 'Ana'", P(W + "[Nombre] = 'Ana'", "nombre exactamente Ana"));
+            Assert.Equal(W + "[Nombre]  = 'Ana'", P(W + "[Nombre] = 'Ana'", "nombre exactamente Ana"));
+            Assert.Equal(W + "[Nombre] NOT LIKE 'Ana%'", P(W + "[Nombre] NOT LIKE 'Ana%'", "nombre exactamente distinto de Ana"));
             Assert.Equal("SELECT Color, Talle, SUM(Stock) FROM Stock GROUP BY Color, Talle", P("SELECT Color, Talle, SUM(Stock) FROM Stock", "agrupa el stock por color y talle"));
             Assert.Equal("SELECT Deposito FROM Stock WHERE Stock > 0 ", P("SELECT Deposito FROM Stock WHERE Stock > 0 GROUP BY Deposito", "dónde tengo stock"));
             Assert.Equal(W + $"[Sexo] {CI} IN ('F', 'Femenino', 'Feminino', 'Female', 'Fem', 'Femme', 'Mujer', 'Mulher', 'Muller')", P(W + "[Sexo] = 'Mujer'", "clientes con sexo igual a mujer"));

@@ -54,11 +54,12 @@ namespace Zaltelin.Tests
         private static usrProductos Abrir(Form f)
         {
             Configuration.IdUsuario = Convert.ToInt32(Sql("SELECT TOP 1 IdUsuario FROM Usuarios WHERE Usuario = 'admin'"));
-            vistos.Clear();
             var u = new usrProductos { Dock = DockStyle.Fill };
             f.Controls.Add(u);
             f.Show();
-            u.PrepararControl();
+            // The list's first product is shown: other tests' products without a category answer with a message.
+            Aceptando(u.PrepararControl);
+            vistos.Clear();
             return u;
         }
 
@@ -108,8 +109,13 @@ namespace Zaltelin.Tests
                 });
                 int talleXL = Contar("SELECT IdTalle FROM Talles WHERE Talle = @p0", "XL" + s);
                 Assert.Equal($"S{s};XL{s};", C<RadAutoCompleteBox>(u, "txtTalles").Text);
+                // Salvar stays at the bottom of the edit panel, whatever the page's height.
+                Assert.Equal(C<Control>(u, "panelEdicion").ClientSize.Height, C<Panel>(u, "panel2").Bottom);
+                // With no product in the list (no current row) only the success message shows.
+                C<RadGridView>(u, "gridDatos").CurrentRow = null;
+                vistos.Clear();
                 Guardar(u);
-                Assert.Contains("El producto se actualizó exitosamente.", vistos.Last());
+                Assert.Equal(new[] { "¿Confirma agregar un nuevo producto?", "El producto se actualizó exitosamente." }, vistos);
 
                 int id = Contar("SELECT IdProducto FROM Productos WHERE Producto = @p0", "Remera " + s);
                 Assert.Equal(1234.5m, Convert.ToDecimal(Sql("SELECT Precio FROM Productos WHERE IdProducto = @p0", id)));
@@ -186,7 +192,7 @@ namespace Zaltelin.Tests
         // A product with one variant (its own colour and size); returns the product's id.
         private static int Producto(string nombre, string s, out int variante)
         {
-            int p = Nuevo("INSERT INTO Productos (Producto, Precio, Mayorista) VALUES (@p0, 100, 80)", nombre);
+            int p = Nuevo("INSERT INTO Productos (Producto, Precio, Mayorista, IdCategoria) VALUES (@p0, 100, 80, @p1)", nombre, Nuevo("INSERT INTO Categorias (Categoria) VALUES (@p0)", "Cat " + s));
             int c = Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Negro" + s);
             int t = Nuevo("INSERT INTO Talles (Talle) VALUES (@p0)", "M" + s);
             variante = Contar("EXEC spSalvarProductoVariante @p0, @p1, @p2", p, c, t);
@@ -204,15 +210,24 @@ namespace Zaltelin.Tests
             using (var f = new Form())
             {
                 var u = Abrir(f);
+                // Nothing selected: only VeoPk's message, nothing deleted.
+                C<RadGridView>(u, "gridDatos").CurrentRow = null;
+                Aceptando(() => Ui.Evento(u, "mnuEliminar_Click"));
+                Assert.Contains("Debe seleccionar un item.", vistos.Single());
+                // Choosing a product in the list shows it.
+                Elegir(u, usado);
+                Assert.Equal("Gorro " + s, C<RadTextBox>(u, "txtProducto").Text);
                 Elegir(u, libre);
+                Assert.Equal("Gorra " + s, C<RadTextBox>(u, "txtProducto").Text);
                 Aceptando(() => Ui.Evento(u, "mnuEliminar_Click"));
                 Assert.Contains("El producto se eliminó exitosamente.", vistos.Last());
                 Assert.Equal(0, Contar("SELECT COUNT(*) FROM Productos WHERE IdProducto = @p0", libre));
                 Assert.Equal(0, Contar("SELECT COUNT(*) FROM ProductosVariantes WHERE IdProducto = @p0", libre));
 
+                vistos.Clear();
                 Elegir(u, usado);
                 Aceptando(() => Ui.Evento(u, "mnuEliminar_Click"));
-                Assert.Equal(new[] { "No se puede borrar el producto porque tiene operaciones registradas." }, vistos.Skip(2));
+                Assert.Equal(new[] { "No se puede borrar el producto porque tiene operaciones registradas." }, vistos);
                 Assert.Equal(1, Contar("SELECT COUNT(*) FROM ProductosVariantes WHERE IdProductoVariante = @p0", vUsado));
             }
         });

@@ -170,7 +170,7 @@ namespace Zaltelin.Tests
         static RadGridView Procesar(usrEstadisticas page, string estadistica)
         {
             C<RadDateTimePicker>(page, "dtpDesde").Value = new DateTime(2003, 3, 1);
-            C<RadDateTimePicker>(page, "dtpHasta").Value = new DateTime(2003, 3, 31);
+            C<RadDateTimePicker>(page, "dtpHasta").Value = new DateTime(2003, 3, 30);
             C<RadRadioButton>(page, "opt" + estadistica).PerformClick();
             Procesar(page);
             return Grid(page);
@@ -232,6 +232,23 @@ namespace Zaltelin.Tests
 
             g = Procesar(page, "EntradasSalidasPorMes");
             Assert.Equal("Ingresos=2003-03:50;Egresos=2003-03:330", Barras(ch));
+            // Whole days, whatever the pickers' clock: the 5th's entry at 10:00 and the 10th's exit at 10:00 count.
+            C<RadDateTimePicker>(page, "dtpDesde").Value = new DateTime(2003, 3, 5, 12, 0, 0);
+            C<RadDateTimePicker>(page, "dtpHasta").Value = new DateTime(2003, 3, 10, 8, 0, 0);
+            Procesar(page);
+            Assert.Equal("Ingresos=2003-03:50;Egresos=2003-03:30", Barras(ch));
+
+            // Rotation by location: the grid holds every row, the chart the first ten.
+            int prod = Id("Productos", "Producto", "ProdI9Rot" + sfx), color = Id("Colores", "Color", "Azul"), dep = Id("Depositos", "Deposito", "DepI9Rot" + sfx);
+            for (int i = 1; i <= 11; i++)
+                Id("OperacionesStockDetalle", "IdOperacionStock, IdProductoVariante, IdDepositoOrigen, Cantidad, PrecioUnitario",
+                    Id("OperacionesStock", "Fecha, IdTipoOperacion, IdDepositoOrigen", new DateTime(2003, 4, 2), 2, dep), Variante(prod, color, "R" + i, out _), dep, i, 1m);
+            C<RadDateTimePicker>(page, "dtpDesde").Value = new DateTime(2003, 4, 1);
+            C<RadDateTimePicker>(page, "dtpHasta").Value = new DateTime(2003, 4, 30);
+            C<RadRadioButton>(page, "optRotacionPorUbicacion").PerformClick();
+            Procesar(page);
+            Assert.Equal(11, Grid(page).RowCount);
+            Assert.Equal(10, ch.Series.Count);
 
             page.FindForm().Dispose();
         });

@@ -605,14 +605,13 @@ namespace Zaltelin.Pages
                         {
                             using (Formularios.frmSeleccionarCliente frmSel = new Formularios.frmSeleccionarCliente())
                             {
-                                if (frmSel.ShowDialog() != DialogResult.OK)
+                                // Cancelling the picker keeps idCliente at -1 and carries on as
+                                // answering No: the operation is already saved.
+                                if (frmSel.ShowDialog() == DialogResult.OK)
                                 {
-                                    // This return skips the success message, the PDF, and the form
-                                    // reset, even though the operation is already saved.
-                                    return;
+                                    idCliente = frmSel.IdClienteSeleccionado;
                                 }
 
-                                idCliente = frmSel.IdClienteSeleccionado;
                                 // An id of 0 or less from the picker is treated as no customer,
                                 // and the operation is left unlinked.
                                 if (idCliente > 0)

@@ -466,8 +466,8 @@ namespace Zaltelin.Pages
 
                 DataTable dt = rdn.GenericQuery(Configuration.strConn, strSQL.ToString());
 
-                // A null table and an empty result both show the same not-found message. The
-                // fields from the previous scan are left as they were.
+                // A null table and an empty result both show the same not-found message and clear
+                // the reading.
                 if (dt != null)
                 {
                     if (dt.Rows.Count > 0)
@@ -490,11 +490,13 @@ namespace Zaltelin.Pages
                     else
                     {
                         RadMessageBox.Show("Producto no encontrado.", Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
+                        LimpiarLectura();
                     }
                 }
                 else
                 {
                     RadMessageBox.Show("Producto no encontrado.", Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
+                    LimpiarLectura();
                 }
             }
         }
@@ -896,10 +898,10 @@ namespace Zaltelin.Pages
         }
         private bool ValidarAjusteDeInventario(int idOrigen, string tipoOrigen, int idProductoVariante, decimal cantidad, bool esAjustePositivo)
         {
-            // Positive adjustments add stock, so no check is needed. Other amounts go through the
-            // stock comparison as they are.
+            // Positive adjustments add stock, so no check is needed. A negative amount is checked
+            // as the quantity taken from the available stock.
             if (esAjustePositivo) return true; // Si es positivo, siempre se permite
-            return HayStockSuficiente(idOrigen, tipoOrigen, idProductoVariante, cantidad); // Si es negativo, se verifica el stock disponible
+            return HayStockSuficiente(idOrigen, tipoOrigen, idProductoVariante, Math.Abs(cantidad)); // Si es negativo, se verifica el stock disponible
         }
         private bool HayStockSuficiente(int idOrigen, string tipoOrigen, int idProductoVariante, decimal cantidad)
         {

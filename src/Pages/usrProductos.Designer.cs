@@ -235,6 +235,7 @@ namespace Zaltelin.Pages
             this.gridDatos.Size = new System.Drawing.Size(128, 1007);
             this.gridDatos.TabIndex = 0;
             this.gridDatos.Text = "radGridView1";
+            this.gridDatos.CurrentRowChanged += new Telerik.WinControls.UI.CurrentRowChangedEventHandler(this.gridDatos_CurrentRowChanged);
             // 
             // contextMenuStrip1
             // 
@@ -327,6 +328,7 @@ namespace Zaltelin.Pages
             // 
             this.panel2.Controls.Add(this.bntCancelar);
             this.panel2.Controls.Add(this.bntAceptar);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel2.Location = new System.Drawing.Point(0, 959);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(1438, 48);

@@ -786,9 +786,9 @@ namespace Zaltelin.Pages
 
                     pk = ultimaPK;
 
-                    // Reselects the current grid row so filaActual holds its index before the grid
-                    // is reloaded and that row is selected again.
-                    VeoPk();
+                    // Takes the current grid row's index so that row is selected again after the
+                    // grid is reloaded; an empty list has none.
+                    filaActual = gridDatos.CurrentRow != null ? gridDatos.CurrentRow.Index : -1;
                     CargarGrid(filaActual);
                     ActivarPaneles(1);
 
@@ -1197,6 +1197,7 @@ namespace Zaltelin.Pages
         private void mnuEliminar_Click(object sender, EventArgs e)
         {
             pk = VeoPk();
+            if (pk == -1) return;
 
             // Deletion is blocked when ValidarDependenciaProducto returns false, before the user
             // is asked to confirm.
