@@ -74,12 +74,12 @@ namespace Zaltelin.Tests
                 var grilla = Abrir(c.pagina);
                 var h = c.encabezados.Split('|');
                 Assert.Empty(h.Except(grilla.Columns.Select(x => x.HeaderText)));
-                Assert.True(Fila(grilla, h[0], c.valor + u) != null, c.pagina.Name);
+                Assert.True(Fila(grilla, grilla.Columns.First(x => x.HeaderText == h[0]).Name, c.valor + u) != null, c.pagina.Name);
                 return grilla;
             });
-            Assert.Equal(7, Convert.ToInt32(Fila(g["usrStock"], "Producto", "Prod-" + u).Cells["Stock total"].Value));
+            Assert.Equal(7, Convert.ToInt32(Fila(g["usrStock"], "Producto", "Prod-" + u).Cells["StockTotal"].Value));
             var egr = Fila(g["usrEgresosStock"], "Comentarios", "Egr-" + u);
-            Assert.Equal(new object[] { "Egreso", "Dep-" + u, "Ape-" + u + ", Ana" }, new[] { "Tipo de operación", "Origen", "Cliente" }.Select(c => egr.Cells[c].Value));
+            Assert.Equal(new object[] { "Egreso", "Dep-" + u, "Ape-" + u + ", Ana" }, new[] { "TipoOperacion", "Origen", "Cliente" }.Select(c => egr.Cells[c].Value));
             foreach (var grilla in g.Values) grilla.FindForm().Close();
         });
 
@@ -92,7 +92,7 @@ namespace Zaltelin.Tests
             Nuevo("INSERT INTO ReservasWeb (IdOperacionStock, NroPedidoWeb, IdCliente, IdProductoVariante, Cantidad, Precio, IdDepositoOrigen, Estado) VALUES (@p0, @p1, @p2, @p3, 3, 10, @p4, 'Pendiente')", op, "W-" + u, p.cli, p.var, p.dep);
             var pagina = new usrReservasWeb();
             var g = Abrir(pagina);
-            g.CurrentRow = Fila(g, "Pedido web", "W-" + u);
+            g.CurrentRow = Fila(g, "NroPedidoWeb", "W-" + u);
             string documento = null;
             Ui.Answer("Cerrar", f => documento = ((frmPDFViewer)f).Documento);
             Ui.Campo<ToolStripMenuItem>(pagina, "mnuVerPedido").PerformClick();

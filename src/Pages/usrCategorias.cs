@@ -17,7 +17,9 @@ namespace Zaltelin.Pages
 
         public void PrepararControl()
         {
-            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdCategoria AS [Código], Categoria AS [Categoría] FROM Categorias ORDER BY Categoria");
+            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdCategoria, Categoria FROM Categorias ORDER BY Categoria");
+            radGridView1.Columns["IdCategoria"].HeaderText = "Código";
+            radGridView1.Columns["Categoria"].HeaderText = "Categoría";
             radGridView1.BestFitColumns();
         }
     }

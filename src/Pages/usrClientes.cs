@@ -17,8 +17,12 @@ namespace Zaltelin.Pages
 
         public void PrepararControl()
         {
-            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdCliente AS [Código], Apellido, Nombre, Documento, Telefono AS [Teléfono], Email, Direccion AS [Dirección], Localidad, FechaAlta AS [Fecha de alta] " +
+            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdCliente, Apellido, Nombre, Documento, Telefono, Email, Direccion, Localidad, FechaAlta " +
                 "FROM Clientes ORDER BY Apellido, Nombre");
+            radGridView1.Columns["IdCliente"].HeaderText = "Código";
+            radGridView1.Columns["Telefono"].HeaderText = "Teléfono";
+            radGridView1.Columns["Direccion"].HeaderText = "Dirección";
+            radGridView1.Columns["FechaAlta"].HeaderText = "Fecha de alta";
             radGridView1.BestFitColumns();
         }
     }

@@ -17,7 +17,8 @@ namespace Zaltelin.Pages
 
         public void PrepararControl()
         {
-            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdColor AS [Código], Color FROM Colores ORDER BY Color");
+            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdColor, Color FROM Colores ORDER BY Color");
+            radGridView1.Columns["IdColor"].HeaderText = "Código";
             radGridView1.BestFitColumns();
         }
     }

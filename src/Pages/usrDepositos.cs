@@ -17,7 +17,10 @@ namespace Zaltelin.Pages
 
         public void PrepararControl()
         {
-            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdDeposito AS [Código], Deposito AS [Depósito], Direccion AS [Dirección] FROM Depositos ORDER BY Deposito");
+            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdDeposito, Deposito, Direccion FROM Depositos ORDER BY Deposito");
+            radGridView1.Columns["IdDeposito"].HeaderText = "Código";
+            radGridView1.Columns["Deposito"].HeaderText = "Depósito";
+            radGridView1.Columns["Direccion"].HeaderText = "Dirección";
             radGridView1.BestFitColumns();
         }
     }

@@ -18,6 +18,8 @@ namespace Zaltelin.Pages
         public void PrepararControl()
         {
             radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, usrOperacionesUnificado.SelectOperaciones + "WHERE CONVERT(date, t1.Fecha) = CONVERT(date, GETDATE()) ORDER BY t1.Fecha DESC, t1.IdOperacionStock DESC");
+            radGridView1.Columns["IdOperacionStock"].HeaderText = "Operación";
+            radGridView1.Columns["TipoOperacion"].HeaderText = "Tipo de operación";
             radGridView1.BestFitColumns();
         }
     }

@@ -13,7 +13,7 @@ namespace Zaltelin.Pages
         /// <summary>
         /// Operaciones con su tipo, origen, destino y cliente; las secciones de operaciones le agregan su filtro y orden.
         /// </summary>
-        internal const string SelectOperaciones = @"SELECT t1.IdOperacionStock AS [Operación], t1.Fecha, t2.TipoOperacion AS [Tipo de operación],
+        internal const string SelectOperaciones = @"SELECT t1.IdOperacionStock, t1.Fecha, t2.TipoOperacion,
                        COALESCE(d1.Deposito, pv1.PuntoVenta, '') AS Origen,
                        COALESCE(d2.Deposito, pv2.PuntoVenta, '') AS Destino,
                        COALESCE(c.Apellido + ', ' + c.Nombre, '') AS Cliente, t1.Comentarios
@@ -33,6 +33,8 @@ namespace Zaltelin.Pages
         public void PrepararControl()
         {
             radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, SelectOperaciones + "ORDER BY t1.Fecha DESC, t1.IdOperacionStock DESC");
+            radGridView1.Columns["IdOperacionStock"].HeaderText = "Operación";
+            radGridView1.Columns["TipoOperacion"].HeaderText = "Tipo de operación";
             radGridView1.BestFitColumns();
         }
     }

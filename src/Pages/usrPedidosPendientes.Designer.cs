@@ -16,6 +16,7 @@ namespace Zaltelin.Pages
         private void InitializeComponent()
         {
             this.radGridView1 = new Telerik.WinControls.UI.RadGridView();
+            this.crystalTheme1 = new Telerik.WinControls.Themes.CrystalTheme();
             ((System.ComponentModel.ISupportInitialize)(this.radGridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radGridView1.MasterTemplate)).BeginInit();
             this.SuspendLayout();
@@ -32,6 +33,7 @@ namespace Zaltelin.Pages
             this.radGridView1.Name = "radGridView1";
             this.radGridView1.Size = new System.Drawing.Size(879, 630);
             this.radGridView1.TabIndex = 0;
+            this.radGridView1.ThemeName = "Crystal";
             // 
             // usrPedidosPendientes
             // 
@@ -46,5 +48,6 @@ namespace Zaltelin.Pages
         }
 
         private Telerik.WinControls.UI.RadGridView radGridView1;
+        private Telerik.WinControls.Themes.CrystalTheme crystalTheme1;
     }
 }

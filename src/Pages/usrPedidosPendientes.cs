@@ -17,11 +17,12 @@ namespace Zaltelin.Pages
 
         public void PrepararControl()
         {
-            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, @"SELECT pm.IdPedidoMayorista AS [Pedido], pm.Fecha, c.Apellido + ', ' + c.Nombre AS Cliente, c.Email, pm.Observaciones
-                FROM PedidosMayoristas pm
-                INNER JOIN Clientes c ON pm.IdCliente = c.IdCliente
-                WHERE pm.Completa = 0
-                ORDER BY pm.Fecha, pm.IdPedidoMayorista");
+            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "EXEC spTareaPendiente");
+            radGridView1.Columns["IdPedidoMayorista"].HeaderText = "Pedido";
+            // The task counts are shown by usrReservasTarea; this list keeps the order, its client and notes.
+            radGridView1.Columns["IdCliente"].IsVisible = false;
+            radGridView1.Columns["Tareas"].IsVisible = false;
+            radGridView1.Columns["Pendientes"].IsVisible = false;
             radGridView1.BestFitColumns();
         }
     }

@@ -17,7 +17,10 @@ namespace Zaltelin.Pages
 
         public void PrepararControl()
         {
-            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdPuntoVenta AS [Código], PuntoVenta AS [Punto de venta], Direccion AS [Dirección] FROM PuntosVenta ORDER BY PuntoVenta");
+            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdPuntoVenta, PuntoVenta, Direccion FROM PuntosVenta ORDER BY PuntoVenta");
+            radGridView1.Columns["IdPuntoVenta"].HeaderText = "Código";
+            radGridView1.Columns["PuntoVenta"].HeaderText = "Punto de venta";
+            radGridView1.Columns["Direccion"].HeaderText = "Dirección";
             radGridView1.BestFitColumns();
         }
     }

@@ -19,6 +19,7 @@ namespace Zaltelin.Pages
             this.radGridView1 = new Telerik.WinControls.UI.RadGridView();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mnuVerPedido = new System.Windows.Forms.ToolStripMenuItem();
+            this.crystalTheme1 = new Telerik.WinControls.Themes.CrystalTheme();
             ((System.ComponentModel.ISupportInitialize)(this.radGridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radGridView1.MasterTemplate)).BeginInit();
             this.contextMenuStrip1.SuspendLayout();
@@ -37,6 +38,7 @@ namespace Zaltelin.Pages
             this.radGridView1.Name = "radGridView1";
             this.radGridView1.Size = new System.Drawing.Size(879, 630);
             this.radGridView1.TabIndex = 0;
+            this.radGridView1.ThemeName = "Crystal";
             // 
             // contextMenuStrip1
             // 
@@ -68,5 +70,6 @@ namespace Zaltelin.Pages
         private Telerik.WinControls.UI.RadGridView radGridView1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem mnuVerPedido;
+        private Telerik.WinControls.Themes.CrystalTheme crystalTheme1;
     }
 }

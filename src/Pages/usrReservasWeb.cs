@@ -20,7 +20,7 @@ namespace Zaltelin.Pages
 
         public void PrepararControl()
         {
-            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, @"SELECT r.IdOperacionStock, r.NroPedidoWeb AS [Pedido web], r.Fecha, c.Apellido + ', ' + c.Nombre AS Cliente,
+            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, @"SELECT r.IdOperacionStock, r.NroPedidoWeb, r.Fecha, c.Apellido + ', ' + c.Nombre AS Cliente,
                        p.Producto, co.Color, t.Talle, r.Cantidad, r.Precio, r.Estado
                 FROM ReservasWeb r
                 LEFT JOIN Clientes c ON r.IdCliente = c.IdCliente
@@ -31,6 +31,7 @@ namespace Zaltelin.Pages
                 ORDER BY r.Fecha DESC, r.IdOperacionStock, r.IdReservaWeb");
             // The id stays in the row for the menu, under a readable header.
             radGridView1.Columns["IdOperacionStock"].HeaderText = "Operación";
+            radGridView1.Columns["NroPedidoWeb"].HeaderText = "Pedido web";
             radGridView1.BestFitColumns();
         }
 

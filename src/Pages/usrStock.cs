@@ -17,7 +17,7 @@ namespace Zaltelin.Pages
 
         public void PrepararControl()
         {
-            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, @"SELECT v.CodigoVariante AS [Código de variante], p.Producto, c.Color, t.Talle, COALESCE(SUM(s.Stock), 0) AS [Stock total]
+            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, @"SELECT v.CodigoVariante, p.Producto, c.Color, t.Talle, COALESCE(SUM(s.Stock), 0) AS StockTotal
                 FROM ProductosVariantes v
                 INNER JOIN Productos p ON v.IdProducto = p.IdProducto
                 LEFT JOIN Colores c ON v.IdColor = c.IdColor
@@ -27,6 +27,8 @@ namespace Zaltelin.Pages
                            SELECT IdProductoVariante, Stock FROM InventarioPuntoVenta) s ON s.IdProductoVariante = v.IdProductoVariante
                 GROUP BY v.CodigoVariante, p.Producto, c.Color, t.Talle
                 ORDER BY p.Producto, c.Color, t.Talle");
+            radGridView1.Columns["CodigoVariante"].HeaderText = "Código de variante";
+            radGridView1.Columns["StockTotal"].HeaderText = "Stock total";
             radGridView1.BestFitColumns();
         }
     }

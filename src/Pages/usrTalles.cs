@@ -17,7 +17,8 @@ namespace Zaltelin.Pages
 
         public void PrepararControl()
         {
-            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdTalle AS [Código], Talle FROM Talles ORDER BY Talle");
+            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdTalle, Talle FROM Talles ORDER BY Talle");
+            radGridView1.Columns["IdTalle"].HeaderText = "Código";
             radGridView1.BestFitColumns();
         }
     }

@@ -17,7 +17,10 @@ namespace Zaltelin.Pages
 
         public void PrepararControl()
         {
-            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdTipoOperacion AS [Código], TipoOperacion AS [Tipo de operación], Descripcion AS [Descripción] FROM TiposOperacion ORDER BY IdTipoOperacion");
+            radGridView1.DataSource = rdn.GenericQuery(Configuration.strConn, "SELECT IdTipoOperacion, TipoOperacion, Descripcion FROM TiposOperacion ORDER BY IdTipoOperacion");
+            radGridView1.Columns["IdTipoOperacion"].HeaderText = "Código";
+            radGridView1.Columns["TipoOperacion"].HeaderText = "Tipo de operación";
+            radGridView1.Columns["Descripcion"].HeaderText = "Descripción";
             radGridView1.BestFitColumns();
         }
     }
