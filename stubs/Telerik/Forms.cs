@@ -49,9 +49,10 @@ namespace Telerik.WinControls
                 if (img != null) { f.Controls.Add(new PictureBox { Image = img, SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(12, 12) }); left = 56; }
                 // Text starting with <html> is Telerik's markup: shown here as plain text, <br> as a new line.
                 text = RadLabel.SinMarcas(text);
-                var label = new Label { Text = text ?? "", AutoSize = true, MaximumSize = new Size(500, 0), Location = new Point(left, 14), UseMnemonic = false };
+                var label = new Label { Text = text ?? "", Location = new Point(left, 14), UseMnemonic = false };
                 f.Controls.Add(label);
-                var size = label.GetPreferredSize(new Size(500, 0));
+                // Wrapped within 500 pixels; under Mono a label's preferred size is one line high.
+                var size = label.Size = TextRenderer.MeasureText(label.Text, label.Font, new Size(500, 0), TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
                 int top = Math.Max(size.Height + 14, img != null ? 44 : 0) + 16, width = Math.Max(left + size.Width + 16, results.Length * 88 + 16);
                 int def = Math.Min((int)defaultButton / 256, results.Length - 1);
                 for (int i = 0; i < results.Length; i++)

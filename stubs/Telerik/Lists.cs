@@ -203,9 +203,6 @@ namespace Telerik.WinControls.UI
             TextBoxElement.Children.Add(templated);
             templated.Children.Add(new RadTextBoxControlTextBoxElement());
             list.Click += (s, e) => Pick();
-            list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Pick(); else if (e.KeyCode == Keys.Escape) popup.Close(); };
-            popup.Items.Add(new ToolStripControlHost(list) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty });
-            popup.AutoClose = true; popup.Padding = Padding.Empty;
         }
         public RootRadElement RootElement { get; } = new RootRadElement();
         public string ThemeName { get; set; }
@@ -229,8 +226,19 @@ namespace Telerik.WinControls.UI
         public bool ShowItemToolTips { get; set; }
         public string NullText { get; set; }
 
-        readonly ListBox list = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None };
-        readonly ToolStripDropDown popup = new ToolStripDropDown();
+        // The suggestions: a list laid over the box's form that never takes the focus, so typing goes on in the box;
+        // a click outside it closes it.
+        class Sugerencias : ListBox, IMessageFilter
+        {
+            public Sugerencias() { SetStyle(ControlStyles.Selectable, false); }
+            protected override void OnVisibleChanged(EventArgs e) { Application.RemoveMessageFilter(this); if (Visible) Application.AddMessageFilter(this); base.OnVisibleChanged(e); }
+            public bool PreFilterMessage(ref Message m)
+            {
+                if ((m.Msg == 0x201 || m.Msg == 0x204) && Visible && !RectangleToScreen(ClientRectangle).Contains(MousePosition)) Visible = false;
+                return false;
+            }
+        }
+        readonly ListBox list = new Sugerencias { IntegralHeight = false, Visible = false };
 
         IEnumerable<object> Rows()
         {
@@ -270,14 +278,14 @@ namespace Telerik.WinControls.UI
             var matches = partial.Length == 0 ? new List<string>() : Rows().Select(Display)
                 .Where(d => d.StartsWith(partial, StringComparison.OrdinalIgnoreCase) && (AllowDuplicates || !Items.Any(i => string.Equals(i.Text, d, StringComparison.OrdinalIgnoreCase))))
                 .Distinct().ToList();
-            if (matches.Count == 0) { popup.Close(); return; }
+            var form = FindForm();
+            if (matches.Count == 0 || form == null) { list.Visible = false; return; }
             list.Items.Clear();
             foreach (var m in matches) { var v = new RadListVisualItem { Text = m }; ListElement.Format(v); list.Items.Add(m); }
             int w = Math.Max(Width, DropDownMinSize.Width), h = Math.Min(Math.Max(list.ItemHeight * matches.Count + 4, DropDownMinSize.Height), DropDownMaxSize.Height > 0 ? DropDownMaxSize.Height : 200);
-            list.Size = new Size(w, h);
-            ((ToolStripControlHost)popup.Items[0]).Size = list.Size;
-            if (!popup.Visible) popup.Show(this, new Point(0, Height));
-            Focus();
+            list.Bounds = new Rectangle(form.PointToClient(PointToScreen(new Point(0, Height))), new Size(w, h));
+            if (list.Parent != form) form.Controls.Add(list);
+            list.BringToFront(); list.Visible = true;
         }
 
         void Pick()
@@ -285,7 +293,7 @@ namespace Telerik.WinControls.UI
             if (list.SelectedItem == null) return;
             int cut = Text.LastIndexOf(Delimiter);
             string head = cut >= 0 ? Text.Substring(0, cut + 1) : "";
-            popup.Close();
+            list.Visible = false;
             Text = head + list.SelectedItem + Delimiter;
             SelectionStart = Text.Length;
             Focus();
@@ -293,9 +301,17 @@ namespace Telerik.WinControls.UI
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Down && popup.Visible && list.Items.Count > 0) { list.Focus(); list.SelectedIndex = 0; e.Handled = true; }
+            if (list.Visible && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up || e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape))
+            {
+                if (e.KeyCode == Keys.Enter) Pick();
+                else if (e.KeyCode == Keys.Escape) list.Visible = false;
+                else list.SelectedIndex = Math.Max(0, Math.Min(list.Items.Count - 1, list.SelectedIndex + (e.KeyCode == Keys.Down ? 1 : -1)));
+                e.Handled = true;
+            }
             base.OnKeyDown(e);
         }
+        protected override bool IsInputKey(Keys keyData) => (keyData == Keys.Enter && list.Visible) || base.IsInputKey(keyData);
+        protected override void OnLeave(EventArgs e) { list.Visible = false; base.OnLeave(e); }
     }
 
     public class RadMenuItem : RadButtonItem
