@@ -38,7 +38,7 @@ namespace Zaltelin.Tests
         private static (int prod, int var, int dep, int cli) Producto(string u)
         {
             int col = Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "C-" + u), talle = Nuevo("INSERT INTO Talles (Talle) VALUES (@p0)", "T-" + u);
-            int prod = Nuevo("INSERT INTO Productos (Producto) VALUES (@p0)", "Prod-" + u);
+            int prod = Nuevo("INSERT INTO Productos (Producto, IdCategoria) VALUES (@p0, @p1)", "Prod-" + u, Nuevo("INSERT INTO Categorias (Categoria) VALUES (@p0)", "Cat-" + u));
             int var = Nuevo("INSERT INTO ProductosVariantes (IdProducto, IdColor, IdTalle, CodigoVariante) VALUES (@p0, @p1, @p2, @p3)", prod, col, talle, u.Substring(0, 8) + "0000");
             int dep = Nuevo("INSERT INTO Depositos (Deposito, Direccion) VALUES (@p0, 'Calle 1')", "Dep-" + u);
             int pv = Nuevo("INSERT INTO PuntosVenta (PuntoVenta, Direccion) VALUES (@p0, 'Calle 2')", "PV-" + u);
@@ -53,7 +53,6 @@ namespace Zaltelin.Tests
         {
             string u = Unico();
             var p = Producto(u);
-            Nuevo("INSERT INTO Categorias (Categoria) VALUES (@p0)", "Cat-" + u);
             Sql("INSERT INTO TiposOperacion (IdTipoOperacion, TipoOperacion) SELECT MAX(IdTipoOperacion) + 1, @p0 FROM TiposOperacion", "Tipo-" + u);
             int op = Nuevo("INSERT INTO OperacionesStock (Fecha, IdTipoOperacion, IdDepositoOrigen, IdCliente, Comentarios) VALUES (GETDATE(), 2, @p0, @p1, @p2)", p.dep, p.cli, "Egr-" + u);
             Nuevo("INSERT INTO PedidosMayoristas (IdCliente, Observaciones) VALUES (@p0, @p1)", p.cli, "Ped-" + u);

@@ -57,9 +57,10 @@ namespace Zaltelin.Tests
             var u = new usrProductos { Dock = DockStyle.Fill };
             f.Controls.Add(u);
             f.Show();
-            // The list's first product is shown: other tests' products without a category answer with a message.
-            Aceptando(u.PrepararControl);
+            // The list's first product is shown, with no message.
             vistos.Clear();
+            Aceptando(u.PrepararControl);
+            Assert.Empty(vistos);
             return u;
         }
 
@@ -156,7 +157,7 @@ namespace Zaltelin.Tests
             Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Gris" + s);
             Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Verde" + s);
             Nuevo("INSERT INTO Talles (Talle) VALUES (@p0)", "U" + s);
-            Nuevo("INSERT INTO Productos (Producto) VALUES (@p0)", "Buzo " + s);
+            Nuevo("INSERT INTO Productos (Producto, IdCategoria) VALUES (@p0, @p1)", "Buzo " + s, cat);
             string colores = $"Gris{s};Verde{s};", talles = $"U{s};";
             using (var f = new Form())
             {
@@ -210,10 +211,13 @@ namespace Zaltelin.Tests
             using (var f = new Form())
             {
                 var u = Abrir(f);
-                // Nothing selected: only VeoPk's message, nothing deleted.
+                // Nothing selected: only VeoPk's message, nothing deleted, and Editar stays in the list.
                 C<RadGridView>(u, "gridDatos").CurrentRow = null;
                 Aceptando(() => Ui.Evento(u, "mnuEliminar_Click"));
-                Assert.Contains("Debe seleccionar un item.", vistos.Single());
+                Aceptando(() => Ui.Evento(u, "mnuEditar_Click"));
+                Assert.Equal(2, vistos.Count);
+                Assert.All(vistos, v => Assert.Contains("Debe seleccionar un item.", v));
+                Assert.False(C<Control>(u, "panelEdicion").Enabled);
                 // Choosing a product in the list shows it.
                 Elegir(u, usado);
                 Assert.Equal("Gorro " + s, C<RadTextBox>(u, "txtProducto").Text);

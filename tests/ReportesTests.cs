@@ -22,6 +22,9 @@ namespace Zaltelin.Tests
         static int Id(string tabla, string campos, params object[] v) =>
             Nuevo($"INSERT INTO {tabla} ({campos}) VALUES ({string.Join(", ", v.Select((x, i) => "@p" + i))})", v);
 
+        // A product with a category of its own, as the program saves one.
+        static int Producto(string nombre) => Id("Productos", "Producto, IdCategoria", nombre, Id("Categorias", "Categoria", "Cat" + nombre));
+
         static int Variante(int prod, int color, string talle, out int idTalle) =>
             Id("ProductosVariantes", "IdProducto, IdColor, IdTalle, CodigoVariante", prod, color, idTalle = Id("Talles", "Talle", talle + sfx), "I9" + sfx + talle);
 
@@ -85,7 +88,7 @@ namespace Zaltelin.Tests
         [Fact]
         public void InventarioAgrupaPorUbicacionFiltraYExporta() => Ui.Run(() =>
         {
-            int prod = Id("Productos", "Producto", "ProdI9Inv" + sfx), color = Id("Colores", "Color", "Azul");
+            int prod = Producto("ProdI9Inv" + sfx), color = Id("Colores", "Color", "Azul");
             int v = Variante(prod, color, "40", out _);
             Id("InventarioDeposito", "IdDeposito, IdProductoVariante, Stock", Id("Depositos", "Deposito", "DepI9" + sfx), v, 7);
             Id("InventarioPuntoVenta", "IdPuntoVenta, IdProductoVariante, Stock", Id("PuntosVenta", "PuntoVenta", "PvI9" + sfx), v, 3);
@@ -115,7 +118,7 @@ namespace Zaltelin.Tests
         [Fact]
         public void OperacionesTareasPorEstadoAgrupadasYExportadas() => Ui.Run(() =>
         {
-            int cli = Id("Clientes", "Nombre, Apellido", "Nom", "CliI9" + sfx), prod = Id("Productos", "Producto", "ProdI9Tar" + sfx), color = Id("Colores", "Color", "Rojo");
+            int cli = Id("Clientes", "Nombre, Apellido", "Nom", "CliI9" + sfx), prod = Producto("ProdI9Tar" + sfx), color = Id("Colores", "Color", "Rojo");
             int ped = Id("PedidosMayoristas", "IdCliente, Fecha", cli, DateTime.Now);
             foreach (var estado in new[] { 1, 2, 3 })
             {
@@ -152,7 +155,7 @@ namespace Zaltelin.Tests
         {
             if (estCargada) return;
             estCargada = true;
-            int prod = Id("Productos", "Producto, IdCategoria", ProdEst, Id("Categorias", "Categoria", "CatI9" + sfx)), color = Id("Colores", "Color", "Verde");
+            int prod = Producto(ProdEst), color = Id("Colores", "Color", "Verde");
             int dep = Id("Depositos", "Deposito", "DepI9Est" + sfx), cli = Id("Clientes", "Nombre, Apellido, Email", "Nom", "CliI9Est" + sfx, "i9@tienda.example");
             int v1 = Variante(prod, color, "E1", out int t1), v2 = Variante(prod, color, "E2", out _);
             Id("InventarioDeposito", "IdDeposito, IdProductoVariante, Stock", dep, v1, 900000);
@@ -239,7 +242,7 @@ namespace Zaltelin.Tests
             Assert.Equal("Ingresos=2003-03:50;Egresos=2003-03:30", Barras(ch));
 
             // Rotation by location: the grid holds every row, the chart the first ten.
-            int prod = Id("Productos", "Producto", "ProdI9Rot" + sfx), color = Id("Colores", "Color", "Azul"), dep = Id("Depositos", "Deposito", "DepI9Rot" + sfx);
+            int prod = Producto("ProdI9Rot" + sfx), color = Id("Colores", "Color", "Azul"), dep = Id("Depositos", "Deposito", "DepI9Rot" + sfx);
             for (int i = 1; i <= 11; i++)
                 Id("OperacionesStockDetalle", "IdOperacionStock, IdProductoVariante, IdDepositoOrigen, Cantidad, PrecioUnitario",
                     Id("OperacionesStock", "Fecha, IdTipoOperacion, IdDepositoOrigen", new DateTime(2003, 4, 2), 2, dep), Variante(prod, color, "R" + i, out _), dep, i, 1m);

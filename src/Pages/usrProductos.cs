@@ -221,8 +221,7 @@ namespace Zaltelin.Pages
         private void mnuEditar_Click(object sender, EventArgs e)
         {
             pk = VeoPk();
-            // Called even when VeoPk returned -1; in that case the query finds no row and
-            // MostrarProducto reports a load error.
+            if (pk == -1) return;
             MostrarProducto(pk);
             ActivarPaneles(2);
         }
