@@ -30,7 +30,7 @@ namespace Zaltelin.Tests
         private static (int Id, string Codigo, string Producto) Variante(string u)
         {
             string producto = "Remera IE " + u;
-            int p = Nuevo("INSERT INTO Productos (Producto, Precio, Mayorista, IdCategoria) VALUES (@p0, 100, 80, @p1)", producto, Nuevo("INSERT INTO Categorias (Categoria) VALUES (@p0)", "Cat IE " + u));
+            int p = Producto(producto, 100, 80);
             int c = Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Azul " + u);
             int t = Nuevo("INSERT INTO Talles (Talle) VALUES (@p0)", "T" + u);
             string codigo = "7" + ((DateTime.Now.Ticks / 10 + n++) % 100000000000L).ToString("D11");

@@ -33,7 +33,7 @@ namespace Zaltelin.Tests
 
         private static (int Id, string Codigo) Variante(string u)
         {
-            int p = Nuevo("INSERT INTO Productos (Producto, Precio, Mayorista, IdCategoria) VALUES (@p0, 100, 80, @p1)", "Jean OS " + u, Nuevo("INSERT INTO Categorias (Categoria) VALUES (@p0)", "Cat OS " + u));
+            int p = Producto("Jean OS " + u, 100, 80);
             int c = Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Gris " + u);
             int t = Nuevo("INSERT INTO Talles (Talle) VALUES (@p0)", "S" + u);
             string codigo = "8" + ((DateTime.Now.Ticks / 10 + n++) % 100000000000L).ToString("D11");

@@ -38,7 +38,7 @@ namespace Zaltelin.Tests
         private static (int prod, int var, int dep, int cli) Producto(string u)
         {
             int col = Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "C-" + u), talle = Nuevo("INSERT INTO Talles (Talle) VALUES (@p0)", "T-" + u);
-            int prod = Nuevo("INSERT INTO Productos (Producto, IdCategoria) VALUES (@p0, @p1)", "Prod-" + u, Nuevo("INSERT INTO Categorias (Categoria) VALUES (@p0)", "Cat-" + u));
+            int prod = Ui.Producto("Prod-" + u);
             int var = Nuevo("INSERT INTO ProductosVariantes (IdProducto, IdColor, IdTalle, CodigoVariante) VALUES (@p0, @p1, @p2, @p3)", prod, col, talle, u.Substring(0, 8) + "0000");
             int dep = Nuevo("INSERT INTO Depositos (Deposito, Direccion) VALUES (@p0, 'Calle 1')", "Dep-" + u);
             int pv = Nuevo("INSERT INTO PuntosVenta (PuntoVenta, Direccion) VALUES (@p0, 'Calle 2')", "PV-" + u);
@@ -62,7 +62,7 @@ namespace Zaltelin.Tests
             const string Ops = "Comentarios|Operación|Tipo de operación|Origen|Destino|Cliente";
             var g = new (UserControl pagina, string encabezados, string valor)[]
             {
-                (new usrTalles(), "Talle|Código", "T-"), (new usrColores(), "Color|Código", "C-"), (new usrCategorias(), "Categoría|Código", "Cat-"),
+                (new usrTalles(), "Talle|Código", "T-"), (new usrColores(), "Color|Código", "C-"), (new usrCategorias(), "Categoría|Código", "Cat Prod-"),
                 (new usrDepositos(), "Depósito|Código|Dirección", "Dep-"), (new usrPuntoVenta(), "Punto de venta|Código|Dirección", "PV-"),
                 (new usrTipoOperaciones(), "Tipo de operación|Código|Descripción", "Tipo-"), (new usrClientes(), "Apellido|Código|Nombre|Teléfono|Fecha de alta", "Ape-"),
                 (new usrStock(), "Producto|Código de variante|Color|Talle|Stock total", "Prod-"), (new usrMovimientosDiarios(), Ops, "Egr-"),

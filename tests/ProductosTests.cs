@@ -157,7 +157,7 @@ namespace Zaltelin.Tests
             Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Gris" + s);
             Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Verde" + s);
             Nuevo("INSERT INTO Talles (Talle) VALUES (@p0)", "U" + s);
-            Nuevo("INSERT INTO Productos (Producto, IdCategoria) VALUES (@p0, @p1)", "Buzo " + s, cat);
+            Ui.Producto("Buzo " + s);
             string colores = $"Gris{s};Verde{s};", talles = $"U{s};";
             using (var f = new Form())
             {
@@ -193,7 +193,7 @@ namespace Zaltelin.Tests
         // A product with one variant (its own colour and size); returns the product's id.
         private static int Producto(string nombre, string s, out int variante)
         {
-            int p = Nuevo("INSERT INTO Productos (Producto, Precio, Mayorista, IdCategoria) VALUES (@p0, 100, 80, @p1)", nombre, Nuevo("INSERT INTO Categorias (Categoria) VALUES (@p0)", "Cat " + s));
+            int p = Ui.Producto(nombre, 100, 80);
             int c = Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Negro" + s);
             int t = Nuevo("INSERT INTO Talles (Talle) VALUES (@p0)", "M" + s);
             variante = Contar("EXEC spSalvarProductoVariante @p0, @p1, @p2", p, c, t);

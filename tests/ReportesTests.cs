@@ -22,9 +22,6 @@ namespace Zaltelin.Tests
         static int Id(string tabla, string campos, params object[] v) =>
             Nuevo($"INSERT INTO {tabla} ({campos}) VALUES ({string.Join(", ", v.Select((x, i) => "@p" + i))})", v);
 
-        // A product with a category of its own, as the program saves one.
-        static int Producto(string nombre) => Id("Productos", "Producto, IdCategoria", nombre, Id("Categorias", "Categoria", "Cat" + nombre));
-
         static int Variante(int prod, int color, string talle, out int idTalle) =>
             Id("ProductosVariantes", "IdProducto, IdColor, IdTalle, CodigoVariante", prod, color, idTalle = Id("Talles", "Talle", talle + sfx), "I9" + sfx + talle);
 

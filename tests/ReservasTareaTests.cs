@@ -22,11 +22,11 @@ namespace Zaltelin.Tests
         {
             idDeposito = Nuevo("INSERT INTO Depositos (Deposito) VALUES (@p0)", "Dep " + nombre);
             int idCliente = Nuevo("INSERT INTO Clientes (Nombre, Apellido, Email) VALUES (@p0, 'Mayorista', @p1)", nombre, nombre.ToLower() + "@cliente.example");
-            int idColor = Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Col " + nombre), idCategoria = Nuevo("INSERT INTO Categorias (Categoria) VALUES (@p0)", "Cat " + nombre);
+            int idColor = Nuevo("INSERT INTO Colores (Color) VALUES (@p0)", "Col " + nombre);
             int idPedido = Nuevo("INSERT INTO PedidosMayoristas (Fecha, IdCliente, IdDeposito, Completa) VALUES (@p0, @p1, @p2, 0)", new DateTime(2026, 3, 5), idCliente, idDeposito);
             for (int i = 0; i < stock.Length; i++)
             {
-                int idProducto = Nuevo("INSERT INTO Productos (Producto, Precio, Mayorista, IdCategoria) VALUES (@p0, 1000, 800, @p1)", $"Prod {nombre} {i + 1}", idCategoria);
+                int idProducto = Producto($"Prod {nombre} {i + 1}", 1000, 800);
                 int idDetalle = Nuevo("INSERT INTO PedidosMayoristasDetalle (IdPedidoMayorista, IdProducto, IdColor, Tarea, Cantidad, Unitario, Subtotal, IdStatusTarea) VALUES (@p0, @p1, @p2, @p3, 1, 800, 3200, 1)",
                     idPedido, idProducto, idColor, i + 1);
                 foreach (string talle in new[] { "38", "39" })

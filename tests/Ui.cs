@@ -93,6 +93,10 @@ namespace Zaltelin.Tests
         // Runs an INSERT and returns the new row's id.
         public static int Nuevo(string sql, params object[] v) => Convert.ToInt32(Sql(sql + "; SELECT CAST(SCOPE_IDENTITY() AS INT)", v));
 
+        // A product with a category of its own ("Cat " + its name), as the program saves one; returns its id.
+        public static int Producto(string nombre, decimal precio = 0, decimal mayorista = 0) =>
+            Nuevo("INSERT INTO Productos (Producto, Precio, Mayorista, IdCategoria) VALUES (@p0, @p1, @p2, @p3)", nombre, precio, mayorista, Nuevo("INSERT INTO Categorias (Categoria) VALUES (@p0)", "Cat " + nombre));
+
         public static T Campo<T>(object o, string nombre) =>
             (T)o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
