@@ -109,6 +109,8 @@ namespace Zaltelin.Tests
             string u = Guid.NewGuid().ToString("N").Substring(0, 8);
             int dep = Nuevo("INSERT INTO Depositos (Deposito) VALUES (@p0)", "Dep IE " + u);
             var a = Variante(u); var b = Variante(u + "b");
+            // b's product row is gone (the scan reads it with LEFT JOINs): its line has no price.
+            Sql("DELETE FROM Productos WHERE Producto = @p0", b.Producto);
             int cli = Nuevo("INSERT INTO Clientes (Nombre, Apellido) VALUES ('Ana', @p0)", "Cli" + u);
             using (var f = new Form())
             {
@@ -119,6 +121,7 @@ namespace Zaltelin.Tests
                 var g = Grilla(pag);
                 Assert.Equal(2, g.Rows.Count);
                 Assert.Equal(100m, Convert.ToDecimal(g.Rows[0].Cells["Precio"].Value));
+                Assert.Equal(0m, Convert.ToDecimal(g.Rows[1].Cells["Precio"].Value));
                 Leer(pag, a.Codigo);
                 Assert.Equal(k.ToString(), g.Rows[0].Cells["Cantidad"].Value.ToString());
                 Assert.Equal(80m, Convert.ToDecimal(g.Rows[0].Cells["Precio"].Value));

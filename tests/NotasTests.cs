@@ -80,7 +80,7 @@ namespace Zaltelin.Tests
             // The note sits in the group of today's date, and selecting it shows it again with its formatting.
             var fila = Fila(p, titulo);
             var grupos = C<List<GridViewGroupRowInfo>>(C<RadGridView>(p, "RadGridView1"), "Groups");
-            Assert.Contains(grupos, g => (string)g.Key == DateTime.Today.ToString("dd/MM/yyyy") && g.ChildRows.Contains(fila));
+            Assert.Contains(grupos, g => g.HeaderText == "Fecha: " + DateTime.Today.ToString("dd/MM/yyyy") && g.ChildRows.Contains(fila));
             Ui.Evento(p, "mnuNuevaNota_Click");
             Assert.Equal("", ed.Text);
             C<RadGridView>(p, "RadGridView1").CurrentRow = null;
@@ -134,8 +134,13 @@ namespace Zaltelin.Tests
 
             // A note answered No stays; a date header is not a note.
             Sql("INSERT INTO NotasUsuario (IdUsuario, Titulo, Contenido, FechaCreacion) VALUES (@p0, @p1, @p2, GETDATE())", Configuration.IdUsuario, "Queda " + sfx, @"{\rtf1 queda}");
+            foreach (var dia in new[] { new DateTime(2026, 1, 15), new DateTime(2026, 3, 2) })
+                Sql("INSERT INTO NotasUsuario (IdUsuario, Titulo, Contenido, FechaCreacion) VALUES (@p0, @p1, @p2, @p3)", Configuration.IdUsuario, "Vieja " + sfx, @"{\rtf1 vieja}", dia);
             Ui.Evento(p, "bntCancelar_Click");
             var grid = C<RadGridView>(p, "RadGridView1");
+            // Date groups run newest first by the date itself, not by its dd/mm/yyyy text.
+            var fechas = C<List<GridViewGroupRowInfo>>(grid, "Groups").Select(g => g.HeaderText).ToList();
+            Assert.InRange(fechas.IndexOf("Fecha: 02/03/2026"), 0, fechas.IndexOf("Fecha: 15/01/2026"));
             grid.CurrentRow = Fila(p, "Queda " + sfx);
             Aviso(() => Ui.Evento(p, "mnuEliminarNota_Click"), "No");
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM NotasUsuario WHERE Titulo = @p0", "Queda " + sfx)));

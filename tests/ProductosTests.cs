@@ -102,6 +102,9 @@ namespace Zaltelin.Tests
                 // A colour that is not in the list is dropped from the box.
                 Llenar(u, "Remera " + s, cat, $"Rojo{s};Azul{s};Inexistente;", $"S{s};");
                 Assert.Equal($"Rojo{s};Azul{s};", C<RadAutoCompleteBox>(u, "txtColores").Text);
+                // Showing and clearing the page again and again leaves one handler on the box's tokens.
+                var tokens = typeof(RadTokenizedTextItemCollection).GetField("CollectionChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Assert.Single(((Delegate)tokens.GetValue(C<RadAutoCompleteBox>(u, "txtColores").Items)).GetInvocationList());
                 // A new size through its dialog: confirm, type it, accept and confirm again.
                 Aceptando(() => Ui.Evento(u, "lnkMasTalle_LinkClicked", new LinkLabelLinkClickedEventArgs(null)), d =>
                 {

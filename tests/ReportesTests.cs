@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -232,10 +233,13 @@ namespace Zaltelin.Tests
 
             g = Procesar(page, "EntradasSalidasPorMes");
             Assert.Equal("Ingresos=2003-03:50;Egresos=2003-03:330", Barras(ch));
-            // Whole days, whatever the pickers' clock: the 5th's entry at 10:00 and the 10th's exit at 10:00 count.
+            // Whole days, whatever the pickers' clock or the machine's date format: the 5th's entry at
+            // 10:00 and the 10th's exit at 10:00 count.
             C<RadDateTimePicker>(page, "dtpDesde").Value = new DateTime(2003, 3, 5, 12, 0, 0);
             C<RadDateTimePicker>(page, "dtpHasta").Value = new DateTime(2003, 3, 10, 8, 0, 0);
-            Procesar(page);
+            var cultura = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            try { Procesar(page); } finally { CultureInfo.CurrentCulture = cultura; }
             Assert.Equal("Ingresos=2003-03:50;Egresos=2003-03:30", Barras(ch));
 
             // Rotation by location: the grid holds every row, the chart the first ten.

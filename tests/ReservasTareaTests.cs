@@ -17,7 +17,7 @@ namespace Zaltelin.Tests
     public class ReservasTareaTests
     {
         // A wholesale order of a new client from a new depot: task i+1 is one curve (sizes 38 and 39,
-        // 2 pairs each, $ 3.200) of its own product, with stock[i] pairs of each size in the depot.
+        // 2 pairs each: 4 pairs at $ 800, $ 3.200) of its own product, with stock[i] pairs of each size in the depot.
         private static int Pedido(string nombre, out int idDeposito, params int[] stock)
         {
             idDeposito = Nuevo("INSERT INTO Depositos (Deposito) VALUES (@p0)", "Dep " + nombre);
@@ -27,7 +27,7 @@ namespace Zaltelin.Tests
             for (int i = 0; i < stock.Length; i++)
             {
                 int idProducto = Producto($"Prod {nombre} {i + 1}", 1000, 800);
-                int idDetalle = Nuevo("INSERT INTO PedidosMayoristasDetalle (IdPedidoMayorista, IdProducto, IdColor, Tarea, Cantidad, Unitario, Subtotal, IdStatusTarea) VALUES (@p0, @p1, @p2, @p3, 1, 800, 3200, 1)",
+                int idDetalle = Nuevo("INSERT INTO PedidosMayoristasDetalle (IdPedidoMayorista, IdProducto, IdColor, Tarea, Cantidad, Unitario, Subtotal, IdStatusTarea) VALUES (@p0, @p1, @p2, @p3, 4, 800, 3200, 1)",
                     idPedido, idProducto, idColor, i + 1);
                 foreach (string talle in new[] { "38", "39" })
                 {

@@ -53,11 +53,10 @@ namespace Zaltelin.Pages
             {
                 Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-                // Dates are sent to the procedures as text in the current culture's default
-                // format, time of day included, so the procedures receive whatever format the
-                // machine's regional settings produce.
-                string desde = dtpDesde.Value.ToString();
-                string hasta = dtpHasta.Value.ToString();
+                // Dates are sent to the procedures as ISO 8601 text ("s"), time of day included,
+                // which the server reads the same whatever the regional settings or its language.
+                string desde = dtpDesde.Value.ToString("s");
+                string hasta = dtpHasta.Value.ToString("s");
 
                 string estadistica = "";
 
@@ -450,10 +449,9 @@ namespace Zaltelin.Pages
                     {
                         // The image takes the chart's current on-screen size, so resizing the
                         // panel changes the exported resolution.
-                        System.Drawing.Bitmap target = new System.Drawing.Bitmap(radChartView1.Width, radChartView1.Height);
+                        using System.Drawing.Bitmap target = new System.Drawing.Bitmap(radChartView1.Width, radChartView1.Height);
                         radChartView1.DrawToBitmap(target, new System.Drawing.Rectangle(0, 0, target.Width, target.Height));
                         target.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Png);
-                        target.Dispose();
 
                         RadMessageBox.Show("El gráfico fue exportado correctamente.", "Exportación", MessageBoxButtons.OK, RadMessageIcon.Info);
                     }
@@ -480,7 +478,7 @@ namespace Zaltelin.Pages
                     if (row.Cells["Estado"].Value?.ToString() == "Reposición Sugerida")
                     {
                         e.CellElement.ForeColor = System.Drawing.Color.Red;
-                        e.CellElement.Font = new System.Drawing.Font(e.CellElement.Font.FontFamily, e.CellElement.Font.Size, System.Drawing.FontStyle.Bold);
+                        e.CellElement.Font = fuenteAlerta ??= new System.Drawing.Font(e.CellElement.Font.FontFamily, e.CellElement.Font.Size, System.Drawing.FontStyle.Bold);
                     }
                     else
                     {
@@ -501,5 +499,8 @@ namespace Zaltelin.Pages
         /// One static instance is shared by every instance of this control.
         /// </summary>
         private static Reglas.SQL rdn = new Reglas.SQL();
+
+        // The bold font of the restock alerts, made on the first formatting pass and reused.
+        private System.Drawing.Font fuenteAlerta;
     }
 }

@@ -199,15 +199,14 @@ namespace Zaltelin.Pages
                     // Se encontró exactamente un producto con ese código de barras.
                     int idProductoVariante = int.Parse(filaDtb["IdProductoVariante"].ToString());
                     string producto = filaDtb["Producto"].ToString();
-                    // The query uses LEFT JOINs, so a variant with no product, size or colour row
-                    // yields DBNull. Its ToString is empty, so int.Parse and decimal.Parse throw
-                    // here, and this handler has no catch.
+                    // The query uses LEFT JOINs, so a variant with no product row yields DBNull
+                    // prices; their ToString is empty, and they are read as 0.
                     int idColor = int.Parse(filaDtb["IdColor"].ToString());
                     string color = filaDtb["Color"].ToString();
                     int idTalle = int.Parse(filaDtb["IdTalle"].ToString());
                     string talle = filaDtb["Talle"].ToString();
-                    decimal precio = decimal.Parse(filaDtb["Precio"].ToString());
-                    decimal mayorista = decimal.Parse(filaDtb["Mayorista"].ToString());
+                    decimal.TryParse(filaDtb["Precio"].ToString(), out decimal precio);
+                    decimal.TryParse(filaDtb["Mayorista"].ToString(), out decimal mayorista);
 
                     // VALIDACIÓN DE STOCK
                     // -------------------------------------------------------------------------------
@@ -437,7 +436,7 @@ namespace Zaltelin.Pages
         /// The steps run in this order: validate, confirm, check stock again for the whole grid,
         /// save the header, save each line, optionally link a customer, then produce a PDF. If a
         /// line fails to save, the user sees a message but the loop keeps going, and the header and
-        /// the other lines stay saved.
+        /// the other lines stay saved; the success message is then not shown.
         /// </summary>
         private void btnConfirmar_Click(object sender, EventArgs e)
         {
@@ -487,6 +486,7 @@ namespace Zaltelin.Pages
 
                 int idOperacionStock = -1;
                 int idCliente = -1;
+                bool hayErrores = false;
                 // Primero cabecera 
 
                 if (esDeposito)
@@ -592,6 +592,7 @@ namespace Zaltelin.Pages
                         if (idDetalleStock == -1)
                         {
                             RadMessageBox.Show("Error al registrar el detalle.", "Error", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
+                            hayErrores = true;
                         }
                     }
                     // A customer can only be linked to an exit. The update runs after the lines
@@ -625,7 +626,10 @@ namespace Zaltelin.Pages
                     }
 
 
-                    RadMessageBox.Show("Operación guardada correctamente.", Application.ProductName, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
+                    if (!hayErrores)
+                    {
+                        RadMessageBox.Show("Operación guardada correctamente.", Application.ProductName, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
+                    }
 
                     // When no customer is linked, the movement receipt is printed only if chkPDF
                     // is checked. When a customer is linked, the operation document is always

@@ -28,6 +28,9 @@ namespace Zaltelin.Pages
         /// </summary>
         private int? notaSeleccionadaId = null;
 
+        // The bold font of the date headers, made once and reused on every formatting pass.
+        private static readonly Font fuenteGrupo = new Font("Segoe UI", 10.5F, FontStyle.Bold);
+
         // Inicializa el control de usuario para la gestión de notas.
         public usrNotas()
         {
@@ -417,7 +420,7 @@ namespace Zaltelin.Pages
                     SELECT 
                         IdNota,
                         Titulo,
-                        CONVERT(VARCHAR(10), FechaCreacion, 103) AS FechaCreacion,
+                        CAST(FechaCreacion AS DATE) AS FechaCreacion,
                         Contenido
                     FROM NotasUsuario
                     WHERE IdUsuario = {idUsuario}
@@ -436,6 +439,7 @@ namespace Zaltelin.Pages
                 RadGridView1.Columns["Contenido"].IsVisible = false;
                 RadGridView1.Columns["Titulo"].HeaderText = "Título";
                 RadGridView1.Columns["FechaCreacion"].HeaderText = "Fecha";
+                RadGridView1.Columns["FechaCreacion"].FormatString = "{0:dd/MM/yyyy}";
 
                 AplicarAgrupacionNotas();
 
@@ -489,7 +493,7 @@ namespace Zaltelin.Pages
             this.RadGridView1.ViewCellFormatting += this.RadGridView1_ViewCellFormatting;
 
             GroupDescriptor descriptor = new GroupDescriptor();
-            // Groups on the dd/mm/yyyy text column produced by the query.
+            // Groups on the creation day produced by the query, newest first, shown as dd/mm/yyyy.
             descriptor.GroupNames.Add("FechaCreacion", System.ComponentModel.ListSortDirection.Descending);
             this.RadGridView1.MasterTemplate.GroupDescriptors.Add(descriptor);
             this.RadGridView1.MasterTemplate.ExpandAllGroups();
@@ -502,7 +506,7 @@ namespace Zaltelin.Pages
             // Only group header cells get the bold font. Data cells keep the grid's font.
             if (e.CellElement is Telerik.WinControls.UI.GridGroupContentCellElement cell)
             {
-                cell.Font = new Font("Segoe UI", 10.5F, FontStyle.Bold);
+                cell.Font = fuenteGrupo;
             }
         }
 

@@ -708,16 +708,16 @@ namespace Zaltelin.Pages
             {
                 if(cantidad >= Configuration.CompraMinima)
                 {
-                    precio = decimal.Parse(txtMayorista.Text);
+                    decimal.TryParse(txtMayorista.Text, out precio);
                 }
                 else
                 {
-                    precio = decimal.Parse(txtPrecio.Text);
+                    decimal.TryParse(txtPrecio.Text, out precio);
                 }
             }
             else
             {
-                precio = decimal.Parse(txtPrecio.Text);
+                decimal.TryParse(txtPrecio.Text, out precio);
             }
 
             // A variant/color/size combination can appear only once in the grid. The check runs
@@ -1702,9 +1702,10 @@ namespace Zaltelin.Pages
             if (!hayErrores)
             {
                 RadMessageBox.Show("Operación registrada con éxito", "Éxito", MessageBoxButtons.OK, RadMessageIcon.Info);
-                // The return value is not checked, so a failed client link does not show a
-                // message.
-                RegistrarClienteOperacion(idCliente, idOperacionStock);
+                if (!RegistrarClienteOperacion(idCliente, idOperacionStock))
+                {
+                    RadMessageBox.Show("Error al asignar el cliente al pedido", "Error", MessageBoxButtons.OK, RadMessageIcon.Error);
+                }
                 GeneradorPDF.Operaciones(idOperacionStock, true);
                 LimpiarLectura();
                 LimpiarTodo();

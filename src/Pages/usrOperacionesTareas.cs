@@ -79,7 +79,8 @@ namespace Zaltelin.Pages
                 radGridView1.MasterTemplate.EnableGrouping = true;
                 radGridView1.MasterTemplate.AutoExpandGroups = true;
 
-                // Evento para formatear grupos
+                // Evento para formatear grupos (unsubscribed first, so each load keeps one handler)
+                radGridView1.ViewCellFormatting -= RadGridView1_ViewCellFormatting;
                 radGridView1.ViewCellFormatting += RadGridView1_ViewCellFormatting;
 
                 // Descriptor 1: Pedido mayorista

@@ -29,6 +29,8 @@ namespace Zaltelin.Pages
         bool picExisteFoto2;
         bool picExisteFoto3;
         private bool _isProcessingItemsChanged;
+        // The suggestion boxes whose events SetupAutoComplete has subscribed.
+        private readonly HashSet<RadAutoCompleteBox> cajasConEventos = new HashSet<RadAutoCompleteBox>();
 
         public usrProductos()
         {
@@ -238,10 +240,11 @@ namespace Zaltelin.Pages
             autoCompleteBox.DropDownMinSize = new Size(400, 120);
 
             autoCompleteBox.ListElement.ItemHeight = 40;
-            autoCompleteBox.ListElement.VisualItemFormatting += OnVisualItemFormatting;
 
-            // Subscribed on every call, and LimpiarTodo calls this each time the control is shown
-            // or cleared, so handlers accumulate; the re-entry flag keeps repeats from recursing.
+            // LimpiarTodo calls this each time the control is shown or cleared, so the handlers are
+            // subscribed on the first call for each box only.
+            if (!cajasConEventos.Add(autoCompleteBox)) return;
+            autoCompleteBox.ListElement.VisualItemFormatting += OnVisualItemFormatting;
             autoCompleteBox.Items.CollectionChanged += (s, e) => OnItemsCollectionChanged(autoCompleteBox, e);
         }
 
@@ -370,7 +373,8 @@ namespace Zaltelin.Pages
             {
                 var dataSource = bindingSource.DataSource as DataTable;
 
-                if (dataSource != null)
+                // A color already among the suggestions is not added again.
+                if (dataSource != null && !dataSource.AsEnumerable().Any(r => Convert.ToInt32(r["IdColor"]) == newValue))
                 {
                     var newRow = dataSource.NewRow();
                     newRow["Color"] = newDisplayValue;
@@ -464,7 +468,8 @@ namespace Zaltelin.Pages
             {
                 var dataSource = bindingSource.DataSource as DataTable;
 
-                if (dataSource != null)
+                // A talle already among the suggestions is not added again.
+                if (dataSource != null && !dataSource.AsEnumerable().Any(r => Convert.ToInt32(r["IdTalle"]) == newValue))
                 {
                     var newRow = dataSource.NewRow();
                     newRow["Talle"] = newDisplayValue;
@@ -785,10 +790,9 @@ namespace Zaltelin.Pages
 
                     pk = ultimaPK;
 
-                    // Takes the current grid row's index so that row is selected again after the
-                    // grid is reloaded; an empty list has none.
-                    filaActual = gridDatos.CurrentRow != null ? gridDatos.CurrentRow.Index : -1;
-                    CargarGrid(filaActual);
+                    // The grid is reloaded and the saved product's row is made current again.
+                    CargarGrid(-1);
+                    gridDatos.CurrentRow = gridDatos.Rows.FirstOrDefault(r => Convert.ToInt32(r.Cells[0].Value) == pk);
                     ActivarPaneles(1);
 
                     RadMessageBox.Show("El producto se actualizó exitosamente.", Application.ProductName, MessageBoxButtons.OK, RadMessageIcon.Info);
@@ -950,20 +954,23 @@ namespace Zaltelin.Pages
                 {
                     try
                     {
-                        // FromFile keeps the file open for as long as the image is alive.
-                        Image loadedImage = Image.FromFile(openFileDialog.FileName);
+                        // Read from a copy in memory, so the file is not kept open.
+                        Image loadedImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(openFileDialog.FileName)));
 
                         switch (id)
                         {
                             case 1:
+                                picFoto1.Image?.Dispose();
                                 picFoto1.Image = loadedImage;
                                 picExisteFoto1 = true;
                                 break;
                             case 2:
+                                picFoto2.Image?.Dispose();
                                 picFoto2.Image = loadedImage;
                                 picExisteFoto2 = true;
                                 break;
                             case 3:
+                                picFoto3.Image?.Dispose();
                                 picFoto3.Image = loadedImage;
                                 picExisteFoto3 = true;
                                 break;
@@ -979,18 +986,21 @@ namespace Zaltelin.Pages
 
         private void lnkLimpiarFoto1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            picFoto1.Image?.Dispose();
             picFoto1.Image = Properties.Resources.foto_producto;
             picExisteFoto1 = false;
         }
 
         private void lnkLimpiarFoto2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            picFoto2.Image?.Dispose();
             picFoto2.Image = Properties.Resources.foto_producto;
             picExisteFoto2 = false;
         }
 
         private void lnkLimpiarFoto3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            picFoto3.Image?.Dispose();
             picFoto3.Image = Properties.Resources.foto_producto;
             picExisteFoto3 = false;
         }
@@ -1163,8 +1173,6 @@ namespace Zaltelin.Pages
 
                     int idTalle = int.Parse(dataTableTalles.Rows[i]["IdTalle"].ToString());
 
-                    // Goes through AddTalle, which also appends the size to the suggestion table
-                    // even though it is already there.
                     AddTalle(txtTalles, talle, idTalle);
                 }
 

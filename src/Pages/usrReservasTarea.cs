@@ -307,6 +307,17 @@ namespace Zaltelin.Pages
                             // the rebinding set it.
                             if (!pedidoCompleto)
                             {
+                                // Reseleccionar la fila del pedido en radGridView1; its selection
+                                // change loads the order's tasks into radGridView2.
+                                foreach (GridViewRowInfo row in radGridView1.Rows)
+                                {
+                                    if ((int)row.Cells["IdPedidoMayorista"].Value == idPedidoMayorista)
+                                    {
+                                        radGridView1.CurrentRow = row;
+                                        row.IsSelected = true;
+                                        break;
+                                    }
+                                }
                                 // Reseleccionar la fila confirmada en radGridView2
                                 foreach (GridViewRowInfo row in radGridView2.Rows)
                                 {
@@ -316,16 +327,6 @@ namespace Zaltelin.Pages
                                     if ((int)row.Cells["IdPedidoMayoristaDetalle"].Value == idPedidoDetalle)
                                     {
                                         radGridView2.CurrentRow = row;
-                                        row.IsSelected = true;
-                                        break;
-                                    }
-                                }
-                                // Reseleccionar la fila del pedido en radGridView1
-                                foreach (GridViewRowInfo row in radGridView1.Rows)
-                                {
-                                    if ((int)row.Cells["IdPedidoMayorista"].Value == idPedidoMayorista)
-                                    {
-                                        radGridView1.CurrentRow = row;
                                         row.IsSelected = true;
                                         break;
                                     }
@@ -414,7 +415,7 @@ namespace Zaltelin.Pages
                     .Replace("#LEYENDA_ENTREGA#", leyendaEntrega);
 
                 // Crear mail
-                MailMessage mail = new MailMessage
+                using MailMessage mail = new MailMessage
                 {
                     From = new MailAddress("noreply@tienda.example"),
                     Subject = $"Tu pedido mayorista Nº {idPedidoMayorista} fue confirmado",
@@ -433,11 +434,11 @@ namespace Zaltelin.Pages
                 }
 
                 // Configurar SMTP
-                SmtpClient smtp = new SmtpClient
+                using SmtpClient smtp = new SmtpClient
                 {
                     Host = "mail.tienda.example",
                     Port = 25,
-                    EnableSsl = false,
+                    EnableSsl = true,
                     Credentials = new NetworkCredential("noreply@tienda.example", "<SMTP_PASSWORD>"),
                     DeliveryMethod = SmtpDeliveryMethod.Network
                 };
@@ -474,10 +475,9 @@ namespace Zaltelin.Pages
                 int cantidad = Convert.ToInt32(row["Cantidad"]);
                 decimal unitario = Convert.ToDecimal(row["Unitario"]);
                 decimal subtotal = Convert.ToDecimal(row["Subtotal"]);
-                // The row total multiplies the stored Subtotal by Cantidad again. For example, a
-                // Subtotal of 1,500.00 and a Cantidad of 3 give 4,500.00. This value, not
-                // Subtotal, is what accumulates into the #TOTAL# placeholder.
-                decimal totalFila = subtotal * cantidad;
+                // The stored Subtotal already holds Unitario times Cantidad, so it is the row
+                // total, and it accumulates into the #TOTAL# placeholder.
+                decimal totalFila = subtotal;
                 // The EstaCompleta column is optional. When the result set lacks it, every row is
                 // rendered as "Parcial".
                 bool estaCompleta = row.Table.Columns.Contains("EstaCompleta") && Convert.ToBoolean(row["EstaCompleta"]);
