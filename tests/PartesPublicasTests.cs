@@ -206,6 +206,14 @@ namespace Zaltelin.Tests
             // "Nuevo Talle" creates the size and gives it to every colour.
             TalleColor("T", p.prod, "Nuevo Talle", "XXL-" + u);
             Assert.Equal($"C-{u}/T-{u},Otro-{u}/T-{u},C-{u}/XXL-{u},Otro-{u}/XXL-{u}", Variantes());
+            // A product with no variants has no size for a colour nor colour for a size: the user is told and the dialog stays open.
+            int vacio = Ui.Producto("Vacio-" + u);
+            foreach (var f in new[] { TalleColor("C", vacio, "Otro-" + u), TalleColor("T", vacio, "XXL-" + u) })
+            {
+                Assert.False(f.IsDisposed);
+                f.Close();
+            }
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM ProductosVariantes WHERE IdProducto = @p0", vacio)));
         });
 
         [Fact]

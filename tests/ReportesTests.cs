@@ -273,5 +273,28 @@ namespace Zaltelin.Tests
             Assert.Equal("Curva", Grid(page).Columns["Tarea"].HeaderText);
             page.FindForm().Dispose();
         });
+
+        // A grid row that notes the thread on which each of its values is read.
+        public class FilaLeida
+        {
+            public static readonly List<int> Hilos = new List<int>();
+            public string Producto { get { lock (Hilos) Hilos.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); return "ProdI9Hilo" + sfx; } }
+        }
+
+        [Fact]
+        public void ExportarLeeLaGrillaEnElHiloDeLaPantalla() => Ui.Run(() =>
+        {
+            var f = new Form();
+            var g = new RadGridView { Dock = DockStyle.Fill, DataSource = new List<FilaLeida> { new FilaLeida() } };
+            f.Controls.Add(g);
+            f.Show();
+            lock (FilaLeida.Hilos) FilaLeida.Hilos.Clear();
+            var ruta = Guardar(".xlsx", () => { var _ = Zaltelin.Services.ExportarExcel.ExportarGridAExcel(g, f); });
+            var filas = MiniExcelLibs.MiniExcel.Query(ruta).Cast<IDictionary<string, object>>().Select(r => string.Join("|", r.Values.Select(Convert.ToString))).ToList();
+            File.Delete(ruta);
+            f.Dispose();
+            Assert.Equal(new[] { "Producto", "ProdI9Hilo" + sfx }, filas);
+            lock (FilaLeida.Hilos) Assert.Equal(new[] { System.Threading.Thread.CurrentThread.ManagedThreadId }, FilaLeida.Hilos.Distinct());
+        });
     }
 }

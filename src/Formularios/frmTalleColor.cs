@@ -150,9 +150,14 @@ namespace Zaltelin.Formularios
 
                         // One variant is created for each distinct colour the product already has.
                         // Example: with colours 3 and 7 and new size 12, it inserts (3,12) and
-                        // (7,12). A product with no variants yet gets no rows, but the success
-                        // message still shows.
+                        // (7,12). A product with no variants yet has no colour to pair the size
+                        // with, so the user is told and nothing is added.
                         DataTable dtColores = rdn.GenericQuery(Configuration.strConn, "SELECT IdColor FROM ProductosVariantes WHERE IdProducto = " + Pk + " GROUP BY IdColor");
+                        if (dtColores.Rows.Count == 0)
+                        {
+                            Telerik.WinControls.RadMessageBox.Show("El producto no tiene colores, no se agrego el talle.", Application.ProductName, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Exclamation);
+                            return;
+                        }
                         // Each insert is a separate call with no transaction, so a failure partway
                         // leaves some colours with the new size and others without.
                         for (int i = 0; i < dtColores.Rows.Count; i++)
@@ -193,6 +198,11 @@ namespace Zaltelin.Formularios
 
                         //agregar el nuevo color en tabla ProductosVariantes
                         DataTable dtTalles = rdn.GenericQuery(Configuration.strConn, "SELECT IdTalle FROM ProductosVariantes WHERE IdProducto = " + Pk + " GROUP BY IdTalle");
+                        if (dtTalles.Rows.Count == 0)
+                        {
+                            Telerik.WinControls.RadMessageBox.Show("El producto no tiene talles, no se agrego el color.", Application.ProductName, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Exclamation);
+                            return;
+                        }
                         for (int i = 0; i < dtTalles.Rows.Count; i++)
                         {
                             System.Data.SqlClient.SqlParameter[] myParams = new System.Data.SqlClient.SqlParameter[3];

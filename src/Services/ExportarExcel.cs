@@ -50,16 +50,16 @@ namespace Zaltelin.Services
                         // Lets the wait cursor appear before the export starts.
                         Application.DoEvents();
 
-                        // Runs on a worker thread so the window keeps repainting during a long
-                        // export.
-                        await Task.Run(() =>
+                        // Runs on the UI thread's scheduler, because the exporter reads the grid and
+                        // its visual settings, which belong to that thread.
+                        await Task.Factory.StartNew(() =>
                         {
                             GridViewSpreadExport exporter = new GridViewSpreadExport(grid);
                             exporter.ExportVisualSettings = true;
                             exporter.ExportHierarchy = true;
                             SpreadExportRenderer renderer = new SpreadExportRenderer();
                             exporter.RunExport(filePath, renderer);
-                        });
+                        }, System.Threading.CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext());
 
                         // Reset here on success; the catch block resets it on failure.
                         formulario.UseWaitCursor = false;

@@ -147,11 +147,11 @@ namespace Zaltelin.Services
             escLine1 = PrinterZPL.EscapeForZpl(linea1);
             escLine2 = PrinterZPL.EscapeForZpl(linea2);
             escLine3 = PrinterZPL.EscapeForZpl(linea3);
-            // ^B3 is Code 39, whose start and stop character is the asterisk, so the value is
-            // wrapped in asterisks. The readable text is placed 10 dots left of the bars and 10
+            // ^B3 is Code 39, whose start and stop asterisks the printer adds itself, so the value
+            // goes in as it is. The readable text is placed 10 dots left of the bars and 10
             // below them, centred in a 500-dot block. For example, xBar 50, yBar 100 and bcHeight
             // 80 put it at 40,190.
-            escBarcode = PrinterZPL.EscapeForZpl("*" + barcodeValue + "*");
+            escBarcode = PrinterZPL.EscapeForZpl(barcodeValue);
 
             // Armar el comando ZPL con las coordenadas configuradas
             string zpl =
@@ -165,6 +165,8 @@ namespace Zaltelin.Services
 
                 $"^FO{xBar},{yBar}^B3N,N,{bcHeight},N,N,2^FD{escBarcode}^FS\n" +
                 $"^FO{xBar - 10},{yBar + bcHeight + 10}^FB500,1,0,C^A0N,25,25^FD{escBarcode}^FS\n" +
+
+                $"^FO{xQR},{yQR}^BQN,2,{qrSize}^FH\\^FDQA,{PrinterZPL.EscapeForZpl(qrValue)}^FS\n" +
 
                 "^XZ";
 
