@@ -273,12 +273,16 @@ namespace Zaltelin
 
         private void backButton_MouseHover(object sender, EventArgs e)
         {
-            this.backButton.Image = new Bitmap(Zaltelin.Properties.Resources.back);
+            Image anterior = this.backButton.Image;
+            using (Bitmap back = Zaltelin.Properties.Resources.back) this.backButton.Image = new Bitmap(back);
+            anterior.Dispose();
         }
 
         private void backButton_MouseUp(object sender, EventArgs e)
         {
-            this.backButton.Image = new Bitmap(Zaltelin.Properties.Resources.back);
+            Image anterior = this.backButton.Image;
+            using (Bitmap back = Zaltelin.Properties.Resources.back) this.backButton.Image = new Bitmap(back);
+            anterior.Dispose();
         }
 
         /// <summary>

@@ -56,9 +56,9 @@ namespace Zaltelin.Formularios
             {
                 if (!string.IsNullOrWhiteSpace(txtInput.Text))
                 {
-                    _textoIngresado = txtInput.Text;
-                    // The trimmed copy is used only for the check below. Leading and trailing
-                    // spaces alone never cause a rejection.
+                    _textoIngresado = txtInput.Text.Trim();
+                    // The text is kept, stored and returned trimmed. Leading and trailing spaces
+                    // alone never cause a rejection.
                     string cleanedString = _textoIngresado.Trim(); // Eliminar espacios al principio y al final
 
                     // Values with an inner space or a slash are rejected before the database is
@@ -75,7 +75,7 @@ namespace Zaltelin.Formularios
                             // Ejecutar el comando
                             SqlParameter[] myParam = new SqlParameter[1];
                             myParam[0] = new SqlParameter("@Talle", SqlDbType.VarChar);
-                            myParam[0].Value = txtInput.Text;
+                            myParam[0].Value = _textoIngresado;
                             DataSet dsResultado = rdn.GenericQuery(Configuration.strConn, "spAddTalle", myParam);
                             // Obtener el valor de identity
                             DataTable dtResultado = dsResultado.Tables[0];
@@ -91,7 +91,7 @@ namespace Zaltelin.Formularios
                             // Ejecutar el comando
                             SqlParameter[] myParam2 = new SqlParameter[1];
                             myParam2[0] = new SqlParameter("@Color", SqlDbType.VarChar);
-                            myParam2[0].Value = txtInput.Text;
+                            myParam2[0].Value = _textoIngresado;
                             DataSet dsResultado2 = rdn.GenericQuery(Configuration.strConn, "spAddColor", myParam2);
                             // Obtener el valor de identity
                             DataTable dtResultado2 = dsResultado2.Tables[0];

@@ -94,9 +94,10 @@ namespace Zaltelin.Formularios
                 else
                     return false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any failure is swallowed and reported only through the false return value.
+                // Any failure is shown to the user and reported through the false return value.
+                MessageBox.Show("Ocurrió un error al cargar la lista: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             finally

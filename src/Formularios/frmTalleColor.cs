@@ -132,7 +132,7 @@ namespace Zaltelin.Formularios
                         {
                             System.Data.SqlClient.SqlParameter[] myParams = new System.Data.SqlClient.SqlParameter[1];
                             myParams[0] = new System.Data.SqlClient.SqlParameter("@Talle", SqlDbType.VarChar);
-                            myParams[0].Value = txtNuevoTalleColor.Text;
+                            myParams[0].Value = txtNuevoTalleColor.Text.Trim();
 
                             //agregar el nuevo talle en tabla Talles
                             itemSeleccioando = int.Parse(rdn.GenericQuery(Configuration.strConn, "spAddTalle", myParams).Tables[0].Rows[0][0].ToString());
@@ -183,7 +183,7 @@ namespace Zaltelin.Formularios
                         {
                             System.Data.SqlClient.SqlParameter[] myParams = new System.Data.SqlClient.SqlParameter[1];
                             myParams[0] = new System.Data.SqlClient.SqlParameter("@Color", SqlDbType.VarChar);
-                            myParams[0].Value = txtNuevoTalleColor.Text;
+                            myParams[0].Value = txtNuevoTalleColor.Text.Trim();
 
                             //agregar el nuevo Color en tabla Colores
                             itemSeleccioando = int.Parse(rdn.GenericQuery(Configuration.strConn, "spAddColor", myParams).Tables[0].Rows[0][0].ToString());
@@ -225,8 +225,7 @@ namespace Zaltelin.Formularios
 
         /// <summary>
         /// Returns false when nothing is selected, when "create new" has a blank description, or
-        /// when the trimmed description already exists. The duplicate case shows no message, so
-        /// Accept silently does nothing.
+        /// when the trimmed description already exists, each with its message.
         /// </summary>
         private bool VaLidarDatos(string textoMensaje, int itemSeleccionado)
         {
@@ -254,12 +253,12 @@ namespace Zaltelin.Formularios
                         string descripSql = descrip.Replace("'", "''");
                         if (TalleColor == "T")
                         {
-                            // The check uses the trimmed text, but spAddTalle later receives the
-                            // untrimmed txtNuevoTalleColor.Text, so the stored value can differ
-                            // from the one checked here.
+                            // The check uses the trimmed text, the same text that spAddTalle later
+                            // receives.
                             int cantidadTalles = int.Parse(rdn.GenericQuery(Configuration.strConn, "SELECT COUNT(*) FROM Talles WHERE Talle = '" + descripSql + "'").Rows[0][0].ToString());
                             if (cantidadTalles > 0)
                             {
+                                Telerik.WinControls.RadMessageBox.Show("Ya existe un talle con esa descripción, no se pueden agregar valores duplicados.", Application.ProductName, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Exclamation);
                                 datosValidos = false;
                             }
                         }
@@ -268,6 +267,7 @@ namespace Zaltelin.Formularios
                             int cantidadColores = int.Parse(rdn.GenericQuery(Configuration.strConn, "SELECT COUNT(*) FROM Colores WHERE Color = '" + descripSql + "'").Rows[0][0].ToString());
                             if (cantidadColores > 0)
                             {
+                                Telerik.WinControls.RadMessageBox.Show("Ya existe un color con esa descripción, no se pueden agregar valores duplicados.", Application.ProductName, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Exclamation);
                                 datosValidos = false;
                             }
                         }

@@ -28,8 +28,8 @@ namespace Zaltelin.Handlers
         {
             // Builds a comma-separated list of plant ids from the first grid column. For example,
             // cells 3, empty and 7 give "3, -1, 7", because an empty cell becomes -1. With no rows
-            // the list stays empty.
-            string strValores = string.Empty;
+            // the list stays "-1", which matches no plant.
+            string strValores = "-1";
             bool primero = true;
 
             foreach (var row in gridOrigenDestino.Rows)
@@ -62,7 +62,7 @@ namespace Zaltelin.Handlers
         {
             // Same as origin, but it reads the second grid column (index 1) to get destination
             // ids.
-            string strValores = string.Empty;
+            string strValores = "-1";
             bool primero = true;
 
             foreach (var row in gridOrigenDestino.Rows)

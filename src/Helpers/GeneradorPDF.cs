@@ -321,6 +321,7 @@ namespace Zaltelin.Helpers
                     // ShowDialog blocks until the viewer closes, so the memory stream stays in
                     // scope while it is shown.
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
             }
             catch (Exception ex)
@@ -667,6 +668,7 @@ namespace Zaltelin.Helpers
                         Documento = base64Pdf
                     };
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
             }
             catch (Exception ex)
@@ -861,6 +863,7 @@ namespace Zaltelin.Helpers
                         Documento = base64Pdf
                     };
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
             }
             catch (Exception ex)

@@ -105,7 +105,8 @@ namespace Zaltelin.Services
                 return false;
             }
 
-            int stockDisponible = Convert.ToInt32(dtStock.Rows[0]["Stock"]);
+            // A NULL Stock counts as 0, as in ObtenerStock.
+            int stockDisponible = dtStock.Rows[0]["Stock"] != DBNull.Value ? Convert.ToInt32(dtStock.Rows[0]["Stock"]) : 0;
 
             return (stockDisponible >= cantidad);        
             
