@@ -132,7 +132,7 @@ namespace Zaltelin.Formularios
                         {
                             System.Data.SqlClient.SqlParameter[] myParams = new System.Data.SqlClient.SqlParameter[1];
                             myParams[0] = new System.Data.SqlClient.SqlParameter("@Talle", SqlDbType.VarChar);
-                            myParams[0].Value = txtNuevoTalleColor.Text;
+                            myParams[0].Value = txtNuevoTalleColor.Text.Trim();
 
                             //agregar el nuevo talle en tabla Talles
                             itemSeleccioando = int.Parse(rdn.GenericQuery(Configuration.strConn, "spAddTalle", myParams).Tables[0].Rows[0][0].ToString());
@@ -150,9 +150,14 @@ namespace Zaltelin.Formularios
 
                         // One variant is created for each distinct colour the product already has.
                         // Example: with colours 3 and 7 and new size 12, it inserts (3,12) and
-                        // (7,12). A product with no variants yet gets no rows, but the success
-                        // message still shows.
+                        // (7,12). A product with no variants yet has no colour to pair the size
+                        // with, so the user is told and nothing is added.
                         DataTable dtColores = rdn.GenericQuery(Configuration.strConn, "SELECT IdColor FROM ProductosVariantes WHERE IdProducto = " + Pk + " GROUP BY IdColor");
+                        if (dtColores.Rows.Count == 0)
+                        {
+                            Telerik.WinControls.RadMessageBox.Show("El producto no tiene colores, no se agrego el talle.", Application.ProductName, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Exclamation);
+                            return;
+                        }
                         // Each insert is a separate call with no transaction, so a failure partway
                         // leaves some colours with the new size and others without.
                         for (int i = 0; i < dtColores.Rows.Count; i++)
@@ -178,7 +183,7 @@ namespace Zaltelin.Formularios
                         {
                             System.Data.SqlClient.SqlParameter[] myParams = new System.Data.SqlClient.SqlParameter[1];
                             myParams[0] = new System.Data.SqlClient.SqlParameter("@Color", SqlDbType.VarChar);
-                            myParams[0].Value = txtNuevoTalleColor.Text;
+                            myParams[0].Value = txtNuevoTalleColor.Text.Trim();
 
                             //agregar el nuevo Color en tabla Colores
                             itemSeleccioando = int.Parse(rdn.GenericQuery(Configuration.strConn, "spAddColor", myParams).Tables[0].Rows[0][0].ToString());
@@ -193,6 +198,11 @@ namespace Zaltelin.Formularios
 
                         //agregar el nuevo color en tabla ProductosVariantes
                         DataTable dtTalles = rdn.GenericQuery(Configuration.strConn, "SELECT IdTalle FROM ProductosVariantes WHERE IdProducto = " + Pk + " GROUP BY IdTalle");
+                        if (dtTalles.Rows.Count == 0)
+                        {
+                            Telerik.WinControls.RadMessageBox.Show("El producto no tiene talles, no se agrego el color.", Application.ProductName, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Exclamation);
+                            return;
+                        }
                         for (int i = 0; i < dtTalles.Rows.Count; i++)
                         {
                             System.Data.SqlClient.SqlParameter[] myParams = new System.Data.SqlClient.SqlParameter[3];
@@ -215,8 +225,7 @@ namespace Zaltelin.Formularios
 
         /// <summary>
         /// Returns false when nothing is selected, when "create new" has a blank description, or
-        /// when the trimmed description already exists. The duplicate case shows no message, so
-        /// Accept silently does nothing.
+        /// when the trimmed description already exists, each with its message.
         /// </summary>
         private bool VaLidarDatos(string textoMensaje, int itemSeleccionado)
         {
@@ -244,12 +253,12 @@ namespace Zaltelin.Formularios
                         string descripSql = descrip.Replace("'", "''");
                         if (TalleColor == "T")
                         {
-                            // The check uses the trimmed text, but spAddTalle later receives the
-                            // untrimmed txtNuevoTalleColor.Text, so the stored value can differ
-                            // from the one checked here.
+                            // The check uses the trimmed text, the same text that spAddTalle later
+                            // receives.
                             int cantidadTalles = int.Parse(rdn.GenericQuery(Configuration.strConn, "SELECT COUNT(*) FROM Talles WHERE Talle = '" + descripSql + "'").Rows[0][0].ToString());
                             if (cantidadTalles > 0)
                             {
+                                Telerik.WinControls.RadMessageBox.Show("Ya existe un talle con esa descripción, no se pueden agregar valores duplicados.", Application.ProductName, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Exclamation);
                                 datosValidos = false;
                             }
                         }
@@ -258,6 +267,7 @@ namespace Zaltelin.Formularios
                             int cantidadColores = int.Parse(rdn.GenericQuery(Configuration.strConn, "SELECT COUNT(*) FROM Colores WHERE Color = '" + descripSql + "'").Rows[0][0].ToString());
                             if (cantidadColores > 0)
                             {
+                                Telerik.WinControls.RadMessageBox.Show("Ya existe un color con esa descripción, no se pueden agregar valores duplicados.", Application.ProductName, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Exclamation);
                                 datosValidos = false;
                             }
                         }
