@@ -272,14 +272,14 @@ namespace Zaltelin
                     string quotedField = fieldName.Replace("]", "]]");
                     string quotedTable = realTableName?.Replace("]", "]]");
                     command.CommandType = CommandType.Text;
-                    command.CommandText = $"SELECT DISTINCT [{quotedField}] FROM [{quotedTable}] WHERE ISNULL([{quotedField}], '') <> ''";
+                    command.CommandText = $"SELECT DISTINCT [{quotedField}] FROM [{quotedTable}] WHERE ISNULL(CAST([{quotedField}] AS NVARCHAR(MAX)), '') <> ''";
                     using (SqlDataReader reader = command.ExecuteReader())
                     {
                         while (reader.Read())
                         {
                             if (!reader.IsDBNull(0))
                             {
-                                string fieldValue = reader.GetString(0);
+                                string fieldValue = reader.GetValue(0) is DateTime fecha ? fecha.ToString("s") : Convert.ToString(reader.GetValue(0), CultureInfo.InvariantCulture);
                                 if (!string.IsNullOrEmpty(fieldValue))
                                 {
                                     values.Add("[" + fieldValue.Replace("]", "]]") + "]");

@@ -167,6 +167,11 @@ namespace Zaltelin.Tests
             Assert.Contains("[Rojo" + u + "]", pivot);
             Assert.Contains("[Azul" + u + "]", pivot);
             Assert.DoesNotContain("IN ([Rojo])", pivot);
+            // A number or date pivot field is read too: decimals with a point, dates in ISO 8601, which SQL Server reads in any language.
+            Ui.Producto("P" + u, 1234.5m);
+            Nuevo("INSERT INTO Clientes (Nombre, Apellido, FechaAlta) VALUES (@p0, @p0, @p1)", "C" + u, new DateTime(2001, 2, 3, 4, 5, 6));
+            Assert.Contains("[1234.50]", P("SELECT * FROM (SELECT Producto, Precio FROM Productos) s PIVOT (COUNT(Producto) FOR [Precio] IN ([0])) p", "productos por precio", "Productos"));
+            Assert.Contains("[2001-02-03T04:05:06]", P("SELECT * FROM (SELECT IdCliente, FechaAlta FROM Clientes) s PIVOT (COUNT(IdCliente) FOR [FechaAlta] IN ([0])) p", "clientes por fecha de alta"));
             // Birthdays: today's compares day and month; this month's drops the year.
             Assert.Equal(W + $"DAY({F}) = DAY(GETDATE()) AND MONTH({F}) = MONTH(GETDATE())", P(W + F + " = CAST(GETDATE() AS DATE)", "clientes que cumplen años hoy"));
             Assert.Equal(W + $"MONTH({F}) = MONTH(GETDATE())", P(W + $"MONTH({F}) = MONTH(GETDATE()) AND YEAR({F}) = YEAR(GETDATE())", "clientes con cumpleaños este mes"));
