@@ -235,8 +235,9 @@ namespace Zaltelin
             // Check if prompt contains location-asking keywords
             if (locationPatterns.Any(pattern => Regex.IsMatch(userPrompt, pattern, RegexOptions.IgnoreCase)))
             {
-                // If asking about location, remove GROUP BY clause and keep only WHERE
-                query = Regex.Replace(query, @"\bGROUP BY\b.*", "", RegexOptions.IgnoreCase);
+                // If asking about location, remove GROUP BY clause (unless an aggregate needs it) and keep WHERE and ORDER BY
+                if (!Regex.IsMatch(query, @"\bSUM\b|\bCOUNT\b|\bAVG\b|\bMAX\b|\bMIN\b", RegexOptions.IgnoreCase))
+                    query = Regex.Replace(query, @"\bGROUP BY\b.*?(?=\bORDER BY\b|$)", "", RegexOptions.IgnoreCase | RegexOptions.Multiline);
             }
             // Original code to handle the "agrupa por" case
             else if (Regex.IsMatch(userPrompt, @"\bagrupa\b", RegexOptions.IgnoreCase) &&

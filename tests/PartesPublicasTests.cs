@@ -182,6 +182,10 @@ namespace Zaltelin.Tests
             Assert.Equal(W + "[Nombre] NOT LIKE 'Ana%'", P(W + "[Nombre] NOT LIKE 'Ana%'", "nombre exactamente distinto de Ana"));
             Assert.Equal("SELECT Color, Talle, SUM(Stock) FROM Stock GROUP BY Color, Talle", P("SELECT Color, Talle, SUM(Stock) FROM Stock", "agrupa el stock por color y talle"));
             Assert.Equal("SELECT Deposito FROM Stock WHERE Stock > 0 ", P("SELECT Deposito FROM Stock WHERE Stock > 0 GROUP BY Deposito", "dónde tengo stock"));
+            // A location count keeps its grouping; without one, only GROUP BY goes and ORDER BY stays.
+            const string Cuenta = "SELECT Deposito, COUNT(*) FROM Stock WHERE Stock > 0 GROUP BY Deposito ORDER BY COUNT(*) DESC";
+            Assert.Equal(Cuenta, P(Cuenta, "dónde tengo stock"));
+            Assert.Equal("SELECT Deposito FROM Stock WHERE Stock > 0 ORDER BY Deposito", P("SELECT Deposito FROM Stock WHERE Stock > 0 GROUP BY Deposito ORDER BY Deposito", "dónde tengo stock"));
             Assert.Equal(W + $"[Sexo] {CI} IN ('F', 'Femenino', 'Feminino', 'Female', 'Fem', 'Femme', 'Mujer', 'Mulher', 'Muller')", P(W + "[Sexo] = 'Mujer'", "clientes con sexo igual a mujer"));
         });
 
