@@ -248,12 +248,15 @@ namespace Zaltelin
                 {
                     List<string> columns = match.Groups[1].Value
                                                  .Split(',')
-                                                 .Select(f => f.Trim())
+                                                 .Select(f => Regex.Replace(f.Trim(), @"\s+AS\s+(\[[^\]]*\]|\w+)$", "", RegexOptions.IgnoreCase))
                                                  .Where(f => !Regex.IsMatch(f, @"\bSUM\b|\bCOUNT\b|\bAVG\b|\bMAX\b|\bMIN\b", RegexOptions.IgnoreCase))
                                                  .ToList();
 
                     if (columns.Count > 0)
-                        query += " GROUP BY " + string.Join(", ", columns);
+                    {
+                        Match orderBy = Regex.Match(query, @"\s+ORDER BY\b", RegexOptions.IgnoreCase);
+                        query = query.Insert(orderBy.Success ? orderBy.Index : query.Length, " GROUP BY " + string.Join(", ", columns));
+                    }
                 }
             }
 

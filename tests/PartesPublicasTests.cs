@@ -181,6 +181,8 @@ namespace Zaltelin.Tests
             Assert.Equal(W + "[Nombre]  = 'Ana'", P(W + "[Nombre] = 'Ana'", "nombre exactamente Ana"));
             Assert.Equal(W + "[Nombre] NOT LIKE 'Ana%'", P(W + "[Nombre] NOT LIKE 'Ana%'", "nombre exactamente distinto de Ana"));
             Assert.Equal("SELECT Color, Talle, SUM(Stock) FROM Stock GROUP BY Color, Talle", P("SELECT Color, Talle, SUM(Stock) FROM Stock", "agrupa el stock por color y talle"));
+            Assert.Equal("SELECT Color AS C, SUM(Stock) AS Total FROM Stock WHERE Stock > 0 GROUP BY Color ORDER BY Total DESC",
+                P("SELECT Color AS C, SUM(Stock) AS Total FROM Stock WHERE Stock > 0 ORDER BY Total DESC", "agrupa el stock por color"));
             Assert.Equal("SELECT Deposito FROM Stock WHERE Stock > 0 ", P("SELECT Deposito FROM Stock WHERE Stock > 0 GROUP BY Deposito", "dónde tengo stock"));
             // A location count keeps its grouping; without one, only GROUP BY goes and ORDER BY stays.
             const string Cuenta = "SELECT Deposito, COUNT(*) FROM Stock WHERE Stock > 0 GROUP BY Deposito ORDER BY COUNT(*) DESC";
