@@ -114,9 +114,9 @@ namespace Zaltelin
                 }
             }
 
+            sqlQuery = AdjustGenderComparison(sqlQuery);
             sqlQuery = ForceLikeForTextColumns(sqlQuery, userPrompt, tableSchema);
             sqlQuery = AdjustGrouping(sqlQuery, userPrompt);
-            sqlQuery = AdjustGenderComparison(sqlQuery);
 
 
             return sqlQuery;

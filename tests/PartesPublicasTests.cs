@@ -189,6 +189,7 @@ namespace Zaltelin.Tests
             Assert.Equal(Cuenta, P(Cuenta, "dónde tengo stock"));
             Assert.Equal("SELECT Deposito FROM Stock WHERE Stock > 0 ORDER BY Deposito", P("SELECT Deposito FROM Stock WHERE Stock > 0 GROUP BY Deposito ORDER BY Deposito", "dónde tengo stock"));
             Assert.Equal(W + $"[Sexo] {CI} IN ('F', 'Femenino', 'Feminino', 'Female', 'Fem', 'Femme', 'Mujer', 'Mulher', 'Muller')", P(W + "[Sexo] = 'Mujer'", "clientes con sexo igual a mujer"));
+            Assert.Equal(W + $"[Sexo] {CI} IN ('M', 'Masculino', 'Male', 'Masc', 'Hombre', 'Homem', 'Masculine', 'Masculinos', 'Hombres')", P(W + "[Sexo] = 'Masculino'", "clientes de sexo masculino"));
         });
 
         private static frmTalleColor TalleColor(string tipo, int pk, string elegido, string nuevo = null)
