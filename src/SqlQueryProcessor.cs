@@ -167,8 +167,8 @@ namespace Zaltelin
                     operatorSymbol = "LIKE"; // Convertimos la comparación en LIKE
                 }
 
-                // Si el campo tiene 'NOT' antes, o el operador es '<>', aplicamos NOT LIKE
-                if (!string.IsNullOrEmpty(notOperator) || operatorSymbol == "<>")
+                // Si el campo de texto tiene 'NOT' antes, o el operador es '<>', aplicamos NOT LIKE
+                if ((!string.IsNullOrEmpty(notOperator) || operatorSymbol == "<>") && IsTextField(cleanedFieldName, tableSchema))
                 {
                     operatorSymbol = "LIKE";
                     notOperator = "NOT"; // Añadimos NOT al operador final

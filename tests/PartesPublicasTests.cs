@@ -178,6 +178,7 @@ namespace Zaltelin.Tests
             // Text columns are searched with LIKE per word, numbers keep their operator, exact wording keeps "=".
             Assert.Equal(W + $"[Nombre] {CI}  LIKE '%Ana% %María%' AND [Edad]  = '30' AND [Nombre] {CI} NOT LIKE '%Luis%'",
                 P(W + "[Nombre] = 'Ana María' AND [Edad] = '30' AND [Nombre] <> 'Luis'", "clientas llamadas Ana María de 30"));
+            Assert.Equal(W + "[FechaNacimiento]  <> '2000-01-01'", P(W + "[FechaNacimiento] <> '2000-01-01'", "clientes no nacidos el 1 de enero de 2000"));
             Assert.Equal(W + "[Nombre]  = 'Ana'", P(W + "[Nombre] = 'Ana'", "nombre exactamente Ana"));
             Assert.Equal(W + "[Nombre] NOT LIKE 'Ana%'", P(W + "[Nombre] NOT LIKE 'Ana%'", "nombre exactamente distinto de Ana"));
             Assert.Equal("SELECT Color, Talle, SUM(Stock) FROM Stock GROUP BY Color, Talle", P("SELECT Color, Talle, SUM(Stock) FROM Stock", "agrupa el stock por color y talle"));
