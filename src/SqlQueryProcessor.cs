@@ -114,9 +114,9 @@ namespace Zaltelin
                 }
             }
 
+            sqlQuery = AdjustGenderComparison(sqlQuery);
             sqlQuery = ForceLikeForTextColumns(sqlQuery, userPrompt, tableSchema);
             sqlQuery = AdjustGrouping(sqlQuery, userPrompt);
-            sqlQuery = AdjustGenderComparison(sqlQuery);
 
 
             return sqlQuery;
@@ -167,8 +167,8 @@ namespace Zaltelin
                     operatorSymbol = "LIKE"; // Convertimos la comparación en LIKE
                 }
 
-                // Si el campo tiene 'NOT' antes, o el operador es '<>', aplicamos NOT LIKE
-                if (!string.IsNullOrEmpty(notOperator) || operatorSymbol == "<>")
+                // Si el campo de texto tiene 'NOT' antes, o el operador es '<>', aplicamos NOT LIKE
+                if ((!string.IsNullOrEmpty(notOperator) || operatorSymbol == "<>") && IsTextField(cleanedFieldName, tableSchema))
                 {
                     operatorSymbol = "LIKE";
                     notOperator = "NOT"; // Añadimos NOT al operador final
@@ -235,8 +235,9 @@ namespace Zaltelin
             // Check if prompt contains location-asking keywords
             if (locationPatterns.Any(pattern => Regex.IsMatch(userPrompt, pattern, RegexOptions.IgnoreCase)))
             {
-                // If asking about location, remove GROUP BY clause and keep only WHERE
-                query = Regex.Replace(query, @"\bGROUP BY\b.*", "", RegexOptions.IgnoreCase);
+                // If asking about location, remove GROUP BY clause (unless an aggregate needs it) and keep WHERE and ORDER BY
+                if (!Regex.IsMatch(query, @"\bSUM\b|\bCOUNT\b|\bAVG\b|\bMAX\b|\bMIN\b", RegexOptions.IgnoreCase))
+                    query = Regex.Replace(query, @"\bGROUP BY\b.*?(?=\bORDER BY\b|$)", "", RegexOptions.IgnoreCase | RegexOptions.Multiline);
             }
             // Original code to handle the "agrupa por" case
             else if (Regex.IsMatch(userPrompt, @"\bagrupa\b", RegexOptions.IgnoreCase) &&
@@ -247,12 +248,15 @@ namespace Zaltelin
                 {
                     List<string> columns = match.Groups[1].Value
                                                  .Split(',')
-                                                 .Select(f => f.Trim())
+                                                 .Select(f => Regex.Replace(f.Trim(), @"\s+AS\s+(\[[^\]]*\]|\w+)$", "", RegexOptions.IgnoreCase))
                                                  .Where(f => !Regex.IsMatch(f, @"\bSUM\b|\bCOUNT\b|\bAVG\b|\bMAX\b|\bMIN\b", RegexOptions.IgnoreCase))
                                                  .ToList();
 
                     if (columns.Count > 0)
-                        query += " GROUP BY " + string.Join(", ", columns);
+                    {
+                        Match orderBy = Regex.Match(query, @"\s+ORDER BY\b", RegexOptions.IgnoreCase);
+                        query = query.Insert(orderBy.Success ? orderBy.Index : query.Length, " GROUP BY " + string.Join(", ", columns));
+                    }
                 }
             }
 
@@ -272,14 +276,14 @@ namespace Zaltelin
                     string quotedField = fieldName.Replace("]", "]]");
                     string quotedTable = realTableName?.Replace("]", "]]");
                     command.CommandType = CommandType.Text;
-                    command.CommandText = $"SELECT DISTINCT [{quotedField}] FROM [{quotedTable}] WHERE ISNULL([{quotedField}], '') <> ''";
+                    command.CommandText = $"SELECT DISTINCT [{quotedField}] FROM [{quotedTable}] WHERE ISNULL(CAST([{quotedField}] AS NVARCHAR(MAX)), '') <> ''";
                     using (SqlDataReader reader = command.ExecuteReader())
                     {
                         while (reader.Read())
                         {
                             if (!reader.IsDBNull(0))
                             {
-                                string fieldValue = reader.GetString(0);
+                                string fieldValue = reader.GetValue(0) is DateTime fecha ? fecha.ToString("s") : Convert.ToString(reader.GetValue(0), CultureInfo.InvariantCulture);
                                 if (!string.IsNullOrEmpty(fieldValue))
                                 {
                                     values.Add("[" + fieldValue.Replace("]", "]]") + "]");

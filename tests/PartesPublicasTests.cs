@@ -167,17 +167,30 @@ namespace Zaltelin.Tests
             Assert.Contains("[Rojo" + u + "]", pivot);
             Assert.Contains("[Azul" + u + "]", pivot);
             Assert.DoesNotContain("IN ([Rojo])", pivot);
+            // A number or date pivot field is read too: decimals with a point, dates in ISO 8601, which SQL Server reads in any language.
+            Ui.Producto("P" + u, 1234.5m);
+            Nuevo("INSERT INTO Clientes (Nombre, Apellido, FechaAlta) VALUES (@p0, @p0, @p1)", "C" + u, new DateTime(2001, 2, 3, 4, 5, 6));
+            Assert.Contains("[1234.50]", P("SELECT * FROM (SELECT Producto, Precio FROM Productos) s PIVOT (COUNT(Producto) FOR [Precio] IN ([0])) p", "productos por precio", "Productos"));
+            Assert.Contains("[2001-02-03T04:05:06]", P("SELECT * FROM (SELECT IdCliente, FechaAlta FROM Clientes) s PIVOT (COUNT(IdCliente) FOR [FechaAlta] IN ([0])) p", "clientes por fecha de alta"));
             // Birthdays: today's compares day and month; this month's drops the year.
             Assert.Equal(W + $"DAY({F}) = DAY(GETDATE()) AND MONTH({F}) = MONTH(GETDATE())", P(W + F + " = CAST(GETDATE() AS DATE)", "clientes que cumplen años hoy"));
             Assert.Equal(W + $"MONTH({F}) = MONTH(GETDATE())", P(W + $"MONTH({F}) = MONTH(GETDATE()) AND YEAR({F}) = YEAR(GETDATE())", "clientes con cumpleaños este mes"));
             // Text columns are searched with LIKE per word, numbers keep their operator, exact wording keeps "=".
             Assert.Equal(W + $"[Nombre] {CI}  LIKE '%Ana% %María%' AND [Edad]  = '30' AND [Nombre] {CI} NOT LIKE '%Luis%'",
                 P(W + "[Nombre] = 'Ana María' AND [Edad] = '30' AND [Nombre] <> 'Luis'", "clientas llamadas Ana María de 30"));
+            Assert.Equal(W + "[FechaNacimiento]  <> '2000-01-01'", P(W + "[FechaNacimiento] <> '2000-01-01'", "clientes no nacidos el 1 de enero de 2000"));
             Assert.Equal(W + "[Nombre]  = 'Ana'", P(W + "[Nombre] = 'Ana'", "nombre exactamente Ana"));
             Assert.Equal(W + "[Nombre] NOT LIKE 'Ana%'", P(W + "[Nombre] NOT LIKE 'Ana%'", "nombre exactamente distinto de Ana"));
             Assert.Equal("SELECT Color, Talle, SUM(Stock) FROM Stock GROUP BY Color, Talle", P("SELECT Color, Talle, SUM(Stock) FROM Stock", "agrupa el stock por color y talle"));
+            Assert.Equal("SELECT Color AS C, SUM(Stock) AS Total FROM Stock WHERE Stock > 0 GROUP BY Color ORDER BY Total DESC",
+                P("SELECT Color AS C, SUM(Stock) AS Total FROM Stock WHERE Stock > 0 ORDER BY Total DESC", "agrupa el stock por color"));
             Assert.Equal("SELECT Deposito FROM Stock WHERE Stock > 0 ", P("SELECT Deposito FROM Stock WHERE Stock > 0 GROUP BY Deposito", "dónde tengo stock"));
+            // A location count keeps its grouping; without one, only GROUP BY goes and ORDER BY stays.
+            const string Cuenta = "SELECT Deposito, COUNT(*) FROM Stock WHERE Stock > 0 GROUP BY Deposito ORDER BY COUNT(*) DESC";
+            Assert.Equal(Cuenta, P(Cuenta, "dónde tengo stock"));
+            Assert.Equal("SELECT Deposito FROM Stock WHERE Stock > 0 ORDER BY Deposito", P("SELECT Deposito FROM Stock WHERE Stock > 0 GROUP BY Deposito ORDER BY Deposito", "dónde tengo stock"));
             Assert.Equal(W + $"[Sexo] {CI} IN ('F', 'Femenino', 'Feminino', 'Female', 'Fem', 'Femme', 'Mujer', 'Mulher', 'Muller')", P(W + "[Sexo] = 'Mujer'", "clientes con sexo igual a mujer"));
+            Assert.Equal(W + $"[Sexo] {CI} IN ('M', 'Masculino', 'Male', 'Masc', 'Hombre', 'Homem', 'Masculine', 'Masculinos', 'Hombres')", P(W + "[Sexo] = 'Masculino'", "clientes de sexo masculino"));
         });
 
         private static frmTalleColor TalleColor(string tipo, int pk, string elegido, string nuevo = null)
