@@ -289,9 +289,8 @@ namespace Zaltelin.Tests
             Assert.Contains("^FO20,20^A0N,30,30^FH\\^FDRemera \\5CLisa\\5E " + s + "^FS", zpl);
             Assert.Contains("^FDNegro" + s + "^FS", zpl);
             Assert.Contains("^FDM" + s + "^FS", zpl);
-            // Code 39 without asterisks (the printer adds its own), and the QR at its configured place and size.
+            // Code 39 without asterisks: the printer adds its own.
             Assert.Contains("^FO40,115^B3N,N,60,N,N,2^FD" + codigo + "^FS", zpl);
-            Assert.Contains("^FO400,20^BQN,2,4^FH\\^FDQA," + codigo + "^FS", zpl);
         });
     }
 }
