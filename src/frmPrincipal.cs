@@ -97,7 +97,7 @@ namespace Zaltelin
 
             this.radPanorama1.PanoramaElement.BackgroundImagePrimitive.ImageLayout = ImageLayout.Tile;
 
-            radPanorama1.SizeChanged += new EventHandler(this.radTilePanel1_SizeChanged);
+            radPanorama1.SizeChanged += new EventHandler(this.radPanorama1_SizeChanged);
 
             this.radPanorama1.ScrollBarAlignment = HorizontalScrollAlignment.Bottom;
             this.radPanorama1.ScrollBarThickness = 5;
@@ -112,12 +112,12 @@ namespace Zaltelin
 
             this.PrepareHeader();
             this.PrepareTitleBar();
-            this.PrepareAOL10();
+            this.PreparePage();
 
             this.FormElement.TitleBar.MaxSize = new Size(0, 1);
         }
 
-        private void PrepareAOL10()
+        private void PreparePage()
         {
             // The page is added to the panorama itself, so it is drawn above the tiles but still
             // inside the panorama's scrolling surface.
@@ -202,7 +202,7 @@ namespace Zaltelin
             this.titleBar.MaximizeRestore += new TitleBarSystemEventHandler(this.titleBar_MaximizeRestore);
             // Dragging on this title bar moves the form. The pan handler decides whether a drag
             // moves the form or scrolls the panorama.
-            this.radPanorama1.PanoramaElement.PanGesture += new PanGestureEventHandler(this.radTilePanel1_PanGesture);
+            this.radPanorama1.PanoramaElement.PanGesture += new PanGestureEventHandler(this.radPanorama1_PanGesture);
             this.radPanorama1.PanoramaElement.Children.Add(this.titleBar);
         }
 
@@ -213,7 +213,7 @@ namespace Zaltelin
         /// </summary>
         protected override void OnShown(EventArgs e)
         {
-            this.radTilePanel1_SizeChanged(this, EventArgs.Empty);
+            this.radPanorama1_SizeChanged(this, EventArgs.Empty);
             foreach (KeyValuePair<string, UserControl> pair in this.ZaltelinControls)
             {
                 pair.Value.PerformLayout();
@@ -250,7 +250,7 @@ namespace Zaltelin
             this.backButton.ButtonFillElement.BackColor = Color.Transparent;
             this.backButton.ButtonFillElement.ForeColor = Color.Transparent;
             this.backButton.MouseHover += backButton_MouseHover;
-            this.backButton.MouseLeave += backButton_MouseUp;
+            this.backButton.MouseLeave += backButton_MouseLeave;
              
 
             headerStackLayout.Children.Add(this.backButton);
@@ -278,7 +278,7 @@ namespace Zaltelin
             anterior.Dispose();
         }
 
-        private void backButton_MouseUp(object sender, EventArgs e)
+        private void backButton_MouseLeave(object sender, EventArgs e)
         {
             Image anterior = this.backButton.Image;
             using (Bitmap back = Zaltelin.Properties.Resources.back) this.backButton.Image = new Bitmap(back);
@@ -289,7 +289,7 @@ namespace Zaltelin
         /// A drag that begins inside the title bar moves the form for its whole length, even if the
         /// pointer leaves the bar. Any other drag is left unhandled so the panorama can scroll.
         /// </summary>
-        private void radTilePanel1_PanGesture(object sender, PanGestureEventArgs e)
+        private void radPanorama1_PanGesture(object sender, PanGestureEventArgs e)
         {
             if (e.IsBegin)
             {
@@ -321,7 +321,7 @@ namespace Zaltelin
         /// with a minimum of 1 pixel. For example, a scroll maximum of 2234 and a width of 1234
         /// give an offset of 250 and an image width of 1484.
         /// </summary>
-        private void radTilePanel1_SizeChanged(object sender, EventArgs e)
+        private void radPanorama1_SizeChanged(object sender, EventArgs e)
         {
             int offset = Math.Max((this.radPanorama1.PanoramaElement.ScrollBar.Maximum - this.radPanorama1.Width) / 4, 1);
             int virtualWidth = this.radPanorama1.Width + offset;
@@ -399,8 +399,7 @@ namespace Zaltelin
         {
             try
             {
-                Control ursCTRL = this.GetCurrentAOL10Control();
-                this.LeaveUserControl((UserControl)ursCTRL);
+                this.LeaveUserControl(this.GetCurrentUserControl());
             }
             catch (Exception)
             {
@@ -413,9 +412,9 @@ namespace Zaltelin
         /// returns to the menu title at once. currentControl stays set until the animation ends,
         /// which blocks new sections in the meantime.
         /// </summary>
-        private void LeaveUserControl(UserControl ursCTRL)
+        private void LeaveUserControl(UserControl ctrl)
         {
-            this.Controls.Remove(ursCTRL);
+            this.Controls.Remove(ctrl);
             this.backButton.Visibility = ElementVisibility.Hidden;
             this.headerLabel.Text = "Zaltelin";
             this.ZaltelinPage.PositionOffset = new SizeF(-this.radPanorama1.Width, 0);
@@ -437,7 +436,7 @@ namespace Zaltelin
         /// </summary>
         private void OnUserControlOpened(object sender, AnimationStatusEventArgs e)
         {
-            UserControl ctrl = this.GetCurrentAOL10Control();
+            UserControl ctrl = this.GetCurrentUserControl();
 
             if (ctrl != null)
             {
@@ -474,7 +473,7 @@ namespace Zaltelin
         /// </summary>
         private void UpdateUserControlPosition()
         {
-            UserControl ctrl = this.GetCurrentAOL10Control();
+            UserControl ctrl = this.GetCurrentUserControl();
             if (ctrl != null)
             {
                 ctrl.Bounds = new Rectangle(new Point(20, this.ZaltelinPage.ControlBoundingRectangle.Y + 10), new Size(this.Width - 25, this.Height - this.ZaltelinPage.ControlBoundingRectangle.Y - 20));
@@ -485,7 +484,7 @@ namespace Zaltelin
         /// Returns null when the tile menu is showing or the key is unknown, so callers must check
         /// for null.
         /// </summary>
-        private UserControl GetCurrentAOL10Control()
+        private UserControl GetCurrentUserControl()
         {
             if (currentControl != "" && this.ZaltelinControls.ContainsKey(currentControl))
             {
