@@ -68,8 +68,8 @@ namespace Zaltelin
         private RadTileElement tileDepositos;
         private TileGroupElement tileGroupElement4;
         private RadTileElement tileAnyDesk;
-        private RadTileElement tileStockConsolidado;
         private RadTileElement tileInventario;
+        private RadTileElement tileStockConsolidado;
         private RadTileElement tileOperacionesUnificado;
         private RadTileElement tileIngresosEgresos;
         private RadTileElement tileEgresosStock;
@@ -598,7 +598,7 @@ namespace Zaltelin
             this.LoadUserControl("IngresosEgresos", tile);
         }
 
-        private void tileInventario_Click(object sender, EventArgs e)
+        private void tileStockConsolidado_Click(object sender, EventArgs e)
         {
             RadTileElement tile = new RadTileElement();
             tile.Text = "Stock Consolidado";
@@ -633,7 +633,7 @@ namespace Zaltelin
             }
         }
 
-        private void tileStockConsolidado_Click(object sender, EventArgs e)
+        private void tileInventario_Click(object sender, EventArgs e)
         {
             if (Models.Configuration.EsAdministrador)
             {
@@ -856,8 +856,8 @@ namespace Zaltelin
             this.radPanorama1 = new Telerik.WinControls.UI.RadPanorama();
             this.tileGroupElement1 = new Telerik.WinControls.UI.TileGroupElement();
             this.tileOperaciones = new Telerik.WinControls.UI.RadTileElement();
-            this.tileStockConsolidado = new Telerik.WinControls.UI.RadTileElement();
             this.tileInventario = new Telerik.WinControls.UI.RadTileElement();
+            this.tileStockConsolidado = new Telerik.WinControls.UI.RadTileElement();
             this.tileOperacionesUnificado = new Telerik.WinControls.UI.RadTileElement();
             this.tileIngresosEgresos = new Telerik.WinControls.UI.RadTileElement();
             this.tileEgresosStock = new Telerik.WinControls.UI.RadTileElement();
@@ -919,8 +919,8 @@ namespace Zaltelin
             this.tileGroupElement1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.tileGroupElement1.Items.AddRange(new Telerik.WinControls.RadItem[] {
             this.tileOperaciones,
-            this.tileStockConsolidado,
             this.tileInventario,
+            this.tileStockConsolidado,
             this.tileOperacionesUnificado,
             this.tileIngresosEgresos,
             this.tilePedidosPendientes,
@@ -952,34 +952,34 @@ namespace Zaltelin
             this.tileOperaciones.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
             this.tileOperaciones.Click += new System.EventHandler(this.tileOperaciones_Click);
             // 
-            // tileStockConsolidado
-            // 
-            this.tileStockConsolidado.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(129)))), ((int)(((byte)(0)))));
-            this.tileStockConsolidado.Image = ((System.Drawing.Image)(resources.GetObject("tileStockConsolidado.Image")));
-            this.tileStockConsolidado.ImageAlignment = System.Drawing.ContentAlignment.BottomRight;
-            this.tileStockConsolidado.ImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.tileStockConsolidado.Name = "tileStockConsolidado";
-            this.tileStockConsolidado.Padding = new System.Windows.Forms.Padding(8);
-            this.tileStockConsolidado.Row = 1;
-            this.tileStockConsolidado.Text = "<html>Inventario<br>Ubicación";
-            this.tileStockConsolidado.TextAlignment = System.Drawing.ContentAlignment.TopLeft;
-            this.tileStockConsolidado.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
-            this.tileStockConsolidado.Click += new System.EventHandler(this.tileStockConsolidado_Click);
-            // 
             // tileInventario
             // 
-            this.tileInventario.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(63)))), ((int)(((byte)(10)))));
-            this.tileInventario.Column = 1;
+            this.tileInventario.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(129)))), ((int)(((byte)(0)))));
             this.tileInventario.Image = ((System.Drawing.Image)(resources.GetObject("tileInventario.Image")));
             this.tileInventario.ImageAlignment = System.Drawing.ContentAlignment.BottomRight;
             this.tileInventario.ImageLayout = System.Windows.Forms.ImageLayout.None;
             this.tileInventario.Name = "tileInventario";
             this.tileInventario.Padding = new System.Windows.Forms.Padding(8);
             this.tileInventario.Row = 1;
-            this.tileInventario.Text = "<HTML>Stock<br>Consolidado";
+            this.tileInventario.Text = "<html>Inventario<br>Ubicación";
             this.tileInventario.TextAlignment = System.Drawing.ContentAlignment.TopLeft;
             this.tileInventario.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
             this.tileInventario.Click += new System.EventHandler(this.tileInventario_Click);
+            // 
+            // tileStockConsolidado
+            // 
+            this.tileStockConsolidado.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(63)))), ((int)(((byte)(10)))));
+            this.tileStockConsolidado.Column = 1;
+            this.tileStockConsolidado.Image = ((System.Drawing.Image)(resources.GetObject("tileStockConsolidado.Image")));
+            this.tileStockConsolidado.ImageAlignment = System.Drawing.ContentAlignment.BottomRight;
+            this.tileStockConsolidado.ImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.tileStockConsolidado.Name = "tileStockConsolidado";
+            this.tileStockConsolidado.Padding = new System.Windows.Forms.Padding(8);
+            this.tileStockConsolidado.Row = 1;
+            this.tileStockConsolidado.Text = "<HTML>Stock<br>Consolidado";
+            this.tileStockConsolidado.TextAlignment = System.Drawing.ContentAlignment.TopLeft;
+            this.tileStockConsolidado.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
+            this.tileStockConsolidado.Click += new System.EventHandler(this.tileStockConsolidado_Click);
             // 
             // tileOperacionesUnificado
             // 
