@@ -213,7 +213,7 @@ namespace Zaltelin.Pages
             this.cboDestino.Size = new System.Drawing.Size(294, 36);
             this.cboDestino.TabIndex = 6;
             this.cboDestino.ThemeName = "Material";
-            this.cboDestino.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.cboDepositoDestino_SelectedIndexChanged);
+            this.cboDestino.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.cboDestino_SelectedIndexChanged);
             // 
             // lblComentarios
             // 

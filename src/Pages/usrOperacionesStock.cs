@@ -425,7 +425,7 @@ namespace Zaltelin.Pages
             cboDestino.SelectedIndex = 0;
         }
 
-        private void cboDepositoDestino_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboDestino_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Comparing indexes works only because both lists are filled from the same rows in the
             // same order, with the placeholder at index 0. Index 0 is skipped so two unset lists
@@ -863,8 +863,9 @@ namespace Zaltelin.Pages
         {
             bool filaAgregada = false;
 
-            // Types 1 and 6 add stock and are always accepted. Every other type compares the
-            // amount with the stock at the origin. An id outside 1 to 8 returns false.
+            // Types 1 and 6, and a positive adjustment (type 3), add stock and are always accepted.
+            // Every other case compares the amount with the stock at the origin. An id outside 1
+            // to 8 returns false.
             switch (idTipoOperacion)
             {
                 case 1: /// Ingreso → Suma al stock, no necesita validación
@@ -1045,8 +1046,8 @@ namespace Zaltelin.Pages
                 }
 
                 // Each Registrar method saves the lines, shows the result, prints the PDF and
-                // clears the screen itself. The LimpiarTodo after the switch repeats that
-                // clearing.
+                // clears the screen itself. The LimpiarTodo after the switch also clears it when a
+                // Registrar method stopped early.
                 switch (idTipoOperacion)
                 {
                     case 1:
@@ -1475,8 +1476,8 @@ namespace Zaltelin.Pages
                 else
                 {
                     RadMessageBox.Show("No se pudo determinar origen/destino para el traslado.", "Error", MessageBoxButtons.OK, RadMessageIcon.Error);
-                    // Stops before the success message, the PDF and clearing, so the grid keeps
-                    // its lines.
+                    // Stops before the success message and the PDF; btnConfirmar_Click still
+                    // clears the screen.
                     return;
                 }
 
@@ -1697,8 +1698,7 @@ namespace Zaltelin.Pages
                 }
             }
 
-            // Orders link the client and print only when every line saved. If any line fails, the
-            // grid is not cleared.
+            // Orders link the client and print only when every line saved.
             if (!hayErrores)
             {
                 RadMessageBox.Show("Operación registrada con éxito", "Éxito", MessageBoxButtons.OK, RadMessageIcon.Info);
