@@ -183,7 +183,7 @@ namespace Zaltelin.Tests
                 // No colour: the colours cleared by their link (the sizes, all of them, by theirs).
                 var links = new LinkLabelLinkClickedEventArgs(null);
                 Ui.Evento(u, "lnkLimpiarColores_LinkClicked", links);
-                Ui.Evento(u, "linkLabel1_LinkClicked", links);
+                Ui.Evento(u, "lnkAgregarTalles_LinkClicked", links);
                 Assert.Equal("", C<RadAutoCompleteBox>(u, "txtColores").Text);
                 Assert.Contains($";U{s};", ";" + C<RadAutoCompleteBox>(u, "txtTalles").Text);
                 Guardar(u);
@@ -266,7 +266,7 @@ namespace Zaltelin.Tests
                         var talles = C<RadCheckedListBox>(d, "chkTalles");
                         listados = talles.Items.Concat(C<RadCheckedListBox>(d, "chkColores").Items).Select(i => i.Text).ToList();
                         talles.Items.First(i => i.Text == "L" + s).CheckState = Telerik.WinControls.Enumerations.ToggleState.Off;
-                        C<RadDropDownList>(d, "cboCategorias").SelectedIndex = 1;
+                        C<RadDropDownList>(d, "cboCantidadEtiquetas").SelectedIndex = 1;
                         C<RadButton>(d, "bntAceptar").PerformClick();
                         C<RadButton>(d, "bntCancelar").PerformClick();
                     });

@@ -33,7 +33,7 @@ namespace Zaltelin.Formularios
             this.materialTheme1 = new Telerik.WinControls.Themes.MaterialTheme();
             this.radLabel3 = new Telerik.WinControls.UI.RadLabel();
             this.radLabel1 = new Telerik.WinControls.UI.RadLabel();
-            this.cboCategorias = new Telerik.WinControls.UI.RadDropDownList();
+            this.cboCantidadEtiquetas = new Telerik.WinControls.UI.RadDropDownList();
             this.radLabel8 = new Telerik.WinControls.UI.RadLabel();
             this.bntCancelar = new Telerik.WinControls.UI.RadButton();
             this.bntAceptar = new Telerik.WinControls.UI.RadButton();
@@ -45,7 +45,7 @@ namespace Zaltelin.Formularios
             ((System.ComponentModel.ISupportInitialize)(this.chkTalles)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cboCategorias)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboCantidadEtiquetas)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel8)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bntCancelar)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bntAceptar)).BeginInit();
@@ -96,11 +96,11 @@ namespace Zaltelin.Formularios
             this.radLabel1.TabIndex = 148;
             this.radLabel1.Text = "Talles";
             // 
-            // cboCategorias
+            // cboCantidadEtiquetas
             // 
-            this.cboCategorias.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.cboCategorias.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.5F);
-            this.cboCategorias.ForeColor = System.Drawing.Color.FromArgb(63, 81, 181);
+            this.cboCantidadEtiquetas.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
+            this.cboCantidadEtiquetas.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.5F);
+            this.cboCantidadEtiquetas.ForeColor = System.Drawing.Color.FromArgb(63, 81, 181);
             radListDataItem1.Selected = true;
             radListDataItem1.Tag = "1";
             radListDataItem1.Text = "1 etiqueta";
@@ -122,23 +122,23 @@ namespace Zaltelin.Formularios
             radListDataItem9.Text = "9 etiquetas";
             radListDataItem10.Tag = "10";
             radListDataItem10.Text = "10 etiquetas";
-            this.cboCategorias.Items.Add(radListDataItem1);
-            this.cboCategorias.Items.Add(radListDataItem2);
-            this.cboCategorias.Items.Add(radListDataItem3);
-            this.cboCategorias.Items.Add(radListDataItem4);
-            this.cboCategorias.Items.Add(radListDataItem5);
-            this.cboCategorias.Items.Add(radListDataItem6);
-            this.cboCategorias.Items.Add(radListDataItem7);
-            this.cboCategorias.Items.Add(radListDataItem8);
-            this.cboCategorias.Items.Add(radListDataItem9);
-            this.cboCategorias.Items.Add(radListDataItem10);
-            this.cboCategorias.Location = new System.Drawing.Point(12, 573);
-            this.cboCategorias.Name = "cboCategorias";
-            this.cboCategorias.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.cboCategorias.Size = new System.Drawing.Size(266, 36);
-            this.cboCategorias.TabIndex = 150;
-            this.cboCategorias.Text = "1 etiqueta";
-            this.cboCategorias.ThemeName = "Material";
+            this.cboCantidadEtiquetas.Items.Add(radListDataItem1);
+            this.cboCantidadEtiquetas.Items.Add(radListDataItem2);
+            this.cboCantidadEtiquetas.Items.Add(radListDataItem3);
+            this.cboCantidadEtiquetas.Items.Add(radListDataItem4);
+            this.cboCantidadEtiquetas.Items.Add(radListDataItem5);
+            this.cboCantidadEtiquetas.Items.Add(radListDataItem6);
+            this.cboCantidadEtiquetas.Items.Add(radListDataItem7);
+            this.cboCantidadEtiquetas.Items.Add(radListDataItem8);
+            this.cboCantidadEtiquetas.Items.Add(radListDataItem9);
+            this.cboCantidadEtiquetas.Items.Add(radListDataItem10);
+            this.cboCantidadEtiquetas.Location = new System.Drawing.Point(12, 573);
+            this.cboCantidadEtiquetas.Name = "cboCantidadEtiquetas";
+            this.cboCantidadEtiquetas.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
+            this.cboCantidadEtiquetas.Size = new System.Drawing.Size(266, 36);
+            this.cboCantidadEtiquetas.TabIndex = 150;
+            this.cboCantidadEtiquetas.Text = "1 etiqueta";
+            this.cboCantidadEtiquetas.ThemeName = "Material";
             // 
             // radLabel8
             // 
@@ -232,7 +232,7 @@ namespace Zaltelin.Formularios
             this.Controls.Add(this.radLabel2);
             this.Controls.Add(this.bntCancelar);
             this.Controls.Add(this.bntAceptar);
-            this.Controls.Add(this.cboCategorias);
+            this.Controls.Add(this.cboCantidadEtiquetas);
             this.Controls.Add(this.radLabel8);
             this.Controls.Add(this.radLabel1);
             this.Controls.Add(this.radLabel3);
@@ -249,7 +249,7 @@ namespace Zaltelin.Formularios
             ((System.ComponentModel.ISupportInitialize)(this.chkTalles)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cboCategorias)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboCantidadEtiquetas)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel8)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bntCancelar)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bntAceptar)).EndInit();
@@ -268,7 +268,7 @@ namespace Zaltelin.Formularios
         private Telerik.WinControls.Themes.MaterialTheme materialTheme1;
         private Telerik.WinControls.UI.RadLabel radLabel3;
         private Telerik.WinControls.UI.RadLabel radLabel1;
-        private Telerik.WinControls.UI.RadDropDownList cboCategorias;
+        private Telerik.WinControls.UI.RadDropDownList cboCantidadEtiquetas;
         private Telerik.WinControls.UI.RadLabel radLabel8;
         private Telerik.WinControls.UI.RadButton bntCancelar;
         private Telerik.WinControls.UI.RadButton bntAceptar;

@@ -138,7 +138,7 @@ namespace Zaltelin.Formularios
                 }
 
                 // Obtener la cantidad de copias desde el dropdown
-                int cantidadCopias = int.Parse(cboCategorias.SelectedItem.Tag.ToString());
+                int cantidadCopias = int.Parse(cboCantidadEtiquetas.SelectedItem.Tag.ToString());
 
                 // Iterar a través de las combinaciones de color y talle seleccionadas
                 foreach (Telerik.WinControls.UI.ListViewDataItem itemColor in chkColores.CheckedItems)

@@ -580,7 +580,7 @@ namespace Zaltelin.Pages
             this.lnkAgregarTalles.TabIndex = 48;
             this.lnkAgregarTalles.TabStop = true;
             this.lnkAgregarTalles.Text = "Agregar todos los talles";
-            this.lnkAgregarTalles.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.lnkAgregarTalles.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkAgregarTalles_LinkClicked);
             // 
             // lnkAgregarColores
             // 

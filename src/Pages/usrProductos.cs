@@ -347,11 +347,7 @@ namespace Zaltelin.Pages
                     formAdicionar.TalleColor = "C";
                     if (formAdicionar.ShowDialog() == DialogResult.OK)
                     {
-                        string newTextValue = formAdicionar.TextoIngresado;
-
-                        int newValueAutoIncrementar = formAdicionar.ValorIdentity;
-
-                        AddColor(txtColores, newTextValue, newValueAutoIncrementar);
+                        AddColor(txtColores, formAdicionar.TextoIngresado, formAdicionar.ValorIdentity);
                     }
                     else
                     {
@@ -446,11 +442,7 @@ namespace Zaltelin.Pages
                     formAdicionar.TalleColor = "T";
                     if (formAdicionar.ShowDialog() == DialogResult.OK)
                     {
-                        string newTextValue = formAdicionar.TextoIngresado;
-
-                        int newValueAutoIncrementar = formAdicionar.ValorIdentity;
-
-                        AddTalle(txtTalles, newTextValue, newValueAutoIncrementar);
+                        AddTalle(txtTalles, formAdicionar.TextoIngresado, formAdicionar.ValorIdentity);
                     }
                     else
                     {
@@ -496,7 +488,7 @@ namespace Zaltelin.Pages
             }
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkAgregarTalles_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             AgregarTodosTalles(txtTalles);
         }
@@ -562,16 +554,16 @@ namespace Zaltelin.Pages
 
             foreach (var (idItem, displayItem) in valores)
             {
-                string idNoTrim = (idItem ?? "").Trim();
-                string displayNoTrim = (displayItem ?? "").Trim();
+                string idTrimmed = (idItem ?? "").Trim();
+                string displayTrimmed = (displayItem ?? "").Trim();
 
-                if (!string.IsNullOrEmpty(idNoTrim))
+                if (!string.IsNullOrEmpty(idTrimmed))
                 {
-                    if (!idsSet.Add(idNoTrim)) { return true; }
+                    if (!idsSet.Add(idTrimmed)) { return true; }
                 }
-                if (!string.IsNullOrEmpty(displayNoTrim))
+                if (!string.IsNullOrEmpty(displayTrimmed))
                 {
-                    if (!displaysSet.Add(displayNoTrim)) { return true; }
+                    if (!displaysSet.Add(displayTrimmed)) { return true; }
                 }
             }
 

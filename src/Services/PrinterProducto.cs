@@ -142,8 +142,8 @@ namespace Zaltelin.Services
             barcodeValue = row["CodigoVariante"].ToString();
             qrValue = row["QR"].ToString();
 
-            // Each text field uses ^FH\, so a backslash in the data starts a hex escape. The text
-            // goes through EscapeForZpl first.
+            // The three text lines use ^FH\, so a backslash in their data starts a hex escape.
+            // Their text goes through EscapeForZpl first.
             escLine1 = PrinterZPL.EscapeForZpl(linea1);
             escLine2 = PrinterZPL.EscapeForZpl(linea2);
             escLine3 = PrinterZPL.EscapeForZpl(linea3);
