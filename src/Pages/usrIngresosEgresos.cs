@@ -119,13 +119,13 @@ namespace Zaltelin.Pages
             radGridView1.Columns.Add(gvCantidad);
 
             // Precio
-            GridViewTextBoxColumn gvTotal = new GridViewTextBoxColumn();
-            gvTotal.ReadOnly = true;
-            gvTotal.Width = 120;
-            gvTotal.HeaderTextAlignment = ContentAlignment.MiddleLeft;
-            gvTotal.HeaderText = "Precio Unitario";
-            gvTotal.FieldName = "Precio";
-            radGridView1.Columns.Add(gvTotal);
+            GridViewTextBoxColumn gvPrecio = new GridViewTextBoxColumn();
+            gvPrecio.ReadOnly = true;
+            gvPrecio.Width = 120;
+            gvPrecio.HeaderTextAlignment = ContentAlignment.MiddleLeft;
+            gvPrecio.HeaderText = "Precio Unitario";
+            gvPrecio.FieldName = "Precio";
+            radGridView1.Columns.Add(gvPrecio);
         }
         private void bntOkOperacion_Click(object sender, EventArgs e)
         {
@@ -189,14 +189,14 @@ namespace Zaltelin.Pages
                     // The location combo must hold a bound value here. Scanning is only reachable
                     // after bntOkOperacion_Click has checked SelectedIndex, and LimpiarFormulario
                     // unbinds the combo when the control's visibility changes.
-                    int idDeposito = int.Parse(cboUbicacion.SelectedValue.ToString());
+                    int idUbicacion = int.Parse(cboUbicacion.SelectedValue.ToString());
 
                     bool esDeposito = optDeposito.CheckState == CheckState.Checked;
 
                     // Only the first matching row is used. If the same CodigoVariante appears more
                     // than once, the other matches are ignored.
                     DataRow filaDtb = dtb.Rows[0];
-                    // Se encontró exactamente un producto con ese código de barras.
+                    // Se encontró un producto con ese código de barras.
                     int idProductoVariante = int.Parse(filaDtb["IdProductoVariante"].ToString());
                     string producto = filaDtb["Producto"].ToString();
                     // The query uses LEFT JOINs, so a variant with no product row yields DBNull
@@ -235,7 +235,7 @@ namespace Zaltelin.Pages
 
                     // The check is made only for exits. Entries add stock, so they are never
                     // blocked here.
-                    if (optEgresos.CheckState == CheckState.Checked && !StockManager.ValidarExistencias(esDeposito, idDeposito, idProductoVariante, cantidadAVerificar))
+                    if (optEgresos.CheckState == CheckState.Checked && !StockManager.ValidarExistencias(esDeposito, idUbicacion, idProductoVariante, cantidadAVerificar))
                     {
                         RadMessageBox.Show("Se ha alcanzado el stock máximo disponible para este producto en la ubicación seleccionada. No es posible agregar más unidades.",
                                            "Stock agotado",
@@ -278,7 +278,7 @@ namespace Zaltelin.Pages
                             filaExistente.Cells["Precio"].Value = precio;
                         }
                     }
-                    // Caso 1: No existe, pero la cantidad (1) cumple con el mínimo de compra mayorista
+                    // Caso 1: No existe y la regla mayorista está activa
                     else if (chkReglaMayorista.CheckState == CheckState.Checked)
                     {
                         // A new line starts at quantity 1, so it gets the wholesale price straight
@@ -286,7 +286,7 @@ namespace Zaltelin.Pages
                         decimal precioAUsar = 1 >= Zaltelin.Models.Configuration.CompraMinima ? mayorista : precio;
                         AgregarFilaAlGrid(idProductoVariante, producto, idColor, color, idTalle, talle, 1, precioAUsar);
                     }
-                    // Caso 2: No existe y no cumple con el mínimo de compra mayorista
+                    // Caso 2: No existe y la regla mayorista no está activa
                     else
                     {
                         AgregarFilaAlGrid(idProductoVariante, producto, idColor, color, idTalle, talle, 1, precio);
@@ -510,12 +510,12 @@ namespace Zaltelin.Pages
                 if (idOperacionStock > -1)
                 {
                     // Recorremos el grid.
-                    foreach (GridViewRowInfo e2 in radGridView1.Rows)
+                    foreach (GridViewRowInfo row in radGridView1.Rows)
                     {
                         // Salvar cada línea del detalle
-                        int idProductoVariante = int.Parse(e2.Cells["IdProductoVariante"].Value.ToString().Trim());
-                        int cantidad = int.Parse(e2.Cells["Cantidad"].Value.ToString().Trim());
-                        decimal precioUnitario = decimal.Parse(e2.Cells["Precio"].Value.ToString());
+                        int idProductoVariante = int.Parse(row.Cells["IdProductoVariante"].Value.ToString().Trim());
+                        int cantidad = int.Parse(row.Cells["Cantidad"].Value.ToString().Trim());
+                        decimal precioUnitario = decimal.Parse(row.Cells["Precio"].Value.ToString());
 
                         int idDetalleStock = -1;
                         // The location goes into exactly one of the four origin or destination

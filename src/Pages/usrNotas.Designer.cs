@@ -425,7 +425,7 @@ namespace Zaltelin.Pages
             this.RadGridView1.Size = new System.Drawing.Size(347, 755);
             this.RadGridView1.TabIndex = 1;
             this.RadGridView1.ThemeName = "Crystal";
-            this.RadGridView1.SelectionChanged += new System.EventHandler(this.gridNotas_SelectionChanged);
+            this.RadGridView1.SelectionChanged += new System.EventHandler(this.RadGridView1_SelectionChanged);
             // 
             // contextMenuStrip1
             // 

@@ -327,7 +327,7 @@ namespace Zaltelin.Pages
                 // Trimmed first, so a title made only of spaces is rejected below as empty.
                 string titulo = this.txtTitulo.Text.Trim();
                 // Notes are stored as RTF text, and CargarNotasUsuario and
-                // gridNotas_SelectionChanged import them back with the same provider.
+                // RadGridView1_SelectionChanged import them back with the same provider.
                 string contenido = new RtfFormatProvider().Export(this.radRichTextEditor1.Document);
 
                 // Used only by the INSERT. An UPDATE is keyed by IdNota alone.
@@ -364,8 +364,7 @@ namespace Zaltelin.Pages
                 ";
                 }
 
-                string strConn = Configuration.strConn;
-                rdn.GenericCommand(strConn, strSQL);
+                rdn.GenericCommand(Configuration.strConn, strSQL);
 
                 // The form is cleared only after GenericCommand returns. If the save throws, the
                 // catch leaves the title and content in place so the user can retry.
@@ -406,14 +405,13 @@ namespace Zaltelin.Pages
                 Cursor.Current = Cursors.WaitCursor;
                 int idUsuario = Configuration.IdUsuario;
 
-                // This local shadows the field. It only remembers the grid's current row across
-                // the rebind so the same note can be reselected, and it leaves notaSeleccionadaId
-                // as it is.
-                int? notaSeleccionadaId = null;
+                // Remembers the grid's current row across the rebind so the same note can be
+                // reselected. notaSeleccionadaId is left as it is.
+                int? idNotaActual = null;
                 if (RadGridView1.CurrentRow is GridViewDataRowInfo rowActual &&
                     rowActual.Cells["IdNota"].Value != null)
                 {
-                    notaSeleccionadaId = Convert.ToInt32(rowActual.Cells["IdNota"].Value);
+                    idNotaActual = Convert.ToInt32(rowActual.Cells["IdNota"].Value);
                 }
 
                 string strSQL = $@"
@@ -427,8 +425,7 @@ namespace Zaltelin.Pages
                     ORDER BY FechaCreacion DESC
                 ";
 
-                string strConn = Configuration.strConn;
-                DataTable dtDatos = rdn.GenericQuery(strConn, strSQL);
+                DataTable dtDatos = rdn.GenericQuery(Configuration.strConn, strSQL);
 
                 // Columns are generated from the DataTable, so the names used below must match the
                 // SELECT aliases exactly.
@@ -445,12 +442,12 @@ namespace Zaltelin.Pages
 
                 // Restores the row that was current before the rebind. If that note no longer
                 // exists, nothing matches and the editor is left unchanged.
-                if (notaSeleccionadaId.HasValue)
+                if (idNotaActual.HasValue)
                 {
                     foreach (var row in RadGridView1.Rows)
                     {
                         if (row.Cells["IdNota"].Value != null &&
-                            Convert.ToInt32(row.Cells["IdNota"].Value) == notaSeleccionadaId.Value)
+                            Convert.ToInt32(row.Cells["IdNota"].Value) == idNotaActual.Value)
                         {
                             row.IsSelected = true;
                             RadGridView1.CurrentRow = row;
@@ -511,7 +508,7 @@ namespace Zaltelin.Pages
         }
 
         // Carga en los campos la nota seleccionada desde el RadGridView cuando cambia la selección.
-        private void gridNotas_SelectionChanged(object sender, EventArgs e)
+        private void RadGridView1_SelectionChanged(object sender, EventArgs e)
         {
             // Group header rows are not GridViewDataRowInfo, so clicking a date header changes
             // neither the field nor the editor.
@@ -581,8 +578,7 @@ namespace Zaltelin.Pages
 
             // Deletes by IdNota only, with no IdUsuario condition.
             string strSQL = $"DELETE FROM NotasUsuario WHERE IdNota = {notaSeleccionadaId.Value}";
-            string strConn = Configuration.strConn;
-            rdn.GenericCommand(strConn, strSQL);
+            rdn.GenericCommand(Configuration.strConn, strSQL);
 
             // Cleared before the reload so that a later save inserts instead of updating the
             // deleted id.
