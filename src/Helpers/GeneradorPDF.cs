@@ -200,7 +200,7 @@ namespace Zaltelin.Helpers
                     // Cliente
                     if (idCliente.HasValue && idCliente.Value > 0)
                     {
-                        if (!string.IsNullOrEmpty(apellidoCli) || !string.IsNullOrEmpty(apellidoCli))
+                        if (!string.IsNullOrEmpty(apellidoCli))
                         {
                             doc.Add(new Paragraph($"Cliente: {idCliente.Value} - {apellidoCli}, {nombreCli}", fText));
                         }
@@ -311,7 +311,7 @@ namespace Zaltelin.Helpers
                     // 4) Mostrar en data URI
                     byte[] pdfBytes = ms.ToArray();
                     // The viewer receives the PDF as a base64 data URI string rather than as a
-                    // file. Nothing is written to disk.
+                    // file.
                     string base64Pdf = "data:application/pdf;base64," + Convert.ToBase64String(pdfBytes);
 
                     var frm = new frmPDFViewer
@@ -419,7 +419,6 @@ namespace Zaltelin.Helpers
                     Font fontSmall = FontFactory.GetFont("Helvetica", 10, Font.NORMAL, BaseColor.BLACK);
                     Font fontHead = FontFactory.GetFont("Helvetica", 10, Font.BOLD, BaseColor.WHITE);
                     Font fontText = FontFactory.GetFont("Helvetica", 12, Font.BOLD, BaseColor.BLACK);
-                    Font fontRow10 = FontFactory.GetFont("Helvetica", 10, Font.BOLD, BaseColor.BLACK);
 
                     // Línea separadora a lo ancho
                     void DrawLine(float spacingBefore = 0f, float spacingAfter = 0f)
@@ -503,7 +502,7 @@ namespace Zaltelin.Helpers
                     tableHeader.AddCell(cellNro);
 
                     // Si es cliente asignado, lo añadimos justo debajo, en 2 colspan:
-                    if ((idTipoOperacion == 8 || idTipoOperacion == 10))
+                    if (idTipoOperacion == 8 || idTipoOperacion == 10)
                     { 
                         if (idCliente.HasValue && idCliente.Value > 0)
                         {

@@ -418,8 +418,7 @@ namespace Zaltelin.Pages
         }
 
         /// <summary>
-        /// async void because it is an event handler. The export is awaited so the UI thread stays
-        /// free while it runs.
+        /// async void because it is an event handler. The export is awaited.
         /// </summary>
         private async void mnuExportarExcel_Click(object sender, EventArgs e)
         {

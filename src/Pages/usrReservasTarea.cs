@@ -474,15 +474,14 @@ namespace Zaltelin.Pages
                 string tarea = row["Tarea"].ToString();
                 int cantidad = Convert.ToInt32(row["Cantidad"]);
                 decimal unitario = Convert.ToDecimal(row["Unitario"]);
-                decimal subtotal = Convert.ToDecimal(row["Subtotal"]);
                 // The stored Subtotal already holds Unitario times Cantidad, so it is the row
                 // total, and it accumulates into the #TOTAL# placeholder.
-                decimal totalFila = subtotal;
+                decimal subtotal = Convert.ToDecimal(row["Subtotal"]);
                 // The EstaCompleta column is optional. When the result set lacks it, every row is
                 // rendered as "Parcial".
                 bool estaCompleta = row.Table.Columns.Contains("EstaCompleta") && Convert.ToBoolean(row["EstaCompleta"]);
 
-                totalGeneral += totalFila;
+                totalGeneral += subtotal;
 
                 string entregaHTML = estaCompleta
                     ? "<span style='color: green; font-weight: 500;'>Completa</span>"
@@ -496,7 +495,7 @@ namespace Zaltelin.Pages
                 sb.AppendLine($"<td style='text-align:right'>$ {unitario:N2}</td>");
                 sb.AppendLine($"<td style='text-align:center'>{cantidad}</td>");
                 sb.AppendLine($"<td style='text-align:right'>$ {subtotal:N2}</td>");
-                sb.AppendLine($"<td style='text-align:right'>$ {totalFila:N2}</td>");
+                sb.AppendLine($"<td style='text-align:right'>$ {subtotal:N2}</td>");
                 sb.AppendLine($"<td style='text-align:center'>{entregaHTML}</td>");
                 sb.AppendLine("</tr>");
 
