@@ -239,7 +239,7 @@ namespace Zaltelin
                 if (!Regex.IsMatch(query, @"\bSUM\b|\bCOUNT\b|\bAVG\b|\bMAX\b|\bMIN\b", RegexOptions.IgnoreCase))
                     query = Regex.Replace(query, @"\bGROUP BY\b.*?(?=\bORDER BY\b|$)", "", RegexOptions.IgnoreCase | RegexOptions.Multiline);
             }
-            // Original code to handle the "agrupa por" case
+            // Handle the "agrupa por" case
             else if (Regex.IsMatch(userPrompt, @"\bagrupa\b", RegexOptions.IgnoreCase) &&
                      !Regex.IsMatch(query, @"\bGROUP BY\b", RegexOptions.IgnoreCase))
             {

@@ -56,14 +56,13 @@ namespace Zaltelin.Formularios
             {
                 if (!string.IsNullOrWhiteSpace(txtInput.Text))
                 {
-                    _textoIngresado = txtInput.Text.Trim();
                     // The text is kept, stored and returned trimmed. Leading and trailing spaces
                     // alone never cause a rejection.
-                    string cleanedString = _textoIngresado.Trim(); // Eliminar espacios al principio y al final
+                    _textoIngresado = txtInput.Text.Trim();
 
                     // Values with an inner space or a slash are rejected before the database is
                     // touched.
-                    if (cleanedString.Contains(' ') || cleanedString.Contains('/'))
+                    if (_textoIngresado.Contains(' ') || _textoIngresado.Contains('/'))
                     {
                         MessageBox.Show("No se permiten espacios ni el uso de barra en el nombre del color.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;

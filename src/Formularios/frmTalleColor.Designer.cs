@@ -120,7 +120,7 @@ namespace Zaltelin.Formularios
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Agregar Talle/Color";
             this.ThemeName = "Material";
-            this.Load += new System.EventHandler(this.frmAgregarTalle_Load);
+            this.Load += new System.EventHandler(this.frmTalleColor_Load);
             ((System.ComponentModel.ISupportInitialize)(this.lblCrear)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtNuevoTalleColor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bntCancelar)).EndInit();

@@ -12,7 +12,7 @@ namespace Zaltelin.Formularios
         private String _talleColor;
         private int _pk;
         /// <summary>
-        /// Set to -1 here and never changed by the code shown, so a caller reading it after the
+        /// Set to -1 here and never changed in this class, so a caller reading it after the
         /// dialog closes always gets -1.
         /// </summary>
         public int NuevoTalleColor = -1;
@@ -32,7 +32,7 @@ namespace Zaltelin.Formularios
         InitializeComponent();
         }
 
-        private void frmAgregarTalle_Load(object sender, EventArgs e)
+        private void frmTalleColor_Load(object sender, EventArgs e)
         {
            
             // Any value other than "T" is treated as colour, including null if the caller never

@@ -91,8 +91,8 @@ namespace Zaltelin.Handlers
         /// <returns></returns>
         public static DataTable GetProductos(DataTable dtCarga, int idCliente)
         {
-            // The query text this method returns filters on idCliente. Each value found by the
-            // loop is parsed with int.Parse, which throws on a non-numeric IdProducto.
+            // The query filters on idCliente only; the id list built below is passed on but not
+            // used. Each value is parsed with int.Parse, which throws on a non-numeric IdProducto.
             string strValores = string.Empty;
             bool primero = true;
 

@@ -48,8 +48,8 @@ namespace Zaltelin.wsJALMEVIO {
         System.Threading.Tasks.Task<string> getEventosDashboardDBAsync(string user, string pass, string databaseNome);
         
         /// <summary>
-        /// getChatBot, getChatBot2 and getChatBot3 take identical arguments; only the Action and
-        /// the return type tell them apart.
+        /// getChatBot, getChatBot2 and getChatBot3 take identical arguments; only the Action tells
+        /// them apart, and getChatBot3 also returns a DataTable.
         /// </summary>
         [global::System.ServiceModel.OperationContractAttribute(Action="http://www.eventservice.example/getChatBot", ReplyAction="*")]
         [global::System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
